@@ -1,0 +1,5 @@
+/// <summary>
+/// Declares no members; native entry points are called through PPKSloveLibPINVOKE.
+/// </summary>
+public class PPKSloveLib {
+}

@@ -1,0 +1,11 @@
+namespace Sky
+{
+    using System;
+
+    /// <summary>
+    /// Carries no data; MapLoad only signals a view change.
+    /// </summary>
+    public class MapLoadEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,105 @@
+namespace geo.basic.widget
+{
+    partial class GeoSubMenuButton
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.panelControl = new GeoPanel();
+            this.valueLable = new System.Windows.Forms.Label();
+            this.panelSelect = new System.Windows.Forms.Panel();
+            this.panelControl.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelControl
+            // 
+            this.panelControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelControl.BackColor = System.Drawing.Color.White;
+            this.panelControl.BorderColor = System.Drawing.Color.Black;
+            this.panelControl.BorderSize = 0;
+            this.panelControl.Controls.Add(this.valueLable);
+            this.panelControl.Location = new System.Drawing.Point(0, 0);
+            this.panelControl.Name = "panelControl";
+            this.panelControl.Size = new System.Drawing.Size(100, 40);
+            this.panelControl.TabIndex = 0;
+            this.panelControl.MouseDown += new System.Windows.Forms.MouseEventHandler(this.GeoPanel_MouseDown);
+            this.panelControl.MouseEnter += new System.EventHandler(this.GeoPanel_MouseEnter);
+            this.panelControl.MouseLeave += new System.EventHandler(this.GeoPanel_MouseLeave);
+            this.panelControl.MouseUp += new System.Windows.Forms.MouseEventHandler(this.GeoPanel_MouseUp);
+            // 
+            // valueLable
+            // 
+            this.valueLable.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.valueLable.AutoSize = true;
+            this.valueLable.ForeColor = System.Drawing.Color.White;
+            this.valueLable.Location = new System.Drawing.Point(20, 12);
+            this.valueLable.MinimumSize = new System.Drawing.Size(60, 0);
+            this.valueLable.Name = "valueLable";
+            this.valueLable.Size = new System.Drawing.Size(60, 12);
+            this.valueLable.TabIndex = 1;
+            this.valueLable.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.valueLable.MouseDown += new System.Windows.Forms.MouseEventHandler(this.GeoPanel_MouseDown);
+            this.valueLable.MouseEnter += new System.EventHandler(this.GeoPanel_MouseEnter);
+            this.valueLable.MouseLeave += new System.EventHandler(this.GeoPanel_MouseLeave);
+            this.valueLable.MouseUp += new System.Windows.Forms.MouseEventHandler(this.GeoPanel_MouseUp);
+            // 
+            // panelSelect
+            // 
+            this.panelSelect.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom)));
+            this.panelSelect.BackColor = System.Drawing.Color.White;
+            this.panelSelect.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.panelSelect.Location = new System.Drawing.Point(20, 40);
+            this.panelSelect.Name = "panelSelect";
+            this.panelSelect.Size = new System.Drawing.Size(60, 4);
+            this.panelSelect.TabIndex = 3;
+
+            // 
+            // GeoSubMenuButton
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+
+            this.Controls.Add(this.panelControl);            
+            this.Controls.Add(this.panelSelect);
+
+            this.Name = "GeoSubMenuButton";
+            this.Size = new System.Drawing.Size(100, 44);
+            this.panelControl.ResumeLayout(false);
+            this.panelControl.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private GeoPanel panelControl;
+        private System.Windows.Forms.Label valueLable;
+        private System.Windows.Forms.Panel panelSelect;
+    }
+}
