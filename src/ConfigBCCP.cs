@@ -2,12 +2,7 @@ using System;
 using System.Xml;
 using System.IO;
 using System.Windows.Forms;
-using Geo.Utils;
-using Geo.Function;
 using Norrarix.Common;
-using Geo.DataBase;
-using Geo.IO;
-using Geo.IO.SurveyFormatFile;
 
 /// <summary>
 /// Holds one project's base-change correction: a parameter set, the original and current reference

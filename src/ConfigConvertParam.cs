@@ -1,9 +1,6 @@
 using System;
-using Geo.Utils;
-using Geo.Function;
 using System.Xml;
 using Norrarix.Common;
-using Geo.DataBase;
 using System.IO;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Drawing;
 using Norrarix.Common;
 using System.IO;
 using System.Xml;
-using VelvaLin.CoordinateFrom;
 using VelvaLin;
 
 // 系统设置信息读入与存储接口
@@ -62,7 +61,7 @@ public class ConfigSystem
 
     // 文本编码
     private String mstrTextEncoding = "ANSI";
-    private eMileageType mMileageType = eMileageType.MILEAGE_MAIN;
+    private eMileageType mMileageType = eMileageType.Mileage_TYPE_0;
     private String mstrTextKoEncoding = "EUC_KR";
 
     // 象水准气泡位置percent 4

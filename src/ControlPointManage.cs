@@ -3,8 +3,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using System.Drawing;
-using Geo.Function;
-using Geo.Utils;
 using Norrarix.Common;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Geo.Func;
 using SharpMap.Geometries;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using SharpMap.Geometries;
-using Geo.Func;
 
 /*****************************
  * 地理要素——带有弧度的折线 

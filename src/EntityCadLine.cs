@@ -1,5 +1,4 @@
 using System;
-using Geo.Func;
 using Norrarix.Common;
 
 /*****************************

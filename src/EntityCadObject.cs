@@ -224,7 +224,7 @@ public abstract class EntityCadObject : EntityObject
         }
     }
 
-    public abstract void onDraw(System.Drawing.Graphics canvas, ScreenMapConvert mapConvert, Color drawPaint, bool bSelected);
+    public abstract override void onDraw(System.Drawing.Graphics canvas, ScreenMapConvert mapConvert, Color drawPaint, bool bSelected);
 
     public override void onDrawSelected(System.Drawing.Graphics canvas, ScreenMapConvert mapConvert, Color drawPaint)
     {

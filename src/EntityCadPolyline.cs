@@ -1,5 +1,4 @@
 using Norrarix.Common;
-using Geo.Utils;
 using SharpMap.Geometries;
 using System.Collections.Generic;
 using System.Drawing;

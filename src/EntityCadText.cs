@@ -583,7 +583,7 @@ public class EntityCadText : EntityCadObject
         valueItem = new tagValueItem();
 
         valueItem.strTitle = "高度";
-        valueItem.strValue = lengthType.getLength(pText.dHeight).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pText.dHeight));
         list.Add(valueItem);
         valueItem = new tagValueItem();
         valueItem.strTitle = "方向";
@@ -592,15 +592,15 @@ public class EntityCadText : EntityCadObject
 
         valueItem = new tagValueItem();
         valueItem.strTitle = "北坐标";
-        valueItem.strValue = lengthType.getLength(pPoint.dNorth).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dNorth));
         list.Add(valueItem);
         valueItem = new tagValueItem();
         valueItem.strTitle = "东坐标";
-        valueItem.strValue = lengthType.getLength(pPoint.dEast).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dEast));
         list.Add(valueItem);
         valueItem = new tagValueItem();
         valueItem.strTitle = "高程";
-        valueItem.strValue = lengthType.getLength(pPoint.dHeight).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dHeight));
         list.Add(valueItem);
 
         return list;

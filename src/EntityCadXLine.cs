@@ -357,15 +357,15 @@ public class EntityCadXLine : EntityCadLine
         ElementPoint pPoint = (ElementPoint)get(0);
         valueItem = new tagValueItem();
         valueItem.strTitle = "北坐标";
-        valueItem.strValue = lengthType.getLength(pPoint.dNorth).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dNorth));
         list.Add(valueItem);
         valueItem = new tagValueItem();
         valueItem.strTitle = "东坐标";
-        valueItem.strValue = lengthType.getLength(pPoint.dEast).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dEast));
         list.Add(valueItem);
         valueItem = new tagValueItem();
         valueItem.strTitle = "高程";
-        valueItem.strValue = lengthType.getLength(pPoint.dHeight).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dHeight));
         list.Add(valueItem);
 
 
@@ -375,15 +375,15 @@ public class EntityCadXLine : EntityCadLine
         pPoint = (ElementPoint)get(1);
         valueItem = new tagValueItem();
         valueItem.strTitle = "北坐标";
-        valueItem.strValue = lengthType.getLength(pPoint.dNorth).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dNorth));
         list.Add(valueItem);
         valueItem = new tagValueItem();
         valueItem.strTitle = "东坐标";
-        valueItem.strValue = lengthType.getLength(pPoint.dEast).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dEast));
         list.Add(valueItem);
         valueItem = new tagValueItem();
         valueItem.strTitle = "高程";
-        valueItem.strValue = lengthType.getLength(pPoint.dHeight).valueOf();
+        valueItem.strValue = StringFunction.valueOf(lengthType.getLength(pPoint.dHeight));
         list.Add(valueItem);
 
         return list;

@@ -349,9 +349,9 @@ public class ProjectCoordSystem : CoordinateSystem_Parameter
     {
         CoordinateSystem_Parameter parameter = null;
 
-        // Any type other than SYSTEM_TYPE_NORMAL or SYSTEM_TYPE_RTCM, including
+        // Any type other than SYSTEM_TYPE_LOCAL or SYSTEM_TYPE_RTCM, including
         // SYSTEM_TYPE_RTCM_4068, falls through and returns null.
-        if (mCoordSystemType == CoordSystemType.SYSTEM_TYPE_NORMAL)
+        if (mCoordSystemType == CoordSystemType.SYSTEM_TYPE_LOCAL)
         {
             // A protected file never hands out its parameters, and Save then leaves the stored set
             // untouched.

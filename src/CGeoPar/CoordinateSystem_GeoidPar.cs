@@ -1,5 +1,3 @@
-namespace CGeoPar
-{
     using System;
     using System.Runtime.InteropServices;
 
@@ -168,4 +166,3 @@ namespace CGeoPar
             return flag;
         }
     }
-}

@@ -1,5 +1,3 @@
-namespace CGeoPar
-{
     using System;
     using System.Runtime.InteropServices;
 
@@ -114,4 +112,3 @@ namespace CGeoPar
             return flag;
         }
     }
-}

@@ -1,5 +1,3 @@
-namespace CGeoPar
-{
     using System;
     using System.Runtime.InteropServices;
 
@@ -198,4 +196,3 @@ namespace CGeoPar
             return flag;
         }
     }
-}

@@ -1,5 +1,3 @@
-namespace CGeoPar
-{
     using System;
     using System.Runtime.InteropServices;
 
@@ -166,4 +164,3 @@ namespace CGeoPar
             return flag;
         }
     }
-}

@@ -1,5 +1,3 @@
-namespace CGeoPar
-{
     using System;
     using System.Runtime.InteropServices;
 
@@ -277,4 +275,3 @@ namespace CGeoPar
             CoordConvertLibPINVOKE.CoordinateSystem_Parameter_Initialize(this.swigCPtr);
         }
     }
-}

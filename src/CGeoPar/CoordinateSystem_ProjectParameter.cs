@@ -1,5 +1,3 @@
-namespace CGeoPar
-{
     using System;
     using System.Runtime.InteropServices;
 
@@ -249,4 +247,3 @@ namespace CGeoPar
             return flag;
         }
     }
-}

@@ -6,8 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Runtime.InteropServices; 
 
-using MapLib.Sky.Common;
-using MapLib.Sky.Dll;
 using MapLib.Sky.Help;
 using MapLib.Sky.Tiles;
 using MapLib.Sky.Tools;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Geo.Project;
 using Norrarix.Common;
 using System.IO;
-using Geo.Power;
 
 
 namespace VelvaLin

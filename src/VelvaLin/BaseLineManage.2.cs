@@ -56,7 +56,7 @@ namespace VelvaLin
             for(int i=0;i< ObserveDataFileManage.getInstance().size();i++)
             {
                 tagObserveData temp = ObserveDataFileManage.getInstance().get(i);
-                if (temp.dataType == eGnssDataType.TYPE_GNSS_STATIC_OBSERVE)
+                if (temp.dataType == eGnssDataType.TYPE_GNSS_STATIC)
                 {
                     dataKeyIdList.Add(temp.keyId);
                     baseKeyIdList.Add(temp.keyId);
@@ -113,7 +113,7 @@ namespace VelvaLin
                         continue;
                     // The end file's type decides the kind: static ends get a copy of the current
                     // static options, kinematic ends become PPK baselines.
-                    if (item2.dataType == eGnssDataType.TYPE_GNSS_STATIC_OBSERVE)
+                    if (item2.dataType == eGnssDataType.TYPE_GNSS_STATIC)
                     {
                         BaseLineStaticItem tmp = new BaseLineStaticItem();
                         tmp.regDataLoadListener(this);
@@ -366,7 +366,7 @@ namespace VelvaLin
                 // offsets must move together with the format strings in saveConfig.
                 eGnssDataType type = (eGnssDataType)parseString.getValueInt(0);
                 BaseLineItem item = null;
-                if (type == eGnssDataType.TYPE_GNSS_STATIC_OBSERVE)
+                if (type == eGnssDataType.TYPE_GNSS_STATIC)
                 {
                     item = new BaseLineStaticItem();
                     item.regDataLoadListener(this);
@@ -467,7 +467,7 @@ namespace VelvaLin
                     BaseLineItem item = mBaseLineList[j];
                     sw.Write("{0},{1},{2},{3},{4},{5},", (int)item.getBaseLineType(), item.startPointKeyId,
                         item.endPointKeyId, item.bEnable ? 1 : 0, item.nSyncTime, (int)item.baseLineState);
-                    if (item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC_OBSERVE)
+                    if (item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                     {
                         Static_ProcessOption processOption = ((BaseLineStaticItem)item).getProcessOption();
                         StaticResult sloveResult = ((BaseLineStaticItem)item).getSloveResult();

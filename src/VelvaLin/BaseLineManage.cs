@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RTKLIB;
 using Norrarix.Common;
 using System.Threading;
 

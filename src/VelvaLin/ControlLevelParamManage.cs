@@ -1,5 +1,4 @@
 using geo.basic;
-using geo.satellite.coreobs;
 using Norrarix.Common;
 using System;
 using System.Collections.Generic;

@@ -1,22 +1,7 @@
 using System;
-using Geo.Gps.Engines;
 
 namespace VelvaLin
 {
-    // 天线类型
-    public class tagDeviceInfoAntenna
-    {
-        /// <summary>
-        /// Antenna offsets used by AntennaHeightParam: DH and DHl1 are added to heights, DR is the
-        /// radius removed in slant measuring. DHl2 is not used there.
-        /// </summary>
-        public string StrType;
-        public double DHl1;
-        public double DHl2;
-        public double DH;
-        public double DR;
-    }
-
     public class AntennaHeightParam
     {
         /// <summary>
@@ -72,7 +57,7 @@ namespace VelvaLin
             string strHt = "";
             LengthUnitType ltl = ConfigSystem.getInstance().getLenghtUnitType();
             // Any unit other than metres is converted with getLength and labelled "ft".
-            if (ltl.getUnitType() == ELengthUnitType.Meter)
+            if (ltl.getUnitType() == eLengthUnitType.UNIT_TYPE_METER)
             {
                 strHt = StringFunction.valueOf(mdMeasureHeight) + "m";
             }

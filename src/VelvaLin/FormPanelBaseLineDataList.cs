@@ -198,12 +198,12 @@ namespace VelvaLin
                 listItem.SubItems[column++].Text = item.getStartName();
                 listItem.SubItems[column++].Text = item.getEndName();
                 listItem.SubItems[column++].Text = item.bEnable ? getString("string_enable") : getString("string_disable");
-                listItem.SubItems[column++].Text = item.getBaseLineType() == eBaseLineType.TYPE_STATIC ? getString("string_static") : getString("string_dynamic");
+                listItem.SubItems[column++].Text = item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC ? getString("string_static") : getString("string_dynamic");
                 listItem.SubItems[column++].Text = TimeFunction.getTimeString(item.nSyncTime);
                 listViewDataList.setViewItemText(g, listItem, column++, item.getSolutionState());
                 // Only static baselines write columns from ratio onwards; the cast to
                 // BaseLineStaticItem below relies on this type check.
-                if(item.getBaseLineType() == eBaseLineType.TYPE_STATIC)
+                if(item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                 {
                     StaticResult result = ((BaseLineStaticItem)item).getSloveResult();
                     XYZCoord start = item.getStartCoord();
@@ -349,7 +349,7 @@ namespace VelvaLin
                 {
                     ListViewItem listItem = listViewDataList.Items[listViewDataList.SelectedIndex];
                     BaseLineItem item = baseLineManage.getForKeyId(CommonFunction.parseInt(listItem.Text));
-                    if (item != null && item.getBaseLineType() == eBaseLineType.TYPE_STATIC && item.baseLineState != eBaseLineState.STATE_SOLVING) { dropMenuList.addMenu(eMainMenuType.BUTTON_BASELINE_POINT_SWAP); }
+                    if (item != null && item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC && item.baseLineState != eBaseLineState.STATE_SOLVING) { dropMenuList.addMenu(eMainMenuType.BUTTON_BASELINE_POINT_SWAP); }
                 }
                 // The click position is relative to the list, while the drop-down is placed in
                 // screen coordinates.
@@ -373,7 +373,7 @@ namespace VelvaLin
                         BaseLineManage baseLine = ObserveDataFileManage.getInstance().getBaseLineManage();
                         ListViewItem listItem = listViewDataList.Items[listViewDataList.SelectedIndex];
                         item = baseLine.getForKeyId(CommonFunction.parseInt(listItem.Text));
-                        if (item.getBaseLineType() == eBaseLineType.TYPE_STATIC)
+                        if (item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                         {
                             FormPanelStaticOption panelView = new FormPanelStaticOption();
                             if (item != null)
@@ -401,7 +401,7 @@ namespace VelvaLin
                                             {
                                                 listItem = listViewDataList.Items[i];
                                                 BaseLineItem item1 = baseLine.getForKeyId(CommonFunction.parseInt(listItem.Text));
-                                                if (item1 != null && item1.getBaseLineType() == eBaseLineType.TYPE_STATIC)
+                                                if (item1 != null && item1.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                                                 {
                                                     ((BaseLineStaticItem)item1).setProcessOption(panelView.getSolveOption());
                                                 }
@@ -415,7 +415,7 @@ namespace VelvaLin
                                             {
                                                 listItem = listViewDataList.Items[i];
                                                 BaseLineItem item1 = baseLine.getForKeyId(CommonFunction.parseInt(listItem.Text));
-                                                if (item1 != null && item1.getBaseLineType() == eBaseLineType.TYPE_STATIC && item1.baseLineState == eBaseLineState.STATE_SUCCEED && !item1.isSolutionSucceed())
+                                                if (item1 != null && item1.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC && item1.baseLineState == eBaseLineState.STATE_SUCCEED && !item1.isSolutionSucceed())
                                                 {
                                                     ((BaseLineStaticItem)item1).setProcessOption(panelView.getSolveOption());
                                                 }
@@ -428,7 +428,7 @@ namespace VelvaLin
                                             {
                                                 listItem = listViewDataList.Items[i];
                                                 BaseLineItem item1 = baseLine.getForKeyId(CommonFunction.parseInt(listItem.Text));
-                                                if (item1 != null && item1.getBaseLineType() == eBaseLineType.TYPE_STATIC && item1.baseLineState == eBaseLineState.STATE_UNDO)
+                                                if (item1 != null && item1.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC && item1.baseLineState == eBaseLineState.STATE_UNDO)
                                                 {
                                                     ((BaseLineStaticItem)item1).setProcessOption(panelView.getSolveOption());
                                                 }

@@ -1,5 +1,4 @@
 using Norrarix.Common;
-using Geo.format;
 using geo.basic;
 using geo.basic.Interface;
 using geo.basic.widget;
@@ -364,7 +363,7 @@ namespace VelvaLin
 
                 // Only static baselines fill the ratio, RMS, component, length, azimuth and
                 // distance cells. Other types get only the first five cells written.
-                if (baseLine.getBaseLineType() == eBaseLineType.BASELINE_STATIC)
+                if (baseLine.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                 {
                     StaticResult result = ((BaseLineStaticItem)baseLine).getSloveResult();
 
@@ -501,7 +500,7 @@ namespace VelvaLin
                         ListViewItem item = listViewDataList.Items[index];
 
                         BaseLineItem baseLine = repetionBaseLineManage.getForKeyId(CommonFunction.parseInt(item.Text));
-                        if (baseLine != null && baseLine.baseLineState != eBaseLineState.STATE_WAIT_SOLVE && baseLine.baseLineState != eBaseLineState.STATE_FAILED)
+                        if (baseLine != null && baseLine.baseLineState != eBaseLineState.STATE_UNDO && baseLine.baseLineState != eBaseLineState.STATE_FAILED)
                         {
                             if (baseLine.baseLineState == eBaseLineState.STATE_SUCCEED)
                             {
@@ -558,7 +557,7 @@ namespace VelvaLin
                         BaseLineManage repetionBaseLineManage = ObserveDataFileManage.getInstance().getBaseLineManage();
                         ListViewItem item = listViewDataList.Items[listViewDataList.SelectedIndex];
                         vectorItem = repetionBaseLineManage.getForKeyId(CommonFunction.parseInt(item.Text));
-                        if (vectorItem.getBaseLineType() == eBaseLineType.BASELINE_STATIC)
+                        if (vectorItem.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                         {
                             // The dialog starts from the selected baseline's own options in
                             // current-only mode. The mode chosen in the dialog then decides which
@@ -586,7 +585,7 @@ namespace VelvaLin
                                         {
                                             item = listViewDataList.Items[index];
                                             BaseLineItem vectorItemTemp = repetionBaseLineManage.getForKeyId(CommonFunction.parseInt(item.Text));
-                                            if (vectorItemTemp != null && vectorItemTemp.getBaseLineType() == eBaseLineType.BASELINE_STATIC)
+                                            if (vectorItemTemp != null && vectorItemTemp.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                                             {
                                                 ((BaseLineStaticItem)vectorItemTemp).setProcessOption(formPanel.getSolveOption());
                                             }
@@ -601,7 +600,7 @@ namespace VelvaLin
                                         {
                                             item = listViewDataList.Items[index];
                                             BaseLineItem vectorItemTemp = repetionBaseLineManage.getForKeyId(CommonFunction.parseInt(item.Text));
-                                            if (vectorItemTemp != null && vectorItemTemp.getBaseLineType() == eBaseLineType.BASELINE_STATIC)
+                                            if (vectorItemTemp != null && vectorItemTemp.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                                             {
                                                 if (vectorItemTemp.baseLineState == eBaseLineState.STATE_SUCCEED && !vectorItemTemp.isSolutionSucceed())
                                                 {
@@ -617,9 +616,9 @@ namespace VelvaLin
                                         {
                                             item = listViewDataList.Items[index];
                                             BaseLineItem vectorItemTemp = repetionBaseLineManage.getForKeyId(CommonFunction.parseInt(item.Text));
-                                            if (vectorItemTemp != null && vectorItemTemp.getBaseLineType() == eBaseLineType.BASELINE_STATIC)
+                                            if (vectorItemTemp != null && vectorItemTemp.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                                             {
-                                                if (vectorItemTemp.baseLineState == eBaseLineState.STATE_WAIT_SOLVE)
+                                                if (vectorItemTemp.baseLineState == eBaseLineState.STATE_UNDO)
                                                 {
                                                     ((BaseLineStaticItem)vectorItemTemp).setProcessOption(formPanel.getSolveOption());
                                                 }
@@ -681,7 +680,7 @@ namespace VelvaLin
                         {
                             ListViewItem item = listViewDataList.Items[index];
                             BaseLineItem baseLine = repetionBaseLineManage.getForKeyId(CommonFunction.parseInt(item.Text));
-                            if (baseLine != null && baseLine.baseLineState == eBaseLineState.STATE_WAIT_SOLVE)
+                            if (baseLine != null && baseLine.baseLineState == eBaseLineState.STATE_UNDO)
                             {
                                 baseLine.startSloveBaseLine();
                             }

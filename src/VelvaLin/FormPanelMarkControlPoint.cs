@@ -78,7 +78,7 @@ namespace VelvaLin
             dropDownPointName.Enabled = bAdd;
 
             titileLabelWGS84 = new GeoImgTitileLabel(getString("string_wgs84_coord"));
-            panelLeft.Controls.Add(new GeoTitileLabel(getString("string_wgs84_coord")));
+            panelLeft.Controls.Add(new GeoImgTitileLabel(getString("string_wgs84_coord")));
             checkButtonWGS84 = new GeoCheckButton(getString("string_use_wgs84_coord"), true);
             dropDownListCoordType = new GeoDropDownList(getString("edit_text_coord_type"));
             dropDownListCoordType.addItem(getString("string_coord_type_0"), 0);
@@ -116,7 +116,7 @@ namespace VelvaLin
 
 
             titileLabelLocal = new GeoImgTitileLabel(getString("string_local_coord"));
-            panelRight.Controls.Add(new GeoTitileLabel(getString("string_local_coord")));
+            panelRight.Controls.Add(new GeoImgTitileLabel(getString("string_local_coord")));
             checkButtonPlane = new GeoCheckButton(getString("string_use_plane"), true);
             checkButtonHeight = new GeoCheckButton(getString("string_use_height"), true);
             editTextNorth = new GeoEditText(getString("string_north"));

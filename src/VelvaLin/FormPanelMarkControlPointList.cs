@@ -18,7 +18,7 @@ namespace VelvaLin
     {
         private System.ComponentModel.IContainer components = null;
         private geo.basic.widget.GeoCustomListView listViewDataList;
-        private geo.basic.widget.GeoTitileLabel titileLabel;
+        private geo.basic.widget.GeoImgTitileLabel titileLabel;
         private GeoButton ButtonOK;
         private geo.basic.widget.GeoCancelButton buttonAdd;
         private geo.basic.widget.GeoCancelButton buttonEdit;
@@ -441,7 +441,7 @@ namespace VelvaLin
         private void InitializeComponent()
         {
             this.listViewDataList = new geo.basic.widget.GeoCustomListView();
-            this.titileLabel = new geo.basic.widget.GeoTitileLabel();
+            this.titileLabel = new geo.basic.widget.GeoImgTitileLabel();
             this.ButtonOK = new geo.basic.widget.GeoButton();
             this.buttonAdd = new geo.basic.widget.GeoCancelButton();
             this.buttonEdit = new geo.basic.widget.GeoCancelButton();

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using geo.basic.widget;
 using Norrarix.Common;
-using geo.basic.widget.base_widget;
 using System;
 
 namespace VelvaLin
@@ -113,11 +112,11 @@ namespace VelvaLin
             editTextSignificaceLevel = new GeoEditText("");
             editTextBSStdLoef = new GeoEditText(getString("string_BS_std_loef"));
 
-            panelControl.Controls.Add(new GeoTitileLabel(getString("string_net_adjust_setting")));
+            panelControl.Controls.Add(new GeoImgTitileLabel(getString("string_net_adjust_setting")));
             panelControl.Controls.Add(editTextNumOfIteration);
             panelControl.Controls.Add(dropDawnListFreeAjustType);
             panelControl.Controls.Add(dropDawnListHeightFitMod);
-            panelControl.Controls.Add(new GeoTitileLabel(getString("string_chi_square_check")));
+            panelControl.Controls.Add(new GeoImgTitileLabel(getString("string_chi_square_check")));
             panelControl.Controls.Add(dropDawnListSignificaceLevel);
             panelControl.Controls.Add(editTextSignificaceLevel);
 

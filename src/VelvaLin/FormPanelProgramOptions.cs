@@ -29,9 +29,9 @@ namespace VelvaLin
             initControl();
         }
 
-        public override GeoFormPanel.eMainMenuType getFormType()
+        public override eMainMenuType getFormType()
         {
-            return GeoFormPanel.eMainMenuType.MENU_TYPE_SOFTWARE_SETTING;
+            return eMainMenuType.MENU_TYPE_SOFTWARE_SETTING;
         }
 
         public override bool isZoomForm()
@@ -66,7 +66,7 @@ namespace VelvaLin
             ButtonOK.Click     += ButtonOK_Click;
         }
 
-        public void OnCilckCallBack(object sender, GeoFormPanel.eMainMenuType nMenuType)
+        public void OnCilckCallBack(object sender, eMainMenuType nMenuType)
         {
             // The page is opened first, and then every tab button updates its selected look for
             // nMenuType.
@@ -80,7 +80,7 @@ namespace VelvaLin
             }
         }
 
-        private void OpenFrom(GeoFormPanel.eMainMenuType menuType)
+        private void OpenFrom(eMainMenuType menuType)
         {
             // Asking for the page that is already shown does nothing.
             if (mCurMainFrom != null && (mCurMainFrom.getFormType() == menuType))
@@ -89,7 +89,7 @@ namespace VelvaLin
             }
 
             GeoFormPanel curForm = null;
-            if (menuType == GeoFormPanel.eMainMenuType.MENU_TYPE_OPTIONS_GENERAL_SETTING)
+            if (menuType == eMainMenuType.MENU_TYPE_OPTIONS_GENERAL_SETTING)
             {
                 // The page is created once and reused, so its entries survive switching tabs and
                 // coming back.

@@ -3,20 +3,13 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using Geo.Language;
 
 
 using Norrarix.Software;
 using Norrarix.Common;
 using System.IO;
-using VelvaLin.Component.Software.Advanced;
-using Geo.Project;
 using VelvaLin.basic.widget;
 using geo.basic.widget;
-using Geo.Datum;
-using Sharpen;
-using Geo.Log;
-using Geo.Power;
 
 namespace VelvaLin
 {

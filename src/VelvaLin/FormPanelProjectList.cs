@@ -176,7 +176,7 @@ namespace VelvaLin
         private void InitializeComponent()
         {
             this.panelLift = new System.Windows.Forms.Panel();
-            this.titileLabelProjectList = new geo.basic.widget.GeoTitileLabel();
+            this.titileLabelProjectList = new geo.basic.widget.GeoImgTitileLabel();
             this.panelProjectList = new geo.basic.widget.GeoCustomPanel();
             this.panelRight = new System.Windows.Forms.Panel();
             this.nullLine = new geo.basic.widget.GeoNullLine();
@@ -267,6 +267,6 @@ namespace VelvaLin
         private Panel panelRight;
         private GeoCustomPanel panelProjectList;
         private GeoNullLine nullLine;
-        private GeoTitileLabel titileLabelProjectList;
+        private GeoImgTitileLabel titileLabelProjectList;
     }
 }

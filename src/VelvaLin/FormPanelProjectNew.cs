@@ -67,7 +67,7 @@ namespace VelvaLin
             {
                 // The previous project's parameters are offered only when a project is open, its
                 // type is Local, its parameters are not encrypted and it has a name.
-                if (CoordSystemType.Local == type && !ProjectManage.GetInstance().isCoordinateSystemParEncrypt() && ProjectCoordSystem.getInstance().strName.Length > 0)
+                if (CoordSystemType.SYSTEM_TYPE_LOCAL == type && !ProjectManage.GetInstance().isCoordinateSystemParEncrypt() && ProjectCoordSystem.getInstance().strName.Length > 0)
                 {
                     dropDownListCoordSystem.addItem(getString("string_coord_system_pre"), -1);
                 }

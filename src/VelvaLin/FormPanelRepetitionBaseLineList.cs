@@ -264,7 +264,7 @@ namespace VelvaLin
             if(this.listViewRepetBaseLineList.SelectedIndex < 0 || this.listViewRepetBaseLineList.SelectedIndex >= repetBaseLines.Count)
                 return;
             RepeatBaseLineItem repeatBaseLine = repetBaseLines[this.listViewRepetBaseLineList.SelectedIndex];
-            List<BaseLineItem> baselines = repeatBaseLine.baseLines;
+            List<BaseLineStaticItem> baselines = repeatBaseLine.baseLines;
             // The angle format is read once per refresh and applied to every azimuth cell.
             AngleFormatType aft = ConfigSystem.getInstance().getAngleFormatType();
             // A single Graphics object is shared by every state cell drawn in this refresh.
@@ -321,7 +321,7 @@ namespace VelvaLin
 
                 // Only static baselines fill the columns after the solution state. Other types
                 // leave those cells as they are.
-                if (item1.getBaseLineType() == eBaseLineType.BASELINE_STATIC)
+                if (item1.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                 {
                     StaticResult result = ((BaseLineStaticItem)item1).getSloveResult();
                     XYZCoord startCoord = item1.getStartCoord();
@@ -460,7 +460,7 @@ namespace VelvaLin
                 {
                     ListViewItem listViewItem2 = this.listViewDataList.Items[j];
                     BaseLineItem forKeyId2 = baselineManage.getForKeyId(CommonFunction.parseInt(listViewItem2.Text));
-                    if (forKeyId2 != null && forKeyId2.baseLineState != eBaseLineState.STATE_NONE && forKeyId2.baseLineState != eBaseLineState.STATE_FAILED && forKeyId2.baseLineState == eBaseLineState.STATE_SUCCEED)
+                    if (forKeyId2 != null && forKeyId2.baseLineState != eBaseLineState.STATE_UNDO && forKeyId2.baseLineState != eBaseLineState.STATE_FAILED && forKeyId2.baseLineState == eBaseLineState.STATE_SUCCEED)
                     {
                         forKeyId2.isSolutionSucceed();
                     }
@@ -512,7 +512,7 @@ namespace VelvaLin
                             BaseLineManage baselineManage = ObserveDataFileManage.getInstance().getBaseLineManage();
                             ListViewItem listViewItem = this.listViewDataList.Items[this.listViewDataList.SelectedIndex];
                             baseLine = baselineManage.getForKeyId(CommonFunction.parseInt(listViewItem.Text));
-                            if (baseLine.getBaseLineType() == eBaseLineType.BASELINE_STATIC)
+                            if (baseLine.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                             {
                                 FormPanelStaticOption formPanel = new FormPanelStaticOption();
                                 if (baseLine != null)
@@ -541,7 +541,7 @@ namespace VelvaLin
                                                 {
                                                     listViewItem = this.listViewDataList.Items[i];
                                                     BaseLineItem baseLine2 = baselineManage.getForKeyId(CommonFunction.parseInt(listViewItem.Text));
-                                                    if (baseLine2 != null && baseLine2.getBaseLineType() == eBaseLineType.BASELINE_STATIC)
+                                                    if (baseLine2 != null && baseLine2.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                                                     {
                                                         ((BaseLineStaticItem)baseLine2).setProcessOption(formPanel.getSolveOption());
                                                     }
@@ -558,7 +558,7 @@ namespace VelvaLin
                                                 {
                                                     listViewItem = this.listViewDataList.Items[i];
                                                     BaseLineItem baseLine2 = baselineManage.getForKeyId(CommonFunction.parseInt(listViewItem.Text));
-                                                    if (baseLine2 != null && baseLine2.getBaseLineType() == eBaseLineType.BASELINE_STATIC && (baseLine2.baseLineState == eBaseLineState.STATE_SUCCEED && !baseLine2.isSolutionSucceed()))
+                                                    if (baseLine2 != null && baseLine2.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC && (baseLine2.baseLineState == eBaseLineState.STATE_SUCCEED && !baseLine2.isSolutionSucceed()))
                                                     {
                                                         ((BaseLineStaticItem)baseLine2).setProcessOption(formPanel.getSolveOption());
                                                     }
@@ -574,7 +574,7 @@ namespace VelvaLin
                                                 {
                                                     listViewItem = this.listViewDataList.Items[i];
                                                     BaseLineItem baseLine2 = baselineManage.getForKeyId(CommonFunction.parseInt(listViewItem.Text));
-                                                    if (baseLine2 != null && baseLine2.getBaseLineType() == eBaseLineType.BASELINE_STATIC && (baseLine2.baseLineState == eBaseLineState.STATE_NONE))
+                                                    if (baseLine2 != null && baseLine2.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC && (baseLine2.baseLineState == eBaseLineState.STATE_UNDO))
                                                     {
                                                         ((BaseLineStaticItem)baseLine2).setProcessOption(formPanel.getSolveOption());
                                                     }
@@ -636,7 +636,7 @@ namespace VelvaLin
                         {
                             ListViewItem listViewItem = this.listViewDataList.Items[i];
                             BaseLineItem baseLine = baselineManage.getForKeyId(CommonFunction.parseInt(listViewItem.Text));
-                            if (baseLine != null && baseLine.baseLineState == eBaseLineState.STATE_NONE)
+                            if (baseLine != null && baseLine.baseLineState == eBaseLineState.STATE_UNDO)
                             {
                                 baseLine.startSloveBaseLine();
                             }

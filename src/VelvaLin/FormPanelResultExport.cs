@@ -80,7 +80,7 @@ namespace VelvaLin
             checkBoxExportAdjustHtml = new GeoCheckBox(LanguageManage.getString("string_export_format_adjust_html"));
             checkBoxExportParamHtml = new GeoCheckBox(LanguageManage.getString("string_export_format_param_html"));
 
-            panelControl.Controls.Add(new GeoTitileLabel(getString("string_export_data_format")));
+            panelControl.Controls.Add(new GeoImgTitileLabel(getString("string_export_data_format")));
             panelControl.Controls.Add(checkBoxExportCass);
             panelControl.Controls.Add(checkBoxExportCot);
             panelControl.Controls.Add(checkBoxExportSP);

@@ -135,7 +135,7 @@ namespace VelvaLin
         {
             BaseLineManage mBaseLineManage  = ObserveDataFileManage.getInstance().getBaseLineManage();
 
-            // True when no enabled baseline is useless or failed. In that case the user is asked
+            // True when no enabled baseline is unsolved or failed. In that case the user is asked
             // before every baseline is solved again. Otherwise only those pending baselines are
             // started.
             bool bNotSolved = true;
@@ -144,7 +144,7 @@ namespace VelvaLin
                 BaseLineItem mBaseLineItem = mBaseLineManage.get(i);
                 if (mBaseLineItem.bEnable)
                 {
-                    if (mBaseLineItem.baseLineState == eBaseLineState.STATE_USELESS || mBaseLineItem.baseLineState == eBaseLineState.STATE_FAILED)
+                    if (mBaseLineItem.baseLineState == eBaseLineState.STATE_UNDO || mBaseLineItem.baseLineState == eBaseLineState.STATE_FAILED)
                     {
                         bNotSolved = false;
                     }
@@ -169,7 +169,7 @@ namespace VelvaLin
                     BaseLineItem mBaseLineItem = mBaseLineManage.get(i);
                     if (mBaseLineItem.bEnable)
                     {
-                        if (mBaseLineItem.baseLineState == eBaseLineState.STATE_USELESS || mBaseLineItem.baseLineState == eBaseLineState.STATE_FAILED)
+                        if (mBaseLineItem.baseLineState == eBaseLineState.STATE_UNDO || mBaseLineItem.baseLineState == eBaseLineState.STATE_FAILED)
                         {
                             mBaseLineItem.startSloveBaseLine();
                         }
@@ -191,7 +191,7 @@ namespace VelvaLin
                 BaseLineItem mBaseLineItem = mBaseLineManage.get(i);
                 // Only enabled static baselines count. Null items are skipped rather than treated
                 // as failures.
-                if (mBaseLineItem == null || !mBaseLineItem.bEnable || mBaseLineItem.getBaseLineType() != eBaseLineType.TYPE_STATIC)
+                if (mBaseLineItem == null || !mBaseLineItem.bEnable || mBaseLineItem.getBaseLineType() != eGnssDataType.TYPE_GNSS_STATIC)
                     continue;
 
                 if (mBaseLineItem.baseLineState == eBaseLineState.STATE_SUCCEED)

@@ -263,7 +263,7 @@ namespace VelvaLin
             // Clearing first means the panel holds only the controls built here, in the order they
             // are added.
             panelControlLeft.Controls.Clear();
-            panelControlLeft.Controls.Add(new GeoTitileLabel(getString("string_menu_project_info_basic")));
+            panelControlLeft.Controls.Add(new GeoImgTitileLabel(getString("string_menu_project_info_basic")));
             panelControlLeft.Controls.Add(dropDawnListSolveMode);
             panelControlLeft.Controls.Add(dropDawnListEphType);
             panelControlLeft.Controls.Add(dropDawnEleCutOff);
@@ -276,7 +276,7 @@ namespace VelvaLin
             panelControlLeft.Controls.Add(dropDawnListRefCMPSat);
             panelControlLeft.Controls.Add(dropDawnListRefGALSat);
 
-            panelControlLeft.Controls.Add(new GeoTitileLabel(getString("string_qualified_solution")));
+            panelControlLeft.Controls.Add(new GeoImgTitileLabel(getString("string_qualified_solution")));
             panelControlLeft.Controls.Add(editTextLimitedRatio);
             panelControlLeft.Controls.Add(editTextLimitedRms);
 
@@ -316,21 +316,21 @@ namespace VelvaLin
             dropDownListApply.addItem(getString("string_apply_to_unqualified_baseline"),2);
 
             panelControlRight.Controls.Clear();
-            panelControlRight.Controls.Add(new GeoTitileLabel(getString("string_model_settings")));
+            panelControlRight.Controls.Add(new GeoImgTitileLabel(getString("string_model_settings")));
             panelControlRight.Controls.Add(dropDawnListTropModel);
             panelControlRight.Controls.Add(dropDawnListIonModel);
 
-            panelControlRight.Controls.Add(new GeoTitileLabel(getString("string_meteorological_parameters")));
+            panelControlRight.Controls.Add(new GeoImgTitileLabel(getString("string_meteorological_parameters")));
             panelControlRight.Controls.Add(editTextAirPressure);
             panelControlRight.Controls.Add(editTextRelativeHumidity);
 
-            panelControlRight.Controls.Add(new GeoTitileLabel(getString("string_satellite_system_settings")));
+            panelControlRight.Controls.Add(new GeoImgTitileLabel(getString("string_satellite_system_settings")));
             panelControlRight.Controls.Add(checkButtonGPS);
             panelControlRight.Controls.Add(checkButtonBDS);
             panelControlRight.Controls.Add(checkButtonGLO);
             panelControlRight.Controls.Add(checkButtonGAL);
 
-            panelControlRight.Controls.Add(new GeoTitileLabel(getString("edit_text_config_apply")));
+            panelControlRight.Controls.Add(new GeoImgTitileLabel(getString("edit_text_config_apply")));
             panelControlRight.Controls.Add(dropDownListApply);
             
             panelControlRight.updateControl();

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using geo.basic.widget;
-using geo.basic.utils;
 using geo.basic.Interface;
 
 namespace VelvaLin

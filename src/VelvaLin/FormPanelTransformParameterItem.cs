@@ -72,7 +72,7 @@ namespace VelvaLin
         {
             this.panelControl.Controls.Clear();
 
-            GeoTitileLabel tipLabel = new GeoTitileLabel(getString("string_known_point"));
+            GeoImgTitileLabel tipLabel = new GeoImgTitileLabel(getString("string_known_point"));
             this.panelControl.Controls.Add(tipLabel);
 
             //点名
@@ -92,7 +92,7 @@ namespace VelvaLin
             panelControl.Controls.Add(this.editTextHeight);
 
             //椭球坐标
-            tipLabel = new GeoTitileLabel(getString("string_wgs84_point"));
+            tipLabel = new GeoImgTitileLabel(getString("string_wgs84_point"));
             this.panelControl.Controls.Add(tipLabel);
             this.dropDownListCoordType = new GeoDropDownList(getString("edit_text_coord_type"));
             // SelectedIndex is used directly as the coordinate type, both when loading and when
@@ -128,7 +128,7 @@ namespace VelvaLin
             panelControl.Controls.Add(this.editTextOrgHeight);
 
             //其他选项
-            tipLabel = new GeoTitileLabel(getString("button_option"));
+            tipLabel = new GeoImgTitileLabel(getString("button_option"));
             this.panelControl.Controls.Add(tipLabel);
 
             this.checkButtonPlane = new GeoCheckButton(getString("string_use_plane_correct"));

@@ -269,7 +269,7 @@ namespace VelvaLin
             string sTempText;
             // Only metres switch to kilometres, so 2000 shows as "2km". Other units keep their own
             // suffix at any size.
-            if (type.getUnitType() == eLengthUnit.Meter && dTempLen >= 1000) {
+            if (type.getUnitType() == eLengthUnitType.UNIT_TYPE_METER && dTempLen >= 1000) {
                 sTempText = StringFunction.valueOf(dTempLen / 1000) + "km";
             } else {
                 sTempText = StringFunction.format("{0}{1}", StringFunction.valueOf(dTempLen), type.getUnit());

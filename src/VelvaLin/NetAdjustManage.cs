@@ -5,14 +5,7 @@ using System.Text;
 using VelvaLin;
 using System.IO;
 using Norrarix.Common;
-using VelvaLin.ControlPoint;
 using System.Windows.Forms;
-using Geo.CoordConvert;
-using Adjust.NetLib;
-using Adjust.Calculate;
-using Geo.Utils;
-using VelvaLin.Coordinate;
-using Geo.PublicStruct;
 
 namespace VelvaLin
 {
@@ -53,7 +46,7 @@ namespace VelvaLin
         /// </summary>
         public override void BLHtoxyh(tagCoordBLH blh, tagCoordxyh xyh)
         {
-            Norrarix.CoordConvert.xyhCoord c=ProjectCoordSystem.getInstance().BLHtoxyh(blh.dB, blh.dL, blh.dH);
+            xyhCoord c=ProjectCoordSystem.getInstance().BLHtoxyh(blh.dB, blh.dL, blh.dH);
             xyh.dx = c.dx;
             xyh.dy = c.dy;
             xyh.dh = c.dh;
@@ -64,7 +57,7 @@ namespace VelvaLin
         /// </summary>
         public override void xyhtoBLH(tagCoordxyh xyh, tagCoordBLH blh)
         {
-            Norrarix.CoordConvert.BLHCoord c = ProjectCoordSystem.getInstance().xyhtoBLH(xyh.dx,xyh.dy,xyh.dh);
+            BLHCoord c = ProjectCoordSystem.getInstance().xyhtoBLH(xyh.dx,xyh.dy,xyh.dh);
             blh.dB = c.dLatitude;
             blh.dL = c.dLongitude;
             blh.dH = c.dAltitude;
@@ -347,7 +340,7 @@ namespace VelvaLin
                 // Only enabled static baselines whose solution succeeded take part in the
                 // adjustment. Disabled, kinematic or failed baselines are skipped.
                 if (item.bEnable
-                    && item.getBaseLineType() == BASELINE_TYPE.STATIC
+                    && item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC
                     && item.isSolutionSucceed())
                 {
                     // A fresh StaticResult is built instead of passing the solver's object. DX, DY

@@ -4,10 +4,6 @@ using System.Windows.Forms;
 using geo.basic.widget;
 using System.Drawing;
 using VelvaLin.basic.widget;
-using Geo.Help;
-using Geo.Resource;
-using Geo.Datum;
-using Geo.Power;
 
 namespace VelvaLin
 {

@@ -2,10 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using geo.satellite.coreobs;
-using geo.satellite.coreref;
-using geo.revise;
-using geo.calculate;
 using geo.basic;
 using geo.basic.widget;
 

@@ -1,7 +1,5 @@
 using geo.basic;
 using geo.basic.widget;
-using geo.satellite.coreobs;
-using geo.satellite.coreref;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -1,4 +1,3 @@
-using geo.coordsys;
 using geo.basic;
 using geo.basic.Interface;
 using geo.basic.widget;
@@ -279,7 +278,7 @@ namespace VelvaLin
             mAntennaHeightParam = mFormPanelEditDataItemAntenna.getAntennaParameter();
             // For static data an invalid coordinate entry stops here before the listener is told.
             // The name, type and antenna values above are already stored by then.
-            if (nDataType == eGnssDataType.DataType_Static)
+            if (nDataType == eGnssDataType.TYPE_GNSS_STATIC)
             {
                 if (mFormPanelEditDataItemCoord != null 
                     && !mFormPanelEditDataItemCoord.onClickButtonOK())

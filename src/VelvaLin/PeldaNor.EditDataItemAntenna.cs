@@ -18,7 +18,7 @@ namespace VelvaLin
     /// </summary>
     public class FormPanelEditDataItemAntenna : GeoFormPanel, IControlMenuButtonListener
     {
-        private GeoTitileLabel titleLabel;
+        private GeoImgTitileLabel titleLabel;
         private GeoDropDownList dropDownListMeasureType;
         private GeoEditText editTextMeasureHeight;
         private GeoDropDownList dropDownListAntennaType;
@@ -71,7 +71,7 @@ namespace VelvaLin
             // handler is hooked to the measure type change below.
             editTextMeasureHeight.TextChanged += editTextAntennaHeight_TextChanged;
 
-            titleLabel = new GeoTitileLabel(getString("edit_text_antenna_param"));
+            titleLabel = new GeoImgTitileLabel(getString("edit_text_antenna_param"));
             titleLabel.addButton(new GeoImageButton(eMainMenuType.BUTTON_ADD,this));
             titleLabel.addButton(new GeoImageButton(eMainMenuType.BUTTON_EDIT, this));
             titleLabel.addButton(new GeoImageButton(eMainMenuType.BUTTON_DELETE, this));

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Norrarix.Common;
-using Geo.Coordinates;
-using Geo.Utils;
 
 namespace VelvaLin
 {
@@ -180,7 +178,7 @@ namespace VelvaLin
             }
 
             VelvaLin.ObserveDataFileManage.getInstance().loadConfig();
-            VelvaLin.ConfigControlLevel.getInstance().LoadConfig();
+            ConfigControlLevel.getInstance().LoadConfig();
 
             // 创建对应的工作目录
             IoFileManage.createDirectory(getProjectDataDirectory());
@@ -281,7 +279,7 @@ namespace VelvaLin
             // Writes the flag back through Save and loads the .EP or .SP coordinate file to match.
             setUseEncrypt(isCoordinateSystemParEncrypt());
             ObserveDataFileManage.getInstance().loadConfig();
-            VelvaLin.ConfigControlLevel.getInstance().LoadConfig();
+            ConfigControlLevel.getInstance().LoadConfig();
             ProjectCoordSystem.getInstance().setUseCoordSystemType(getUseCoordSystemType());
 
             // 创建对应的工作目录
@@ -345,7 +343,7 @@ namespace VelvaLin
         // 输入加密串，如果解析出错返回false，如果未加密或加密串正确则返回true;
         public bool InputPassword(string strPassword)
         {
-            return VelvaLin.ProjectCoordSystem.getInstance().inputPassword(strPassword);
+            return ProjectCoordSystem.getInstance().inputPassword(strPassword);
         }
 
         // 新建一个项目文件

@@ -51,7 +51,7 @@ namespace VelvaLin
         {
             string str = "";
             LengthUnitType nType = ConfigSystem.getInstance().getLenghtUnitType();
-            if (nType.getUnitType() == ELengthUnitType.meter)
+            if (nType.getUnitType() == eLengthUnitType.UNIT_TYPE_METER)
             {
                 str = (StringFunction.valueOf(mdMeasureHeight)) + "m";
             }

@@ -1,5 +1,4 @@
 using System.Drawing.Drawing2D;
-using Geo.Utils;
 using Norrarix.Common;
 
 namespace VelvaLin

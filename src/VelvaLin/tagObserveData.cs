@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using Norrarix.Common;
-using Geo.Utils;
 
 namespace VelvaLin
 {

@@ -1,6 +1,5 @@
 namespace VelvaLin
 {
-    using geo.coordconvert;
 
     public class textCoordConvert : CoordConvertListener
     {

@@ -357,7 +357,7 @@ namespace Norrarix.Common
                                                                                       dt.Year, dt.Month, dt.Day);
 
                 string strLogType = "";
-                if (logType == eLogType.TYPE_BASELINE_LOG)
+                if (logType == eLogType.TYPE_BASELINE)
                     strLogType = "(BaseLine)";
 
                 FileStream fs = new FileStream(strFileName, FileMode.Append);

@@ -9,10 +9,7 @@ using System.Drawing;
 
 using System.IO;
 
-using Geo.Utils;
 
-using Geo.Coordinates;
-using Geo.Coordinates.Transformation;
 
 using System.Drawing.Imaging;
 using Norrarix.Common;

@@ -304,6 +304,7 @@ namespace Norrarix.Common
         BUTTON_ITEM_LOCATION_START = 4000,      //按钮：离开Item坐标起始点
         BUTTON_ITEM_LOCATION_END = 4099,        //按钮：离开Item坐标终止点
         BUTTON_ITEM_2 = 4500,		            //按钮：离开Item垂距(ELEMENT_ITEM_2)
+        MAX_BASE_LINE_BUTTON = 5000,            //按钮：定位基线起始值(加基线序号)
 	};
 
 	public enum eMakeType

@@ -1,15 +1,15 @@
-using norrarix.basic.widget;
+using geo.basic.widget;
 using System;
 
 namespace Norrarix.CoordSystem
 {
-    public class FormPanelCoordSystemCorrectParam : NorrarixFormPanel
+    public class FormPanelCoordSystemCorrectParam : GeoFormPanel
     {
         private CoordinateSystem_CorrectParameter correctParameter = new CoordinateSystem_CorrectParameter();
-        private NorrarixCheckButton checkButtonUse;
-        private NorrarixEditText editTextDN;
-        private NorrarixEditText editTextDE;
-        private NorrarixEditText editTextDH;
+        private GeoCheckButton checkButtonUse;
+        private GeoEditText editTextDN;
+        private GeoEditText editTextDE;
+        private GeoEditText editTextDH;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel panelControl;
 
@@ -57,12 +57,12 @@ namespace Norrarix.CoordSystem
         {
             panelControl.Controls.Clear();
 
-            checkButtonUse = new NorrarixCheckButton(getString("string_use"));
+            checkButtonUse = new GeoCheckButton(getString("string_use"));
             checkButtonUse.CheckedChanged += new EventHandler(checkButton_CheckedChanged);
 
-            editTextDN = new NorrarixEditText(getString("string_north"));
-            editTextDE = new NorrarixEditText(getString("string_east"));
-            editTextDH = new NorrarixEditText(getString("string_height"));
+            editTextDN = new GeoEditText(getString("string_north"));
+            editTextDE = new GeoEditText(getString("string_east"));
+            editTextDH = new GeoEditText(getString("string_height"));
            
             panelControl.Controls.Add(checkButtonUse);
             panelControl.Controls.Add(editTextDN);
@@ -73,7 +73,7 @@ namespace Norrarix.CoordSystem
             int nTop = 0;
             for (int i = 0; i < panelControl.Controls.Count; i++)
             {
-                NorrarixUserControl tempControl = (NorrarixUserControl)panelControl.Controls[i];
+                GeoUserControl tempControl = (GeoUserControl)panelControl.Controls[i];
                 if (tempControl.Visible)
                 {
                     tempControl.Location = new System.Drawing.Point(0, nTop);

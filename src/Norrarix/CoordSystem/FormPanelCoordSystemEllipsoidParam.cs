@@ -1,16 +1,16 @@
-using norrarix.basic.widget;
+using geo.basic.widget;
 using Norrarix.Common;
 using System;
 
 namespace Norrarix.CoordSystem
 {
-    public class FormPanelCoordSystemEllipsoidParam : NorrarixFormPanel
+    public class FormPanelCoordSystemEllipsoidParam : GeoFormPanel
     {
         private CoordinateSystem_EllipsoidParameter ellipsoidParameter = new CoordinateSystem_EllipsoidParameter();
-        private NorrarixDropDownList dropDownEllipsoid;
-        private NorrarixEditText editTextEllipsoidName;
-        private NorrarixEditText editTextEllipsoidA;
-        private NorrarixEditText editTextEllipsoidF;
+        private GeoDropDownList dropDownEllipsoid;
+        private GeoEditText editTextEllipsoidName;
+        private GeoEditText editTextEllipsoidA;
+        private GeoEditText editTextEllipsoidF;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel panelControl;
 
@@ -60,10 +60,10 @@ namespace Norrarix.CoordSystem
         {
             panelControl.Controls.Clear();
 
-            dropDownEllipsoid = new NorrarixDropDownList(getString("edit_text_ellipsoid_name"));
-            editTextEllipsoidName = new NorrarixEditText(getString("edit_text_defined_name"));
-            editTextEllipsoidA = new NorrarixEditText(getString("edit_text_ellipsoid_a"));
-            editTextEllipsoidF = new NorrarixEditText(getString("edit_text_ellipsoid_f"));
+            dropDownEllipsoid = new GeoDropDownList(getString("edit_text_ellipsoid_name"));
+            editTextEllipsoidName = new GeoEditText(getString("edit_text_defined_name"));
+            editTextEllipsoidA = new GeoEditText(getString("edit_text_ellipsoid_a"));
+            editTextEllipsoidF = new GeoEditText(getString("edit_text_ellipsoid_f"));
 
             for (int i = 0; i < EllipsoidManage.GetInstance().size();i++)
             {
@@ -88,7 +88,7 @@ namespace Norrarix.CoordSystem
             int nTop = 0;
             for (int i = 0; i < panelControl.Controls.Count; i++)
             {
-                NorrarixUserControl tempControl = (NorrarixUserControl)panelControl.Controls[i];
+                GeoUserControl tempControl = (GeoUserControl)panelControl.Controls[i];
                 if (tempControl.Visible)
                 {
                     tempControl.Location = new System.Drawing.Point(0, nTop);

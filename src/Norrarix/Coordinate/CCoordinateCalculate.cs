@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Norrarix.Coordinate {
 /// <summary>
 /// This holds the native calculation state: coordinate system, control points and derived
 /// parameters. Results are read back through the Get methods.
@@ -166,5 +165,4 @@ public class CCoordinateCalculate : IDisposable {
     bool ret = CoordConvertLibPINVOKE.CCoordinateCalculate_checkHeightCalculate(swigCPtr);
     return ret;
   }
-}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Norrarix.Coordinate {
 /// <summary>
 /// This holds the list of Calculate_SevenParameter entries and the parameters solved from them.
 /// </summary>
@@ -92,5 +91,4 @@ public class CCoordinateCalculate_SevenParameter : IDisposable {
     if (CoordConvertLibPINVOKE.SWIGPendingException.Pending) throw CoordConvertLibPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
-}
 }

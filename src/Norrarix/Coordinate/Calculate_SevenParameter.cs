@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Norrarix.Coordinate {
 public class Calculate_SevenParameter : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
@@ -53,5 +52,4 @@ public class Calculate_SevenParameter : IDisposable {
 
   public Calculate_SevenParameter() : this(CoordConvertLibPINVOKE.new_Calculate_SevenParameter(), true) {
   }
-}
 }

@@ -1,4 +1,3 @@
-namespace Norrarix.Road {
     using System;
     
 /// <summary>
@@ -79,5 +78,4 @@ public class CStakeCurveManage : CStakeRoadManage {
     return ret;
   }
 
-}
 }

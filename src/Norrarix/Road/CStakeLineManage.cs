@@ -1,4 +1,3 @@
-namespace Norrarix.Road {
     using System;
     
 /// <summary>
@@ -154,5 +153,4 @@ public class CStakeLineManage : CStakeManage {
     RoadLibPINVOKE.CStakeLineManage_reCalculateMileage(swigCPtr);
   }
 
-}
 }

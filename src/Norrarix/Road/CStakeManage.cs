@@ -1,4 +1,3 @@
-namespace Norrarix.Road {
     using System;
     
 /// <summary>
@@ -106,5 +105,4 @@ public class CStakeManage : global::System.IDisposable {
     return ret;
   }
 
-}
 }

@@ -5,7 +5,7 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
-using norrarix.basic.widget;
+using geo.basic.widget;
 using System.IO.Compression;
 using VelvaLin;
 
@@ -199,7 +199,7 @@ namespace Norrarix.Software
         {
             if (!isInitUpdate)
             {
-                NorrarixTopMessageBox.Show(LanguageManage.getString("string_connect_server_failed"),
+                GeoTopMessageBox.Show(LanguageManage.getString("string_connect_server_failed"),
                     MessageBoxButtons.AbortRetryIgnore);
             }
         }
@@ -207,7 +207,7 @@ namespace Norrarix.Software
         private void OnFineNewVersion(string strSize, string strVersion, string strAppName, string strAppURL)
         {
             FormPanelProgramUpdate updateProgram = new FormPanelProgramUpdate(strVersion, strSize , strAppName,strAppURL);
-            NorrarixSemiDialogForm dlg = new NorrarixSemiDialogForm(updateProgram);
+            GeoSemiDialogForm dlg = new GeoSemiDialogForm(updateProgram);
             if( System.Windows.Forms.DialogResult.OK ==  dlg.ShowDialog())
             {
                 ConfigSystem.getInstance().setIgnoreUpdateVersion(strVersion);
@@ -220,7 +220,7 @@ namespace Norrarix.Software
         {
             if (!isInitUpdate)
             {
-                NorrarixTopMessageBox.Show(LanguageManage.getString("string_already_new_version"),
+                GeoTopMessageBox.Show(LanguageManage.getString("string_already_new_version"),
                     MessageBoxButtons.OK);
             }
         }

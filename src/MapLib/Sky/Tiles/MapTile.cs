@@ -1,5 +1,4 @@
 using System;
-using MapLib.Sky.Common;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Net;

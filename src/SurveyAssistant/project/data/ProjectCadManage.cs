@@ -1,10 +1,5 @@
 namespace SurveyAssistant.project.data
 {
-    using SurveyAssistant.dxffile.pldxf;
-    using SurveyAssistant.entity.cad;
-    using SurveyAssistant.entity.cad.element;
-    using SurveyAssistant.project.db;
-    using SurveyAssistant.tool.rb;
     using System;
     using System.Drawing;
 
@@ -383,11 +378,11 @@ namespace SurveyAssistant.project.data
             // Both tables are created on the first layer insert for a project.
             if (!instance.tabIsExist("CadLayerTable"))
             {
-                instance.execDML(SQLUtilities.SqlCreateTable.CadLayerTable);
+                instance.execDML(SqlCreateTable.CadLayerTable);
             }
             if (!ProjectDbFileManage.getInstance().tabIsExist("CadEntityTable"))
             {
-                instance.execDML(SQLUtilities.SqlCreateTable.CadEntityTable);
+                instance.execDML(SqlCreateTable.CadEntityTable);
             }
             // The name has its quotes doubled, and the colour is stored as a signed ARGB int, e.g.
             // Black gives -16777216. Visible and Selectable are stored as quoted '1' or '0'. ID is

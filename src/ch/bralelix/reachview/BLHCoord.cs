@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ch.bralelix.reachview {
 /// <summary>
 /// All properties read and write the native object through the handle. No managed copy of the
 /// values is kept.
@@ -96,5 +95,4 @@ public class BLHCoord : IDisposable {
     if (CoordConvertLibPINVOKE.SWIGPendingException.Pending) throw CoordConvertLibPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
-}
 }

@@ -1,5 +1,4 @@
 using geo.basic.widget;
-using geo.widget.netcore;
 using VelvaLin.basic.widget;
 using System;
 using System.Drawing;

@@ -810,7 +810,7 @@ namespace geo.basic.widget
             {
                 if (selectedItemIndexs.Count > 0)
                 {
-                    mControlFormListener.OnCilckCallBack(this, IMainMenuType.eMainMenuType.BUTTON_EDIT);
+                    mControlFormListener.OnCilckCallBack(this, eMainMenuType.BUTTON_EDIT);
                 }
             }
         }

@@ -1,5 +1,4 @@
 using geo.basic.Interface;
-using geo.widget.netcore;
 using VelvaLin.Properties;
 using System;
 using System.Drawing;

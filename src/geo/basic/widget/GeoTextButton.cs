@@ -1,4 +1,3 @@
-using geo.widget.netcore;
 using System.Drawing;
 using System.Windows.Forms;
 

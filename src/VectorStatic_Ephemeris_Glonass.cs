@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.InteropServices;
+
+public class VectorStatic_Ephemeris_Glonass : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal VectorStatic_Ephemeris_Glonass(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(VectorStatic_Ephemeris_Glonass obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~VectorStatic_Ephemeris_Glonass() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          StaticSloveLibPINVOKE.delete_VectorStatic_Ephemeris_Glonass(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public void Clear() {
+    StaticSloveLibPINVOKE.VectorStatic_Ephemeris_Glonass_Clear(swigCPtr);
+  }
+
+  public VectorStatic_Ephemeris_Glonass() : this(StaticSloveLibPINVOKE.new_VectorStatic_Ephemeris_Glonass__SWIG_0(), true) {
+  }
+
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.InteropServices;
+
+public class VectorStatic_Ephemeris_Sp3 : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal VectorStatic_Ephemeris_Sp3(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(VectorStatic_Ephemeris_Sp3 obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~VectorStatic_Ephemeris_Sp3() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          StaticSloveLibPINVOKE.delete_VectorStatic_Ephemeris_Sp3(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public void Clear() {
+    StaticSloveLibPINVOKE.VectorStatic_Ephemeris_Sp3_Clear(swigCPtr);
+  }
+
+  public VectorStatic_Ephemeris_Sp3() : this(StaticSloveLibPINVOKE.new_VectorStatic_Ephemeris_Sp3__SWIG_0(), true) {
+  }
+
+}
