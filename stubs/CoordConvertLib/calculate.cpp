@@ -3,7 +3,9 @@
 // nSourceType is 1, against known local x/y/h).
 //   Calculate_SevernPar: seven parameters (model option.nMode_SevenPar: 0 Bursa, 1 Bursa
 //     rigorous, 2 Helmert) between WGS84 ECEF and the known points lifted to ECEF on the
-//     system's ellipsoid and projection; points with bUsePlane, at least three.
+//     system's ellipsoid and projection (height: known h, or the source height when the point's
+//     height is not used); points with bUsePlane, at least three. The result keeps the system's
+//     ellipsoid and projection and switches the plane and height models off.
 //   Calculate_HAndVPar: plane similarity (four parameters; origin at the centroid for horizontal
 //     adjustment, nMode_FourPar 0 or nConvertMode 1, else at 0/0) from bUsePlane points, then
 //     height from bUseHeight points: vertical balancing (nHeightFittingMode 4 or nConvertMode 1)

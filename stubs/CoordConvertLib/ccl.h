@@ -139,12 +139,14 @@ class Projector {
   void inverse(double x, double y, double& B, double& L) const;
 
  private:
-  enum Kind { TM, MERC, LCC, STEREA, CASS, SOMERC } kind_;
+  enum Kind { TM, MERC, LCC, STEREA, CASS, SOMERC, OMERC, KROVAK } kind_;
   double a_, e_, e2_, lon0_, lat0_, k0_, fn_, fe_;
   bool south_;
-  double n_, A_, alp_[7], bet_[7], xi0_;     // TM series
+  double A_, alp_[7], bet_[7], xi0_;         // Krueger series (TM, Cassini)
   double lccN_, lccF_, rho0_;                 // LCC
-  double R_, c_, chi0_, sn_;                  // double stereographic / Swiss oblique Mercator
+  double R_, c_, chi0_, sn_;                  // conformal sphere (stereographic, Swiss, Krovak)
+  double omA_, omH_, g0_, uc_, gc_;           // Hotine oblique Mercator
+  double alpc_, kn_, kr0_, ktp_;              // Krovak
   void raw_fwd(double phi, double lam, double& n, double& e) const;
   void raw_inv(double n, double e, double& phi, double& lam) const;
   double psi(double phi) const;               // isometric latitude

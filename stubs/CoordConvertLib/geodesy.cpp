@@ -8,8 +8,13 @@
 //   Mercator (5, 173), Lambert conformal conic 1SP (6, 161) and 2SP (7, 162), oblique/double
 //   stereographic (3, 4, 214, 215), Romania Stereo 1930/1970 (8, 9: double stereographic with
 //   their fixed constants), Cassini-Soldner (112), Swiss oblique Mercator (213).
-//   Hotine oblique Mercator (191) and Krovak (151) are not implemented; they fall back to Gauss.
+//   Hotine oblique Mercator (191: centre dReferenceLatitude/dCentralMeridian, azimuth dAzimuth,
+//   grid angle dGridAngle, scale dTK, false origin at the centre) and Krovak (151: centre
+//   latitude dReferenceLatitude, origin longitude dCentralMeridian, cone-axis co-latitude
+//   dAzimuth, pseudo standard parallel dParallel1 or 78.5, scale dTK; bSouth gives positive
+//   southing/westing).
 #include "ccl.h"
+#include <algorithm>
 #include <cmath>
 
 static const double D2R = M_PI / 180.0;
@@ -97,13 +102,14 @@ Projector::Projector(const Ellipsoid& el, const CoordinateSystem_ProjectParamete
       break;
     case 112: kind_ = CASS; k0_ = 1; break;
     case 213: kind_ = SOMERC; break;
+    case 191: kind_ = OMERC; break;
+    case 151: kind_ = KROVAK; break;
     default:  // Gauss and anything else: projection surface lifted by the projection height
       k0_ *= 1 + p.dProjectionHeight / a_;
       break;
   }
   // Krueger series (TM, and the meridian arc for Cassini)
   double n = el.f / (2 - el.f), n2 = n * n, n3 = n2 * n, n4 = n3 * n, n5 = n4 * n, n6 = n5 * n;
-  n_ = n;
   A_ = a_ / (1 + n) * (1 + n2 / 4 + n4 / 64 + n6 / 256);
   alp_[1] = n / 2 - 2 * n2 / 3 + 5 * n3 / 16 + 41 * n4 / 180 - 127 * n5 / 288 + 7891 * n6 / 37800;
   alp_[2] = 13 * n2 / 48 - 3 * n3 / 5 + 557 * n4 / 1440 + 281 * n5 / 630 - 1983433 * n6 / 1935360;
@@ -132,13 +138,32 @@ Projector::Projector(const Ellipsoid& el, const CoordinateSystem_ProjectParamete
                 : (std::log(m(std1)) - std::log(m(std2))) / (std::log(t(std1)) - std::log(t(std2)));
     lccF_ = m(std1) / (lccN_ * std::pow(t(std1), lccN_));
     rho0_ = a_ * k0_ * lccF_ * std::pow(t(lat0_), lccN_);
-  } else if (kind_ == STEREA || kind_ == SOMERC) {
+  } else if (kind_ == STEREA || kind_ == SOMERC || kind_ == OMERC || kind_ == KROVAK) {
     // conformal sphere at the origin (Gauss sphere): radius R_, exponent c_, sphere latitude chi0_
     double s0 = std::sin(lat0_), c0 = std::cos(lat0_);
     R_ = a_ * std::sqrt(1 - e2_) / (1 - e2_ * s0 * s0);
     c_ = std::sqrt(1 + e2_ * std::pow(c0, 4) / (1 - e2_));
     chi0_ = std::asin(s0 / c_);
     sn_ = std::asinh(std::tan(chi0_)) - c_ * ps0;  // sphere isometric lat = c_ * psi + sn_
+    double sg = lat0_ < 0 ? -1 : 1, alp = p.dAzimuth * D2R;
+    if (kind_ == OMERC) {
+      omA_ = c_ * k0_ * R_;
+      double D = c_ * std::sqrt(1 - e2_) / (c0 * std::sqrt(1 - e2_ * s0 * s0)), D2 = std::max(D * D, 1.0);
+      double F = D + std::sqrt(D2 - 1) * sg, G = (F - 1 / F) / 2, lonc = lon0_;
+      omH_ = F * std::exp(-c_ * ps0);
+      g0_ = std::asin(std::sin(alp) / D);
+      lon0_ = lonc - std::asin(G * std::tan(g0_)) / c_;
+      uc_ = std::fabs(std::cos(alp)) < 1e-12 ? omA_ * (lonc - lon0_)
+                                              : omA_ / c_ * std::atan(std::sqrt(D2 - 1) / std::cos(alp)) * sg;
+      uc_ = std::fabs(uc_) * sg;
+      gc_ = p.dGridAngle * D2R;
+    } else if (kind_ == KROVAK) {
+      double php = (p.dParallel1 != 0 ? p.dParallel1 : 78.5) * D2R;
+      alpc_ = alp;
+      kn_ = std::sin(php);
+      kr0_ = k0_ * R_ / std::tan(php);
+      ktp_ = std::tan(M_PI / 4 + php / 2);
+    }
   }
 }
 
@@ -168,6 +193,24 @@ void Projector::raw_fwd(double phi, double lam, double& n, double& e) const {
         e = R_ * k0_ * lb;
         n = R_ * k0_ * std::atanh(std::sin(bb));
       }
+      return;
+    }
+    case OMERC: {
+      double Q = omH_ * std::exp(c_ * psi(phi)), S = (Q - 1 / Q) / 2, T = (Q + 1 / Q) / 2;
+      double V = std::sin(c_ * lam), U = (-V * std::cos(g0_) + S * std::sin(g0_)) / T;
+      double v = omA_ * std::log((1 - U) / (1 + U)) / (2 * c_);
+      double u = omA_ * std::atan2(S * std::cos(g0_) + V * std::sin(g0_), std::cos(c_ * lam)) / c_ - uc_;
+      e = v * std::cos(gc_) + u * std::sin(gc_);
+      n = u * std::cos(gc_) - v * std::sin(gc_);
+      return;
+    }
+    case KROVAK: {  // Gauss sphere, then a conic about the oblique cone axis; n, e point north/east
+      double U = std::atan(std::sinh(c_ * psi(phi) + sn_)), V = -c_ * lam;
+      double T = std::asin(std::cos(alpc_) * std::sin(U) + std::sin(alpc_) * std::cos(U) * std::cos(V));
+      double D = std::asin(std::cos(U) * std::sin(V) / std::cos(T)), th = kn_ * D;
+      double r = kr0_ * std::pow(ktp_ / std::tan(T / 2 + M_PI / 4), kn_);
+      n = -r * std::cos(th);
+      e = -r * std::sin(th);
       return;
     }
     case CASS: {
@@ -228,6 +271,23 @@ void Projector::raw_inv(double n, double e, double& phi, double& lam) const {
       }
       phi = phi_from_psi((std::asinh(std::tan(chi)) - sn_) / c_);
       lam = l / c_;
+      return;
+    }
+    case OMERC: {
+      double v = e * std::cos(gc_) - n * std::sin(gc_), u = n * std::cos(gc_) + e * std::sin(gc_) + uc_;
+      double Q = std::exp(-c_ * v / omA_), S = (Q - 1 / Q) / 2, T = (Q + 1 / Q) / 2;
+      double V = std::sin(c_ * u / omA_), U = (V * std::cos(g0_) + S * std::sin(g0_)) / T;
+      phi = phi_from_psi((std::atanh(U) - std::log(omH_)) / c_);
+      lam = -std::atan2(S * std::cos(g0_) - V * std::sin(g0_), std::cos(c_ * u / omA_)) / c_;
+      return;
+    }
+    case KROVAK: {
+      double X = -n, Y = -e, r = std::hypot(X, Y), D = std::atan2(Y, X) / kn_;
+      double T = 2 * (std::atan(std::pow(kr0_ / r, 1 / kn_) * ktp_) - M_PI / 4);
+      double U = std::asin(std::cos(alpc_) * std::sin(T) - std::sin(alpc_) * std::cos(T) * std::cos(D));
+      double V = std::asin(std::cos(T) * std::sin(D) / std::cos(U));
+      phi = phi_from_psi((std::asinh(std::tan(U)) - sn_) / c_);
+      lam = -V / c_;
       return;
     }
     case CASS: {

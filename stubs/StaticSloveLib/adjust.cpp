@@ -46,7 +46,7 @@ double chi2inv(double p, int r) {
 }
 
 struct Line {      // a usable baseline between points i -> j (indices into the point list)
-  int i, j, src;   // src: index into the input lines
+  int i, j;
   double d[3];     // observed vector
   double Q[9];     // its covariance (scaled by BSStdLoef^2)
   double W[9];     // whitening matrix W with W Q W^T = I (lower triangular)
@@ -78,11 +78,10 @@ std::vector<Line> usableLines(const std::vector<StaticResult>& in, const std::ve
   std::vector<Line> out;
   comp.resize(names.size());
   std::iota(comp.begin(), comp.end(), 0);
-  for (size_t s = 0; s < in.size(); ++s) {
-    const StaticResult& b = in[s];
+  for (const StaticResult& b : in) {
     auto i = idx.find(b.strBasePointName), j = idx.find(b.strRovePointName);
     if (i == idx.end() || j == idx.end() || i->second == j->second) continue;
-    Line l{i->second, j->second, (int)s, {b.DX, b.DY, b.DZ},
+    Line l{i->second, j->second, {b.DX, b.DY, b.DZ},
            {b.Q11, b.Q12, b.Q13, b.Q12, b.Q22, b.Q23, b.Q13, b.Q23, b.Q33}, {}};
     for (double& q : l.Q) q *= k * k;
     if (!whiten(l.Q, l.W, 3)) {  // no usable covariance: 5 mm + 1 ppm per component
@@ -304,7 +303,7 @@ bool CAdjustCalculate::Local2DNetAdjust() {
   }
 
   // datum: local plane control points are fixed; a part without one keeps its first point
-  std::vector<int> col(np, -1), nctl;
+  std::vector<int> col(np, -1);
   std::vector<double> N(np), E(np);
   std::map<int, int> ctlCount;
   for (int n = 0; n < np; ++n) {

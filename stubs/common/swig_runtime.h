@@ -84,17 +84,17 @@ inline char* SWIG_csharp_string(const std::string& s) { return SWIG_csharp_strin
 
 // ---- mechanical wrappers; entry points are CSharp_<Cls>_<f>_set / _get etc. -------------------
 // plain value field (double, int, ...)
-#define SWIG_FIELD_I(Cls, f, T)                                                                    \
+#define SWIG_FIELD_I(Cls, f, T)                                                                  \
   SWIGEXPORT void CSharp_##Cls##_##f##_set(void* p, T v) { static_cast<Cls*>(p)->f = v; }        \
   SWIGEXPORT T CSharp_##Cls##_##f##_get(void* p) { return static_cast<Cls*>(p)->f; }
 // bool field, crossing as unsigned int
-#define SWIG_FIELD_BOOL_I(Cls, f)                                                                  \
+#define SWIG_FIELD_BOOL_I(Cls, f)                                                                \
   SWIGEXPORT void CSharp_##Cls##_##f##_set(void* p, unsigned int v) {                            \
     static_cast<Cls*>(p)->f = v != 0;                                                            \
   }                                                                                              \
   SWIGEXPORT unsigned int CSharp_##Cls##_##f##_get(void* p) { return static_cast<Cls*>(p)->f ? 1 : 0; }
 // std::string field
-#define SWIG_FIELD_STR_I(Cls, f)                                                                   \
+#define SWIG_FIELD_STR_I(Cls, f)                                                                 \
   SWIGEXPORT void CSharp_##Cls##_##f##_set(void* p, const char* v) {                             \
     if (!v) {                                                                                    \
       SWIG_CSharpSetPendingExceptionArgument(SWIG_CSharpArgumentNullException, "null string", 0); \
@@ -104,7 +104,7 @@ inline char* SWIG_csharp_string(const std::string& s) { return SWIG_csharp_strin
   }                                                                                              \
   SWIGEXPORT char* CSharp_##Cls##_##f##_get(void* p) { return SWIG_csharp_string(static_cast<Cls*>(p)->f); }
 // member object: _get returns a pointer INTO the parent (non-owning on the C# side), _set copies
-#define SWIG_FIELD_OBJ_I(Cls, f, T)                                                                \
+#define SWIG_FIELD_OBJ_I(Cls, f, T)                                                              \
   SWIGEXPORT void CSharp_##Cls##_##f##_set(void* p, void* v) {                                   \
     if (v) static_cast<Cls*>(p)->f = *static_cast<T*>(v);                                        \
   }                                                                                              \
