@@ -11,8 +11,9 @@ public class LanguageManageTests
     [Fact]
     public void DefaultTextOfAKeyIsKeptForLaterLookups()
     {
-        Assert.Equal("", LanguageManage.getString("string_test_only_key"));
-        Assert.Equal("测试", LanguageManage.getString("string_test_only_key", "测试"));
-        Assert.Equal("测试", LanguageManage.getString("string_test_only_key"));
+        string key = "string_test_" + System.Guid.NewGuid().ToString("N");
+        Assert.Equal("", LanguageManage.getString(key));
+        Assert.Equal("测试", LanguageManage.getString(key, "测试"));
+        Assert.Equal("测试", LanguageManage.getString(key));
     }
 }

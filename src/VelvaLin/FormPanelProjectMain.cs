@@ -114,7 +114,7 @@ namespace VelvaLin
                         {
                             // Cuts the file name off to leave its folder, so "D:\p\x.GSW" becomes
                             // "D:\p". A name with no backslash is kept whole.
-                            string dir = openDialog.FileName;
+                            string dir = ProjectManage.toProgramPath(openDialog.FileName);
                             if (dir.IndexOf('\\') >= 0)
                             {
                                 dir = dir.Substring(0, dir.LastIndexOf('\\'));

@@ -142,7 +142,9 @@ namespace VelvaLin
 
         public CoordSystemType getCoordSystemType()
         {
-            return (CoordSystemType)(dropDownListCoordSystem.SelectedIndex);
+            // Both sources, the previous project's (-1) and the local default (0), give local
+            // parameters.
+            return (CoordSystemType)Math.Max(0, dropDownListCoordSystem.SelectedIndex);
         }
 
         public void setOperatore(string strOperator)
@@ -611,15 +613,17 @@ namespace VelvaLin
                     mFormPanelProjectInfoBasic.getOperatore(), mFormPanelProjectInfoBasic.getInstrument(),
                     mFormPanelProjectInfoBasic.getRemark(), mFormPanelProjectInfoBasic.getCreateTime());
 
-            // The coordinate and control level parameters are written to their singletons only
-            // after createProject has been called.
+            // The coordinate and control level parameters are written to their singletons, and
+            // saved into the new project, only after createProject has been called.
             if (mFormPanelProjectInfoCoordSystem != null)
             {
                 ProjectCoordSystem.getInstance().setCoordSystemParameter(mFormPanelProjectInfoCoordSystem.getCoordinateSystemParameter());
+                ProjectCoordSystem.getInstance().Save();
             }
             if (mFormPanelProjectInfoControlLevel != null)
             {
                 ConfigControlLevel.getInstance().setControlLevelParameter(mFormPanelProjectInfoControlLevel.getControlLevelParameter());
+                ConfigControlLevel.getInstance().SaveConfig();
             }
             if (mControlFormListener != null)
             {

@@ -121,6 +121,7 @@ namespace VelvaLin
             CoordSystemType systemType, string strOperator,
             string strInstrument, string strRemark, string strCreateTime)
         {
+            strProjectPath = toProgramPath(strProjectPath);
             // Refuses an existing folder so an existing project is never overwritten.
             if (System.IO.Directory.Exists(strProjectPath + "\\" + strProjectName))
             {
@@ -166,6 +167,8 @@ namespace VelvaLin
             VelvaLin.FormUINotify.getInstance().eventGetProjectNameUpdate();
 
             // 更新下坐标系统
+            // SQLite makes the file but not its folder, so Data must exist first.
+            IoFileManage.createDirectory(getProjectDataDirectory());
             ProjectDbFileManage.getInstance().createSQLiteDB(getProjectDataDirectory() + "\\" + getDateFileName());
             PointLibraryManage.getInstance().loadAllPoint();
 
@@ -230,14 +233,16 @@ namespace VelvaLin
         // 打开一个项目
         public bool openProject(string strProjectNamePath)
         {
+            strProjectNamePath = toProgramPath(strProjectNamePath);
             // Requires a backslash after the first character; '/' is only replaced after this
-            // test, so a path written with '/' alone is rejected here.
+            // test, so a path written with '/' alone is rejected here, unless toProgramPath took it
+            // from a host whose paths start at '/'.
             if (strProjectNamePath.Length == 0 || strProjectNamePath.IndexOf('\\') <= 0)
             {
                 return false;
             }
 
-            strProjectNamePath = strProjectNamePath.Replace('/', '\\');
+            strProjectNamePath = toProgramPath(strProjectNamePath.Replace('/', '\\'));
             // strPathName is the project folder. Example: "D:\Surveys\Job1\Job1.GSW" gives
             // "D:\Surveys\Job1", then mstrProjectPath "D:\Surveys" and project name "Job1", taken
             // from the folder rather than the file name.
@@ -588,6 +593,11 @@ namespace VelvaLin
         {
             // Computed only while empty. Starts at index 1, so drive 0 is used only when no later
             // drive answers.
+            if (mstrProjectPath.Length <= 0 && System.IO.Path.DirectorySeparatorChar == '/')
+            {
+                // A host without drive letters keeps the projects under the user's home folder.
+                mstrProjectPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/" + AppFinalUtil.getAppID().getAppDirectory();
+            }
             if (mstrProjectPath.Length <= 0)
             {
                 System.IO.DriveInfo[] driveInfoArray = System.IO.DriveInfo.GetDrives();
@@ -646,6 +656,22 @@ namespace VelvaLin
             return AppDomain.CurrentDomain.BaseDirectory + "\\Help";
         }
 
+
+        /// <summary>
+        /// The paths here are cut at '\'. A path from a host whose paths start at '/' (a file dialog
+        /// under Mono gives "/home/u/Job1/Job1.GSW") keeps its leading '/' and takes '\' after it,
+        /// "/home\u\Job1\Job1.GSW", so a created project and the same one opened later match in the
+        /// recent list; a root written '\' there becomes '/' again. Any other path is returned
+        /// unchanged.
+        /// </summary>
+        public static string toProgramPath(string strPath)
+        {
+            if (System.IO.Path.DirectorySeparatorChar != '/' || !(strPath.StartsWith("/") || strPath.StartsWith("\\")))
+            {
+                return strPath;
+            }
+            return "/" + strPath.Substring(1).Replace('/', '\\');
+        }
 
         // 保存最近打开的项目名称
         private void saveLastProjectName()
