@@ -214,7 +214,9 @@ namespace VelvaLin
 
                 if (DialogResult.OK == GeoTopMessageBox.Show(getString("string_download_succeed"), getString("button_prompt"), MessageBoxButtons.OKCancel, getString("button_restart_new"), getString("button_no_restart")))
                 {
-                    Application.ExitThread();
+                    // The dialog runs on UpdateManage's thread: close it there (Mono's ExitThread disposes
+                    // the GeoSemiDialogForm inside its Load and the thread then dies).
+                    buttonCancel_Click(this, EventArgs.Empty);
                     Program.startUpdateSoftware(true);
                 }
             }
