@@ -12,8 +12,8 @@ public class ConfigConvertParam : CoordinateSystem_ConvertCalculateParameter
     private static ConfigConvertParam mConfig = null;
     
     /// <summary>
-    /// Creates the single instance on first use with initConfig defaults only. The file is read
-    /// only when LoadConfig is called.
+    /// Creates the single instance on first use with the initConfig defaults, then reads
+    /// Convert.cfg over them when it exists.
     /// </summary>
     public static ConfigConvertParam getInstance()
     {
@@ -21,6 +21,7 @@ public class ConfigConvertParam : CoordinateSystem_ConvertCalculateParameter
         {
             mConfig = new ConfigConvertParam();
             mConfig.initConfig();
+            mConfig.LoadConfig();
         }
         return mConfig;
     }

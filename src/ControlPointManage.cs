@@ -519,7 +519,7 @@ public class ControlPointManage : CCoordinateCalculate
         CoordinateSystem_GridPar pGridPar = pCoordSystemNew.GridPar;
         if (pGridPar.bUse)
         {
-            str = StringFunction.format(";{}", pGridPar.szGridFile);
+            str = StringFunction.format(";{0}", pGridPar.szGridFile);
         }
         else
         {

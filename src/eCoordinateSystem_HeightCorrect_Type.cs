@@ -1,8 +1,8 @@
 public enum eCoordinateSystem_HeightCorrect_Type
 {
-    FitMode_Auto = 0,
-    FitMode_Inverted = 1,
-    FitMode_Flat = 2,
-    FitMode_Patch = 3,
+    FitMode_Inverted = 0,
+    FitMode_Flat = 1,
+    FitMode_Patch = 2,
+    FitMode_Auto = 3,
     FitMode_Adj = 4,
 }

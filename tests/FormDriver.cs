@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -74,5 +76,50 @@ static class FormDriver
     {
         typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
             .Invoke(widget.Controls[0], new object[] { EventArgs.Empty });
+    }
+
+    /// <summary>Starts a program with its output drained.</summary>
+    public static Process Run(string file, string args)
+    {
+        Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+        p.OutputDataReceived += (s, e) => { };
+        p.ErrorDataReceived += (s, e) => { };
+        p.BeginOutputReadLine();
+        p.BeginErrorReadLine();
+        return p;
+    }
+
+    /// <summary>Starts a stand-in server (python3 args) and waits until it takes connections on 127.0.0.1:port.</summary>
+    public static Process Serve(int port, string args)
+    {
+        Process server = Run("python3", args);
+        WaitFor(() =>
+        {
+            try { new TcpClient("127.0.0.1", port).Close(); return true; }
+            catch (SocketException) { return false; }
+        });
+        return server;
+    }
+
+    /// <summary>The first value other than default that get returns within a minute; the UI keeps running meanwhile.</summary>
+    public static T WaitFor<T>(Func<T> get)
+    {
+        DateTime end = DateTime.Now.AddSeconds(60);
+        while (DateTime.Now < end)
+        {
+            T value = default(T);
+            try { value = get(); } catch (InvalidOperationException) { }
+            if (!EqualityComparer<T>.Default.Equals(value, default(T))) return value;
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(50);
+        }
+        throw new TimeoutException();
+    }
+
+    /// <summary>A left-button press on a widget that acts on mouse down (GeoMainMenuButton).</summary>
+    public static void Press(Control widget)
+    {
+        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(widget.Controls[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
     }
 }

@@ -4,10 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using geo.basic.widget;
 using Norrarix.Common;
@@ -55,38 +53,9 @@ public class HelpMenuTests : IDisposable
         }
     }
 
-    static Process Run(string file, string args)
-    {
-        Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-        p.OutputDataReceived += (s, e) => { };
-        p.ErrorDataReceived += (s, e) => { };
-        p.BeginOutputReadLine();
-        p.BeginErrorReadLine();
-        return p;
-    }
-
     void StartServer(int port, string args)
     {
-        mServer = Run("python3", args);
-        WaitFor(() =>
-        {
-            try { new TcpClient("127.0.0.1", port).Close(); return true; }
-            catch (SocketException) { return false; }
-        });
-    }
-
-    static T WaitFor<T>(Func<T> get)
-    {
-        DateTime end = DateTime.Now.AddSeconds(60);
-        while (DateTime.Now < end)
-        {
-            T value = default(T);
-            try { value = get(); } catch (InvalidOperationException) { }
-            if (!EqualityComparer<T>.Default.Equals(value, default(T))) return value;
-            Application.DoEvents();
-            Thread.Sleep(50);
-        }
-        throw new TimeoutException();
+        mServer = Serve(port, args);
     }
 
     static T OpenForm<T>() where T : Form

@@ -197,7 +197,7 @@ namespace VelvaLin
                             }
                             if (!exportDataPath.Equals(dataPath))
                             {
-                                ConfigSystem.getInstance().setImportDataPath(dataPath);
+                                ConfigSystem.getInstance().setControlPointPath(dataPath);
                                 ConfigSystem.getInstance().SaveConfig();
                             }
                             // Saving under another name does not change mstrFilePathName, so Close
@@ -218,7 +218,7 @@ namespace VelvaLin
                             mConvertCalculateParameter = formPanelTransformParameterOption.GetConvertCalculateParameter();
                             if (mFormPanelTransformParameterDataList != null)
                             {
-                                mFormPanelTransformParameterDataList.setResidualLimit(mConvertCalculateParameter.dLimitH, mConvertCalculateParameter.dLimitH);
+                                mFormPanelTransformParameterDataList.setResidualLimit(mConvertCalculateParameter.dLimitH, mConvertCalculateParameter.dLimitV);
                             }
                         }
                         break;
@@ -263,7 +263,7 @@ namespace VelvaLin
                         mFormPanelTransformParameterDataList.setControlFormListener(this);
                         // Residual limits are applied here only on first creation. Later changes
                         // are pushed from the config-setting case.
-                        mFormPanelTransformParameterDataList.setResidualLimit(mConvertCalculateParameter.dLimitH, mConvertCalculateParameter.dLimitH);
+                        mFormPanelTransformParameterDataList.setResidualLimit(mConvertCalculateParameter.dLimitH, mConvertCalculateParameter.dLimitV);
                     }
                     newFrom = mFormPanelTransformParameterDataList;
                     break;

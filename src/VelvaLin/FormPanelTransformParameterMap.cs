@@ -23,6 +23,15 @@ namespace VelvaLin
 
         public override bool isZoomForm() { return true; }
 
+        /// <summary>
+        /// Each time the tab is shown the view fits the points, which may have changed meanwhile.
+        /// </summary>
+        protected override bool updateControlValue()
+        {
+            onZoomAll();
+            return true;
+        }
+
         public void OnReDrawCallBack()
         {
             drawPanel.Invalidate();

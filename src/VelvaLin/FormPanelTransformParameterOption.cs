@@ -80,9 +80,9 @@ namespace VelvaLin
 
             //文字
             this.dropDownListConvertMode = new GeoDropDownList(getString("edit_text_transform_mode"));
-            // The display order differs from the numbering of the text keys. The switch and
-            // ButtonOK_Click treat SelectedIndex as the enum value, so the add order must match
-            // the enum's integer values.
+            // The display order differs from the numbering of the text keys, which follows the
+            // enum values. SelectedIndex reads and writes the value given to addItem, not the
+            // position, so the add order is free.
             dropDownListConvertMode.addItem(getString("string_transform_mode_0"), (int)eCoordinateSystem_PlaneCorrect_Type.Mode_Config_Plane);
             dropDownListConvertMode.addItem(getString("string_transform_mode_3"), (int)eCoordinateSystem_PlaneCorrect_Type.Mode_Config_Plane_Adj_PlaneVertical);
             dropDownListConvertMode.addItem(getString("string_transform_mode_1"), (int)eCoordinateSystem_PlaneCorrect_Type.Mode_Config_SevenParameters);
@@ -90,21 +90,21 @@ namespace VelvaLin
             panelControl.Controls.Add(this.dropDownListConvertMode);
 
             this.dropDownListSevenParam = new GeoDropDownList(getString("edit_text_seven_parameter_mode"));
-            // Same rule: the item position is saved as nMode_SevenPar.
+            // Same rule: the item value is saved as nMode_SevenPar.
             dropDownListSevenParam.addItem(getString("string_seven_parameter_mode_bursa"), (int)eCoordinateSystem_7Par_CalculateType.Mode_7Par_Burse_DirBasic);
             dropDownListSevenParam.addItem(getString("string_seven_parameter_mode_bursa_arithmetic"), (int)eCoordinateSystem_7Par_CalculateType.Mode_7Par_Burse_Avg);
             dropDownListSevenParam.addItem(getString("string_seven_parameter_mode_helmert"), (int)eCoordinateSystem_7Par_CalculateType.Mode_7Par_SpaceHelmert);
             panelControl.Controls.Add(this.dropDownListSevenParam);
 
             this.dropDownListFourParam = new GeoDropDownList(getString("edit_text_four_parameter_mode"));
-            // Same rule: the item position is saved as nMode_FourPar.
+            // Same rule: the item value is saved as nMode_FourPar.
             dropDownListFourParam.addItem(getString("string_four_par_type_0"), (int)eCoordinateSystem_4Par_Type.Mode_4Par_Plane_Only);
             dropDownListFourParam.addItem(getString("string_four_par_type_1"), (int)eCoordinateSystem_4Par_Type.Mode_4Par_Plane);
             panelControl.Controls.Add(this.dropDownListFourParam);
 
             this.dropDownListHeightFittingMode = new GeoDropDownList(getString("edit_text_height_fitting_mode"));
-            // Same rule: the item position is saved as nHeightFittingMode, so the automatic choice
-            // must stay first.
+            // Same rule: the item value is saved as nHeightFittingMode; the automatic choice is
+            // listed first.
             dropDownListHeightFittingMode.addItem(getString("string_nihe_mode_3"), (int)eCoordinateSystem_HeightCorrect_Type.FitMode_Auto);
             dropDownListHeightFittingMode.addItem(getString("string_nihe_mode_0"), (int)eCoordinateSystem_HeightCorrect_Type.FitMode_Inverted);
             dropDownListHeightFittingMode.addItem(getString("string_nihe_mode_1"), (int)eCoordinateSystem_HeightCorrect_Type.FitMode_Flat);

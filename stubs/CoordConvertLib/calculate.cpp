@@ -7,10 +7,10 @@
 //     height is not used); points with bUsePlane, at least three. The result keeps the system's
 //     ellipsoid and projection and switches the plane and height models off.
 //   Calculate_HAndVPar: plane similarity (four parameters; origin at the centroid for horizontal
-//     adjustment, nMode_FourPar 0 or nConvertMode 1, else at 0/0) from bUsePlane points, then
-//     height from bUseHeight points: vertical balancing (nHeightFittingMode 4 or nConvertMode 1)
+//     adjustment, nMode_FourPar 0 or nConvertMode 3, else at 0/0) from bUsePlane points, then
+//     height from bUseHeight points: vertical balancing (nHeightFittingMode 4 or nConvertMode 3)
 //     or the height-anomaly polynomial with 1 (average), 3 (plane) or 6 (surface) terms
-//     (mode 1, 2, 3; mode 0 picks by the number of points).
+//     (mode 0, 1, 2; mode 3 picks by the number of points).
 //   Calculate_Precision: residuals known - computed through the fitted system.
 #include "ccl.h"
 #include "lsq.h"
@@ -126,7 +126,7 @@ bool CCoordinateCalculate::Calculate_HAndVPar(bool bUseSevenPar) {
     std::vector<double> x;
     if (!ne.solve(x)) return false;
     for (size_t i = 0; i < x.size(); ++i) p[i] = x[i];
-    bool centroid = option.nConvertMode == 1 || option.nMode_FourPar == 0;
+    bool centroid = option.nConvertMode == 3 || option.nMode_FourPar == 0;
     double ox = centroid ? xm : 0, oy = centroid ? ym : 0;
     f.bUse = true;
     f.dOrgx = ox; f.dOrgy = oy;
@@ -147,7 +147,7 @@ bool CCoordinateCalculate::Calculate_HAndVPar(bool bUseSevenPar) {
     double s = 1;
     for (auto& q : hp) { q[0] -= hx; q[1] -= hy; s = std::max(s, std::max(std::fabs(q[0]), std::fabs(q[1]))); }
     std::vector<double> c;
-    if (option.nConvertMode == 1 || option.nHeightFittingMode == 4) {
+    if (option.nConvertMode == 3 || option.nHeightFittingMode == 4) {
       for (auto& q : hp) q[2] = -q[2];  // balancing adds its correction
       int t = fitSurface(hp, 3, s, c);
       CoordinateSystem_VerticalBalancingParameter& v = sys.VerPar;
@@ -158,7 +158,7 @@ bool CCoordinateCalculate::Calculate_HAndVPar(bool bUseSevenPar) {
     } else {
       static const int kTerms[] = {0, 1, 3, 6};
       int m = option.nHeightFittingMode;
-      int want = m >= 1 && m <= 3 ? kTerms[m] : (hp.size() >= 6 ? 6 : hp.size() >= 3 ? 3 : 1);
+      int want = m >= 0 && m <= 2 ? kTerms[m + 1] : (hp.size() >= 6 ? 6 : hp.size() >= 3 ? 3 : 1);
       int t = fitSurface(hp, want, s, c);
       c.resize(6, 0.0);
       CoordinateSystem_HeightFittingParameter& h = sys.HeightFittingPar;

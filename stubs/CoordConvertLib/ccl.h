@@ -106,8 +106,8 @@ struct CoordinateSystem_Parameter {
 };
 
 struct CoordinateSystem_ConvertCalculateParameter {
-  int nConvertMode = 0;        // 0 plane+height, 1 plane adj.+vertical adj., 2 seven+plane+height, 3 seven only
-  int nHeightFittingMode = 0;  // 0 auto, 1 weighted average, 2 plane, 3 surface, 4 vertical adjustment
+  int nConvertMode = 0;        // 0 plane+height, 1 seven+plane+height, 2 seven only, 3 plane adj.+vertical adj.
+  int nHeightFittingMode = 3;  // 0 weighted average, 1 plane, 2 surface, 3 auto, 4 vertical adjustment
   int nMode_SevenPar = 0;      // 0 Bursa, 1 Bursa rigorous, 2 Helmert (stored as SevenPar.nMode)
   int nMode_FourPar = 1;       // 0 horizontal adjustment (origin at centroid), 1 four parameters (origin 0,0)
   double dLimitH = 0.1, dLimitV = 0.1;
