@@ -252,7 +252,7 @@ int CStaticSlove::GetStaticResult(const char* base, const char* rove, const VecE
                 "pos2-armode =continuous\npos2-arthres =%g\n"
                 "ant1-antdelu =%.4f\nant2-antdelu =%.4f\n"
                 "ant2-postype =xyz\nant2-pos1 =%.4f\nant2-pos2 =%.4f\nant2-pos3 =%.4f\n",
-                mode == 1 ? "l1" : mode == 7 ? "l1+l2+l5" : "l1+l2", opt.EleCutOff,
+                mode == 1 ? "l1" : mode == 7 ? "l1+2+3" : "l1+2", opt.EleCutOff,
                 navsys ? navsys : 1, ionofree ? "dual-freq" : iono, precise ? "precise" : "brdc",
                 opt.LimitedRatio > 1 ? opt.LimitedRatio : 3.0, offR, offB, rb[0], rb[1], rb[2]);
   std::ofstream(dir / "static.conf") << conf;
