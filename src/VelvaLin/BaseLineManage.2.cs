@@ -476,8 +476,8 @@ namespace VelvaLin
                             processOption.LimitedRatio, processOption.LimitedRms, processOption.EphType, processOption.TropModel,
                             processOption.IonModel, processOption.LcModeDistance, processOption.RefGPSSat, processOption.RefGLOSat,
                             processOption.RefCMPSat, processOption.RefGALSat, processOption.PeriodTime,
-                            processOption.SatelliteSystem.bIsUseGPS ? 1 : 0, processOption.SatelliteSystem.bIsUseGlonass ? 1 : 0,
-                            processOption.SatelliteSystem.bIsUseBDS ? 1 : 0, processOption.SatelliteSystem.bIsUseGalileo ? 1 : 0,
+                            processOption.SatelliteSystem.bIsUseGPS ? 1 : 0, processOption.SatelliteSystem.bIsUseBDS ? 1 : 0,
+                            processOption.SatelliteSystem.bIsUseGalileo ? 1 : 0, processOption.SatelliteSystem.bIsUseGlonass ? 1 : 0,
                             1, processOption.dWeather_AirPressure, processOption.dWeather_Temperature,
                             processOption.dWeather_RelativeHumidity);
                         sw.Write("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},",

@@ -336,16 +336,16 @@ namespace VelvaLin
         // 获得解算是否成功
         public override bool isSolutionSucceed()
         {
-            return eBaseLineState.STATE_SUCCEED == baseLineState &&staticResult.Ratio <=processOption.LimitedRatio ;
+            return eBaseLineState.STATE_SUCCEED == baseLineState &&staticResult.Ratio >=processOption.LimitedRatio ;
         }
         // 获得解算状态
         public override string getSolutionState()
         {
             if (eBaseLineState.STATE_SUCCEED == baseLineState)
             {
-                // Qualified needs both the ratio and the RMS within their limits. Otherwise the
+                // Qualified needs the ratio at or above its limit and the RMS within its limit. Otherwise the
                 // line is shown as unqualified even though the solve itself succeeded.
-                if(staticResult.Ratio <=processOption.LimitedRatio && staticResult.Rms <=processOption.LimitedRms)
+                if(staticResult.Ratio >=processOption.LimitedRatio && staticResult.Rms <=processOption.LimitedRms)
                 {
                     return LanguageManage.getString("string_qualified");
                 }
@@ -697,12 +697,13 @@ namespace VelvaLin
             for (int i = 0; i < baseLines.Count; i++)
             {
                 BaseLineStaticItem baseLine = baseLines[i];
-                // Only enabled and solved lines count, taken as start minus end in each item's own
-                // direction.
+                // Only enabled and solved lines count, taken as start minus end in the direction of
+                // the group's first line, as the group holds both directions.
                 if (baseLine.bEnable && baseLine.baseLineState == eBaseLineState.STATE_SUCCEED)
                 {
-                    XYZCoord start = baseLine.getStartCoord();
-                    XYZCoord end = baseLine.getEndCoord();
+                    bool reversed = !baseLine.getStartName().Equals(baseLines[0].getStartName());
+                    XYZCoord start = reversed ? baseLine.getEndCoord() : baseLine.getStartCoord();
+                    XYZCoord end = reversed ? baseLine.getStartCoord() : baseLine.getEndCoord();
                     ++num;
                     avgCoord.dX += start.dX - end.dX;
                     avgCoord.dY += start.dY - end.dY;
@@ -732,8 +733,9 @@ namespace VelvaLin
                 BaseLineStaticItem baseLine = baseLines[i];
                 if (baseLine.bEnable && baseLine.baseLineState == eBaseLineState.STATE_SUCCEED)
                 {
-                    XYZCoord start = baseLine.getStartCoord();
-                    XYZCoord end = baseLine.getEndCoord();
+                    bool reversed = !baseLine.getStartName().Equals(baseLines[0].getStartName());
+                    XYZCoord start = reversed ? baseLine.getEndCoord() : baseLine.getStartCoord();
+                    XYZCoord end = reversed ? baseLine.getStartCoord() : baseLine.getEndCoord();
                     ++num;
                     // Per-axis RMS of each line's deviation from the average. Deviations of +0.003
                     // and −0.003 give sqrt((9e-6 + 9e-6)/2) = 0.003.

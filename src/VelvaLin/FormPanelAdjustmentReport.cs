@@ -3,13 +3,14 @@ using geo.basic.widget;
 namespace VelvaLin
 {
     /// <summary>
-    /// Network adjustment report tab of FormPanelSolutionData. setWebHttp gives it the report
-    /// file that NetAdjustManage wrote.
+    /// Network adjustment report tab of FormPanelSolutionData. setWebHttp shows the report file
+    /// that NetAdjustManage wrote in the browser.
     /// </summary>
     public class FormPanelAdjustmentReport : GeoFormPanel
     {
         private string mstrWebHttp = "";
         private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.WebBrowser webBrowserReport;
 
         public FormPanelAdjustmentReport()
         {
@@ -21,11 +22,12 @@ namespace VelvaLin
         public override bool isZoomForm() { return true; }
 
         /// <summary>
-        /// Keeps the path of the HTML report file.
+        /// Keeps the path of the HTML report file and shows the file in the browser.
         /// </summary>
         public void setWebHttp(string strWebHttp)
         {
             mstrWebHttp = strWebHttp;
+            webBrowserReport.Navigate(strWebHttp);
         }
 
         protected override void Dispose(bool disposing)
@@ -39,7 +41,14 @@ namespace VelvaLin
 
         private void InitializeComponent()
         {
+            this.webBrowserReport = new System.Windows.Forms.WebBrowser();
             this.SuspendLayout();
+            // 
+            // webBrowserReport
+            // 
+            this.webBrowserReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.webBrowserReport.Name = "webBrowserReport";
+            this.webBrowserReport.TabIndex = 0;
             // 
             // FormPanelAdjustmentReport
             // 
@@ -49,6 +58,7 @@ namespace VelvaLin
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(1200, 640);
             this.ControlBox = false;
+            this.Controls.Add(this.webBrowserReport);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.MinimizeBox = false;
             this.Name = "FormPanelAdjustmentReport";

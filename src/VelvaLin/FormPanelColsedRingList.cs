@@ -258,8 +258,8 @@ namespace VelvaLin
                 // A ring is marked over limit when any of the X, Y or Z misclosures exceeds the
                 // component limit or the 3D misclosure magnitude exceeds the closing limit. It
                 // passes only when all four checks hold.
-                item.SubItems[itemIndex++].Text = (totalDXYZ.dX>DWX_Limit
-                            || totalDXYZ.dY > DWX_Limit || totalDXYZ.dZ > DWX_Limit
+                item.SubItems[itemIndex++].Text = (Math.Abs(totalDXYZ.dX) > DWX_Limit
+                            || Math.Abs(totalDXYZ.dY) > DWX_Limit || Math.Abs(totalDXYZ.dZ) > DWX_Limit
                             || totalDMag > DWC_Limit) ? getString("string_over_limit") : getString("string_qualified");
 
                 item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalLen);

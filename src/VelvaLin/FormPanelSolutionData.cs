@@ -395,7 +395,7 @@ namespace VelvaLin
                     // adjustment instead. On success that run reopens this tab through
                     // OnCilckCallBack. Returning false makes the caller highlight whichever panel
                     // is current when it resumes.
-                    if (mFormPanelTransformParameterReport == null && !NetAdjustManage.GetInstance().isAdjustFinish())
+                    if (mFormPanelAdjustmentReport == null && !NetAdjustManage.GetInstance().isAdjustFinish())
                     {
                         OnNetAdjustCalculate();
                         return false;

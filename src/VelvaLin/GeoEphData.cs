@@ -18,9 +18,9 @@ namespace VelvaLin
         public String getFileName()
         {
             string filePath = this.strFilePathName.Replace('/', '\\');
-            // Returns the part after the last separator once '/' becomes '\'. A path without a
-            // separator, or whose only separator is its first character, gives an empty string.
-            if (filePath.IndexOf('\\') > 0)
+            // Returns the part after the last separator once '/' becomes '\', also for a path
+            // rooted at '/' as this host's are. A path without a separator gives an empty string.
+            if (filePath.IndexOf('\\') >= 0)
             {
                 return filePath.Substring(filePath.LastIndexOf('\\') + 1);
             }

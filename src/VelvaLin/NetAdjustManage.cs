@@ -203,8 +203,12 @@ namespace VelvaLin
 
             // 生成二维码图片保存为文件
             System.Drawing.Bitmap bmp = FormPanelTransformParameterReport.NewQRCodeByThoughtWorks(mControlPointManage.getEncodeString(ProjectCoordSystem.getInstance().strName), 128, 2, true);
-            // No ImageFormat is passed, so the image format is not taken from the file extension.
-            bmp.Save(fileName);
+            // Written as PNG whatever the extension, through a managed stream: the path keeps the
+            // program's '\' separators, which only the managed file calls take on this host.
+            using (FileStream fs = new FileStream(fileName, FileMode.Create))
+            {
+                bmp.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
+            }
             // The bitmap is disposed only after a successful save. An exception from Save skips
             // this.
             bmp.Dispose();

@@ -21,6 +21,7 @@ namespace VelvaLin
         private static int keyIdAutoCount = 0;
         private static ObserveDataFileManage mObserveDataFileManage = null;
         private static object saveConfigLocker = new object();
+        private static object loadFinishLocker = new object();
         private static EphemerisFileManage mEphemerisFileManage = new EphemerisFileManage();
         private BaseLineManage mBaseLineManage = new BaseLineManage();
 
@@ -213,15 +214,20 @@ namespace VelvaLin
         /// </summary>
         public void OnLoadFinishCallBack(int keyId, bool bSucceed)
         {
-            tagObserveData item = getForKeyId(keyId);
-            if (item != null)
+            // Loads started together finish on their own threads; one at a time, so a pair of
+            // stations is not given a baseline by each of them.
+            lock (loadFinishLocker)
             {
-                mEphemerisFileManage.reName(item.strFilePathName, item.strPointName);
+                tagObserveData item = getForKeyId(keyId);
+                if (item != null)
+                {
+                    mEphemerisFileManage.reName(item.strFilePathName, item.strPointName);
+                }
+
+                mBaseLineManage.recombinationBaseLine();
+
+                saveConfig();
             }
-
-            mBaseLineManage.recombinationBaseLine();
-
-            saveConfig();
 
             FormUINotify.getInstance().eventGetObserveDataListUpdate();
         }
@@ -725,6 +731,9 @@ namespace VelvaLin
             }
             catch (IOException)
             {
+                // A new project has no files yet: its baselines are read the same way, so none of
+                // the previous project's are left.
+                mBaseLineManage.loadConfig();
                 FormUINotify.getInstance().eventGetObserveDataListUpdate();
                 return;
             }

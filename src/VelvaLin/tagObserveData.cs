@@ -47,10 +47,10 @@ namespace VelvaLin
 
         public string getFileName()
         {
-            // Slashes are normalized first, so "data/a.21o" gives "a.21o". A path with no
-            // separator after its first character gives "".
+            // Slashes are normalized first, so "data/a.21o" gives "a.21o", and so does a path
+            // rooted at '/' as this host's are. A path with no separator gives "".
             string fullpath = strFilePathName.Replace('/', '\\');
-            if (fullpath.IndexOf('\\') > 0)
+            if (fullpath.IndexOf('\\') >= 0)
             {
                 return fullpath.Substring(fullpath.LastIndexOf('\\') + 1);
             }
