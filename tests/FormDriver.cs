@@ -122,4 +122,27 @@ static class FormDriver
         typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
             .Invoke(widget.Controls[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
     }
+
+    /// <summary>
+    /// Calls open, which shows the host's file dialog (Mono's own), and answers it with files.
+    /// </summary>
+    public static void AnswerFileDialog(Action open, params string[] files)
+    {
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().FullName.EndsWith("DialogForm"));
+            if (form == null) return;
+            timer.Stop();
+            // The user goes to the files' folder, picks them and opens them.
+            object dialog = Field<object>(form, "owner");
+            object view = Field<object>(dialog, "mwfFileView");
+            view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, System.IO.Path.GetDirectoryName(files[0]) });
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = string.Join(" ", files.Select(f => "\"" + System.IO.Path.GetFileName(f) + "\""));
+            Field<Button>(dialog, "openSaveButton").PerformClick();
+        };
+        timer.Start();
+        try { open(); }
+        finally { timer.Dispose(); }
+    }
 }

@@ -2,7 +2,7 @@ using System;
 using Norrarix.Common;
 
 /// <summary>
-/// What Program.Main prepares before the program runs (after its licence check): the resource folders.
+/// What Program.Main prepares before the program runs (after its licence check): the resource and log folders.
 /// </summary>
 static class TestEnvironment
 {
@@ -15,5 +15,6 @@ static class TestEnvironment
         if (setup != null && !setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
         CommonFunction.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"\res");
         CommonFunction.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"\res\values");
+        CommonFunction.CreateDirectory(StringFunction.format("{0}log", AppDomain.CurrentDomain.BaseDirectory));
     }
 }

@@ -59,7 +59,7 @@ public class TransformParameterTests : IDisposable
         FormPanelTransformParameterDataList list = Find<FormPanelTransformParameterDataList>(page);
         GeoCustomListView rows = Find<GeoCustomListView>(list);
 
-        ChooseFile(() => list.OnCilckCallBack(null, eMainMenuType.FUNCTION_TYPE_DATA_IMPORT), import);
+        AnswerFileDialog(() => list.OnCilckCallBack(null, eMainMenuType.FUNCTION_TYPE_DATA_IMPORT), import);
         Assert.Equal(4, rows.Items.Count);
         Drive(() => list.OnCilckCallBack(null, eMainMenuType.FUNCTION_TYPE_DATA_ADD), Ok<FormPanelTransformParameterItem>(item => item.setValue(Pair(P5))));
         rows.SelectedIndex = 3;
@@ -83,7 +83,7 @@ public class TransformParameterTests : IDisposable
         Assert.True(Find<FormPanelTransformParameterReport>(page).Visible);
         Assert.Contains("<td>P5</td>", File.ReadAllText(ProjectManage.GetInstance().getProjectDataDirectory() + "/Report_TransformParameter.html"));
 
-        ChooseFile(() => list.OnCilckCallBack(null, eMainMenuType.FUNCTION_TYPE_DATA_EXPORT), export);
+        AnswerFileDialog(() => list.OnCilckCallBack(null, eMainMenuType.FUNCTION_TYPE_DATA_EXPORT), export);
         Assert.Equal(5, Read(export).ControlCoordinateLibrary_GetSize());
 
         main.OnCilckCallBack(main, eMainMenuType.MENU_TYPE_MAIN_PROJECT);
@@ -234,23 +234,5 @@ public class TransformParameterTests : IDisposable
             fill(panel);
             Click(Field<GeoButton>(panel, "ButtonOK"));
         };
-    }
-
-    /// <summary>Calls open, which shows a file dialog, and answers it with file.</summary>
-    static void ChooseFile(Action open, string file)
-    {
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            // Mono's file dialog: the file name box is the upper of its two plain combo boxes.
-            Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && All(f).OfType<Button>().Any(b => b.Text == "Open" || b.Text == "Save"));
-            if (dlg == null) return;
-            timer.Stop();
-            All(dlg).Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = file;
-            All(dlg).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-        };
-        timer.Start();
-        try { open(); }
-        finally { timer.Dispose(); }
     }
 }
