@@ -55,12 +55,18 @@ public class StaticSloveLibTests : IDisposable
             && File.Exists(cfg) && File.ReadAllText(cfg).Contains("," + Manage.get(i).strPointName + ",")));
     }
 
-    /// <summary>Runs start and waits for the baseline list's refresh that the end of a solve raises.</summary>
+    /// <summary>
+    /// Runs start and waits for the baseline list's refresh that the end of a solve raises, after
+    /// its progress 100 (a refresh left over from the import comes before it).
+    /// </summary>
     static void Solve(Action start, Action whileSolving = null)
     {
         using (ManualResetEventSlim done = new ManualResetEventSlim())
         {
-            FormUINotify.GetBaseLineListUpdate handler = () => done.Set();
+            bool ended = false;
+            FormUINotify.GetBaseLineItemUpdate progress = (keyId, state, pos) => ended |= pos == 100;
+            FormUINotify.GetBaseLineListUpdate handler = () => { if (ended) done.Set(); };
+            FormUINotify.getInstance().GetBaseLineItemUpdateHandler += progress;
             FormUINotify.getInstance().GetBaseLineListUpdateHandler += handler;
             try
             {
@@ -68,7 +74,11 @@ public class StaticSloveLibTests : IDisposable
                 whileSolving?.Invoke();
                 Assert.True(done.Wait(60000));
             }
-            finally { FormUINotify.getInstance().GetBaseLineListUpdateHandler -= handler; }
+            finally
+            {
+                FormUINotify.getInstance().GetBaseLineItemUpdateHandler -= progress;
+                FormUINotify.getInstance().GetBaseLineListUpdateHandler -= handler;
+            }
         }
     }
 
