@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using geo.basic.widget;
 using Norrarix.Common;
 using Norrarix.CoordSystem;
@@ -108,6 +109,25 @@ public class ProjectTests : IDisposable
         Assert.Equal("E级", ConfigControlLevel.getInstance().getControlLevelParameter().strName);
         Assert.Equal(7, ConfigControlLevel.getInstance().getControlLevelParameter().dFixedError);
         Assert.Equal(1, Entries("Wizard"));
+        main.Close();
+    }
+
+    /// <summary>A page's rows stand at their own heights and take clicks once its dialog is up.</summary>
+    static void AssertRowsApartAndEnabled(Form page)
+    {
+        Assert.True(page.Enabled);
+        int[] tops = Field<Control>(page, "panelControl").Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Top).ToArray();
+        Assert.True(tops.Length > 3);
+        Assert.Equal(tops.Length, tops.Distinct().Count());
+    }
+
+    [Fact]
+    public void DialogPagesShownBeforeTheirDialogOpensLayOutTheirRowsAndAreEnabled()
+    {
+        FromVelvaLinMain main = StartMain();
+        // Wizard step 1 stacks its rows through GeoCustomPanel; the options page by a loop of its own.
+        RunWizard(main, wizard => { AssertRowsApartAndEnabled(Find<FormPanelProjectInfoBasic>(wizard)); wizard.ParentForm.Close(); });
+        Drive(() => main.OnCilckCallBack(main, eMainMenuType.MENU_TYPE_SOFTWARE_SETTING), dlg => { AssertRowsApartAndEnabled(Find<FormPanelOptionsGeneralSetting>(dlg)); dlg.Close(); });
         main.Close();
     }
 

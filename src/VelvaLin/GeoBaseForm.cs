@@ -139,6 +139,16 @@ namespace VelvaLin
             this.Location = new Point(this.Location.X + (w - mCurMainFrom.Width) / 2, this.Location.Y + (h - mCurMainFrom.Height) / 2);
 
             mCurMainFrom.Show();
+
+            // Mono's ShowDialog disables every form open before it, the pages already shown
+            // inside mCurMainFrom among them.
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.TopLevelControl == this)
+                {
+                    form.Enabled = true;
+                }
+            }
         }
 
         /// <summary>

@@ -50,10 +50,13 @@ namespace VelvaLin
 
         private void GeoSemiDialogForm_Load(object sender, EventArgs e)
         {
+            // Mono maximises the overlay only after Load; the dialog is centred on the overlay
+            // that owns it, and stays above it.
+            base.Bounds = Screen.FromControl(this).WorkingArea;
             GeoBaseForm form = new GeoBaseForm(this.mFormPanel, this.bChangeVisile);
             // Blocks here until the inner dialog closes, so the overlay stays up for exactly that
             // long.
-            base.DialogResult = form.ShowDialog();
+            base.DialogResult = form.ShowDialog(this);
             base.Close();
         }
 

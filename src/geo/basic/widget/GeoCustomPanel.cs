@@ -64,7 +64,7 @@ namespace geo.basic.widget
             int nBottom = 0;
             for (int i = Controls.Count - 1; i >= 0; i--)
             {
-                if (!Controls[i].Visible)
+                if (!isRowVisible(Controls[i]))
                 {
                     continue;
                 }
@@ -93,7 +93,7 @@ namespace geo.basic.widget
                     y = 0;
                 }
                 Control control = Controls[i];
-                if (control.Visible)
+                if (isRowVisible(control))
                 {
                     control.Location = new Point(mnMargin, y);
                     control.Size = new Size(Width - 2 * mnMargin, control.Height);
@@ -101,6 +101,15 @@ namespace geo.basic.widget
                 }
             }
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// A row's own visibility setting, which holds before the panel is shown.
+        /// </summary>
+        private static bool isRowVisible(Control control)
+        {
+            GeoUserControl row = control as GeoUserControl;
+            return row != null ? row.Visible : control.Visible;
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -133,7 +142,7 @@ namespace geo.basic.widget
             base.OnMouseWheel(e);
             int nStart = mnStartIndex + (e.Delta < 0 ? 1 : -1);
             // Skips hidden rows, which take no space.
-            while (nStart > 0 && nStart < Controls.Count && !Controls[nStart].Visible)
+            while (nStart > 0 && nStart < Controls.Count && !isRowVisible(Controls[nStart]))
             {
                 nStart += (e.Delta < 0 ? 1 : -1);
             }

@@ -12,6 +12,23 @@ namespace geo.basic.widget
     public class GeoUserControl : UserControl
     {
         private bool bWindowRegion = false;
+        private bool bVisible = true;
+
+        /// <summary>
+        /// The control's own visibility setting. Unlike Control.Visible it stays true while the
+        /// form holding the control is not shown yet, so rows laid out before then take their place.
+        /// </summary>
+        public new bool Visible
+        {
+            get { return bVisible; }
+            set { base.Visible = value; }
+        }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            bVisible = value;
+            base.SetVisibleCore(value);
+        }
 
         /// <summary>
         /// Clips the control to a rectangle with rounded corners. The region is rebuilt whenever the
