@@ -697,17 +697,18 @@ namespace VelvaLin
             for (int i = 0; i < baseLines.Count; i++)
             {
                 BaseLineStaticItem baseLine = baseLines[i];
-                // Only enabled and solved lines count, taken as start minus end in the direction of
-                // the group's first line, as the group holds both directions.
+                // Only enabled and solved lines count, taken as end minus start, as the rows show
+                // them, in the direction of the group's first line, as the group holds both
+                // directions.
                 if (baseLine.bEnable && baseLine.baseLineState == eBaseLineState.STATE_SUCCEED)
                 {
                     bool reversed = !baseLine.getStartName().Equals(baseLines[0].getStartName());
                     XYZCoord start = reversed ? baseLine.getEndCoord() : baseLine.getStartCoord();
                     XYZCoord end = reversed ? baseLine.getStartCoord() : baseLine.getEndCoord();
                     ++num;
-                    avgCoord.dX += start.dX - end.dX;
-                    avgCoord.dY += start.dY - end.dY;
-                    avgCoord.dZ += start.dZ - end.dZ;
+                    avgCoord.dX += end.dX - start.dX;
+                    avgCoord.dY += end.dY - start.dY;
+                    avgCoord.dZ += end.dZ - start.dZ;
                 }
             }
 
@@ -739,9 +740,9 @@ namespace VelvaLin
                     ++num;
                     // Per-axis RMS of each line's deviation from the average. Deviations of +0.003
                     // and −0.003 give sqrt((9e-6 + 9e-6)/2) = 0.003.
-                    fXYZ.dX += Math.Pow(Math.Abs(start.dX - end.dX - average.dX), 2.0);
-                    fXYZ.dY += Math.Pow(Math.Abs(start.dY - end.dY - average.dY), 2.0);
-                    fXYZ.dZ += Math.Pow(Math.Abs(start.dZ - end.dZ - average.dZ), 2.0);
+                    fXYZ.dX += Math.Pow(Math.Abs(end.dX - start.dX - average.dX), 2.0);
+                    fXYZ.dY += Math.Pow(Math.Abs(end.dY - start.dY - average.dY), 2.0);
+                    fXYZ.dZ += Math.Pow(Math.Abs(end.dZ - start.dZ - average.dZ), 2.0);
                 }
             }
 
@@ -786,7 +787,7 @@ namespace VelvaLin
             getFS();
 
             XYZCoord averageXYZ = getAverageDXYZ();
-            // The length is the magnitude of the averaged start-minus-end vector over enabled,
+            // The length is the magnitude of the averaged end-minus-start vector over enabled,
             // solved lines.
             double length = Math.Sqrt(averageXYZ.dX * averageXYZ.dX + averageXYZ.dY * averageXYZ.dY + averageXYZ.dZ * averageXYZ.dZ);
             double ms = 100.0;

@@ -263,17 +263,18 @@ namespace VelvaLin
                             || totalDMag > DWC_Limit) ? getString("string_over_limit") : getString("string_qualified");
 
                 item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalLen);
-                item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalDXYZ.dX);
-                item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalDXYZ.dY);
-                item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalDXYZ.dZ);
-                item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalDMag);
+                // Misclosures and their limits are shown in millimetres, as their headers say.
+                item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalDXYZ.dX * 1000);
+                item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalDXYZ.dY * 1000);
+                item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalDXYZ.dZ * 1000);
+                item.SubItems[itemIndex++].Text = StringFunction.valueOf(totalDMag * 1000);
                 // The relative error is the misclosure magnitude per million units of ring length.
                 // For example, 0.05 over 25000 gives 0.05 * 1000000 / 25000 = 2. A ring length of
                 // 0.0001 or less leaves the cell empty so the division cannot run on a zero
                 // length.
                 item.SubItems[itemIndex++].Text = Math.Abs(totalLen) > 0.0001 ? StringFunction.valueOf(totalDMag*1000000 / totalLen) : "";
-                item.SubItems[itemIndex++].Text = StringFunction.valueOf(DWX_Limit);
-                item.SubItems[itemIndex++].Text = StringFunction.valueOf(DWC_Limit);
+                item.SubItems[itemIndex++].Text = StringFunction.valueOf(DWX_Limit * 1000);
+                item.SubItems[itemIndex++].Text = StringFunction.valueOf(DWC_Limit * 1000);
             }
             // Removing at the same index shifts the next row into place, so the loop ends when the
             // count drops to the number of rings.

@@ -224,8 +224,9 @@ namespace VelvaLin
                 // gives 10. Lengths up to 0.0001 show an empty cell instead of dividing by almost
                 // zero.
                 item.SubItems[j++].Text = Math.Abs(length)>0.0001? StringFunction.valueOf(fs * 1000000 / length):"";
-                item.SubItems[j++].Text = StringFunction.valueOf(fs);
-                item.SubItems[j++].Text = StringFunction.valueOf(fslimit);
+                // Both in millimetres, as their headers say.
+                item.SubItems[j++].Text = StringFunction.valueOf(fs * 1000);
+                item.SubItems[j++].Text = StringFunction.valueOf(fslimit * 1000);
             }
             // Extra rows left from a longer earlier list are dropped. Removing at index i
             // repeatedly works because later rows shift down.

@@ -93,6 +93,14 @@ namespace VelvaLin
             updateMap();
         }
 
+        /// <summary>
+        /// The map's property panel follows the map's right edge.
+        /// </summary>
+        private void drawPanel_SizeChanged(object sender, EventArgs e)
+        {
+            drawPanel.onSizeChanged();
+        }
+
         public void OnReDrawCallBack()
         {
             drawPanel.Invalidate();
@@ -126,6 +134,7 @@ namespace VelvaLin
             // 
             this.drawPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.drawPanel.Name = "drawPanel";
+            this.drawPanel.SizeChanged += new System.EventHandler(this.drawPanel_SizeChanged);
             // 
             // FormPanelSolutionMap
             // 
