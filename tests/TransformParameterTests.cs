@@ -100,6 +100,28 @@ public class TransformParameterTests : IDisposable
         Assert.Equal(0.004, Restarted().dLimitV);
     }
 
+    [Fact]
+    public void WithNoProjectOpenToolsPageCalculatesItsReportAndKeepsTheImportFolder()
+    {
+        string import = mRoot + "/import.cot";
+        File.WriteAllLines(import, new[] { P1, P2, P3, P4 });
+        ProjectManage.GetInstance().closeProject();
+
+        FromVelvaLinMain main = new FromVelvaLinMain();
+        main.Show();
+        main.OnCilckCallBack(main, eMainMenuType.MENU_TYPE_MAIN_TOOLS);
+        FormPanelTransformParameter page = Find<FormPanelTransformParameter>(main);
+        FormPanelTransformParameterDataList list = Find<FormPanelTransformParameterDataList>(page);
+        AnswerFileDialog(() => list.OnCilckCallBack(null, eMainMenuType.FUNCTION_TYPE_DATA_IMPORT), import);
+        // The next dialog starts in the folder of the file, in the program's form.
+        Assert.Equal(ProjectManage.toProgramPath(mRoot), ConfigSystem.getInstance().getControlPointPath());
+
+        list.OnCilckCallBack(null, eMainMenuType.FUNCTION_TYPE_CALCULATE);
+        Assert.True(Find<FormPanelTransformParameterReport>(page).Visible);
+        Assert.Contains("<td>P4</td>", File.ReadAllText(ProjectManage.GetInstance().getProjectDataDirectory() + "/Report_TransformParameter.html"));
+        main.Close();
+    }
+
     /// <summary>
     /// Which parts each convert mode fits: seven parameters in modes 1 and 2, plane and height
     /// after them except in mode 2, and vertical adjustment instead of height fitting in mode 3.

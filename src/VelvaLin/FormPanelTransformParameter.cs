@@ -153,7 +153,8 @@ namespace VelvaLin
                         dialog.Filter = string.Format("{0}(*.cot)|*.cot", getString("string_file_control_point"));
                         if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
-                            string dataPath = dialog.FileName;
+                            // The host's '/' path takes the program's form first, as the data import does.
+                            string dataPath = ProjectManage.toProgramPath(dialog.FileName);
                             // Keeps only the folder of the chosen file as the next dialog start
                             // directory. For example, "C:\data\a.cot" gives "C:\data". The config
                             // is saved only when the folder differs.
@@ -190,7 +191,7 @@ namespace VelvaLin
                         dialog.Filter = string.Format("{0}(*.cot)|*.cot", getString("string_file_control_point"));
                         if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
-                            string dataPath = dialog.FileName;
+                            string dataPath = ProjectManage.toProgramPath(dialog.FileName);
                             if (dataPath.IndexOf('\\') >= 0)
                             {
                                 dataPath = dataPath.Substring(0, dataPath.LastIndexOf('\\'));
@@ -336,6 +337,8 @@ namespace VelvaLin
             }
             if (mstrFilePathName.Length > 0)
             {
+                // With no project open the project's Config folder may not exist yet.
+                CommonFunction.CreateDirectory(System.IO.Path.GetDirectoryName(mstrFilePathName));
                 this.mControlPointManage.SaveCotFile(mstrFilePathName);
                 ConfigConvertParam.getInstance().setCalculateParameter(this.mConvertCalculateParameter);
                 ConfigConvertParam.getInstance().SaveConfig();
@@ -466,8 +469,10 @@ namespace VelvaLin
             }
 
             // The report goes to the same file name in the project data directory on every
-            // calculation. The report panel is created here if needed so it gets the path before
-            // its tab opens. The callback at the end then switches to that tab.
+            // calculation, a folder made here when no project is open. The report panel is created
+            // here if needed so it gets the path before its tab opens. The callback at the end
+            // then switches to that tab.
+            CommonFunction.CreateDirectory(ProjectManage.GetInstance().getProjectDataDirectory());
             string strReportPathName = string.Format("{0}\\Report_TransformParameter.html", ProjectManage.GetInstance().getProjectDataDirectory());
             this.mControlPointManage.exportReportHtml(strReportPathName);
             if (mFormPanelTransformParameterReport == null)
