@@ -178,7 +178,10 @@ namespace geo.basic.widget
             // Opens directly under the value panel, in screen coordinates, and as wide as it.
             dropDownTextList.setLocation(panelValue.PointToScreen(new Point(0, panelValue.Height)));
             dropDownTextList.setWidth(panelValue.Width);
-            dropDownTextList.Show();
+            // Owned by the field's window, so it stands above a dialog, and activated, as a window
+            // manager does not focus a window left out of the taskbar: it closes on Deactivate.
+            dropDownTextList.Show(TopLevelControl);
+            dropDownTextList.Activate();
         }
 
         private IContainer components = null;

@@ -280,7 +280,10 @@ namespace geo.basic.widget
             dropDownTextList.setWidth(panelValue.Width);
             // Passes the position so the pop-up can check the current entry.
             dropDownTextList.SelectedIndex = mnSelectedItem;
-            dropDownTextList.Show();
+            // Owned by the field's window, so it stands above a dialog, and activated, as a window
+            // manager does not focus a window left out of the taskbar: it closes on Deactivate.
+            dropDownTextList.Show(TopLevelControl);
+            dropDownTextList.Activate();
         }
 
         private IContainer components = null;

@@ -111,11 +111,12 @@ namespace geo.basic.widget
         }
 
         /// <summary>
-        /// Closes and tells the owner, which puts its arrow back.
+        /// Closes and tells the owner, which puts its arrow back. Disposed rather than closed: Mono
+        /// ignores Close() while a modal dialog is active, and the list loses activation to its dialog.
         /// </summary>
         public void OnCloseCallBack()
         {
-            this.Close();
+            this.Dispose();
             if (mControlItemListener != null)
             {
                 mControlItemListener.OnCloseCallBack();
@@ -175,7 +176,8 @@ namespace geo.basic.widget
             this.MinimizeBox = false;
             this.Name = "GeoDropDownTextList";
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            // Mono centres an owned CenterParent form on its owner after Load sets the position.
+            this.StartPosition = FormStartPosition.Manual;
             this.Text = "GetBaseForm";
             this.Deactivate += new EventHandler(this.FormPanelMeunTest_Deactivate);
             this.Load += new EventHandler(this.GeoDropDownText_Load);
