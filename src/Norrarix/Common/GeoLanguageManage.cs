@@ -226,8 +226,11 @@ namespace Norrarix.Common
                 return null;
             }
 
-            // Image.FromFile keeps the file open for as long as the image lives.
-            image = Image.FromFile(strFilePath);
+            // Read through the runtime's file layer, as File.Exists above: Image.FromFile hands
+            // the path to GDI+ unchanged, and on a host whose paths take '/' (Mono with
+            // MONO_IOMAP=all) GDI+ finds no file at the '\' path and reports OutOfMemory. The
+            // image keeps its memory stream for as long as it lives; the file is not held open.
+            image = Image.FromStream(new MemoryStream(File.ReadAllBytes(strFilePath)));
             mImageHashMap.Add(strKey, image);
             return image;
         }
