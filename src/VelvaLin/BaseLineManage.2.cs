@@ -294,10 +294,12 @@ namespace VelvaLin
                             if ((start.Equals(curStart2) && end.Equals(curStart1))
                                 || (start.Equals(curStart1) && end.Equals(curStart2)))
                             {
+                                // ClosedRingItem turns its second line only when it starts where
+                                // the first starts; line j ends where line i ends, so it goes last.
                                 ClosedRingItem ringItem = new ClosedRingItem();
                                 ringItem.baseLines.Add(curStaticItem1);
-                                ringItem.baseLines.Add(curStaticItem2);
                                 ringItem.baseLines.Add(item);
+                                ringItem.baseLines.Add(curStaticItem2);
                                 mClosedRingList.Add(ringItem);
                             }
                         }
