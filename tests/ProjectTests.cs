@@ -158,6 +158,26 @@ public class ProjectTests : IDisposable
     }
 
     [Fact]
+    public void NewWgs84ProjectKeepsEveryDigitOfTheFlatteningShownOnTheEllipsoidPage()
+    {
+        FromVelvaLinMain main = StartMain();
+        RunWizard(main, wizard =>
+        {
+            FormPanelProjectInfoBasic basic = Find<FormPanelProjectInfoBasic>(wizard);
+            Field<GeoEditFilePath>(basic, "filePathProjectPath").setValue(mRoot);
+            Field<GeoEditText>(basic, "editTextProjectName").setValue("Wgs");
+            // Step two opens on the ellipsoid page, which the wizard reads back on its way on.
+            for (int step = 0; step < 3; step++) Click(Field<GeoButton>(wizard, "ButtonOK"));
+        });
+        main.Close();
+
+        CCoordinateSystem file = new CCoordinateSystem();
+        file.SetFileName(mRoot + "/Wgs/Wgs.SP");
+        Assert.True(file.Read());
+        Assert.Equal(298.257223563, file.GetCoordinateSystemPar().EllipsoidPar.df);
+    }
+
+    [Fact]
     public void CreatingAProjectWhoseFolderExistsFailsAndKeepsTheOpenProject()
     {
         CreateProject("Kept");

@@ -37,7 +37,7 @@ namespace Norrarix.CoordSystem
             dropDownEllipsoid.setTextValue(parameter.strName);
             editTextEllipsoidName.setValue(parameter.strName);
             editTextEllipsoidA.setValue(parameter.da);
-            editTextEllipsoidF.setValue(parameter.df);
+            editTextEllipsoidF.setValue(parameter.df.ToString("R"));
         }
 
         public CoordinateSystem_EllipsoidParameter getEllipsoidParameter()
@@ -110,7 +110,7 @@ namespace Norrarix.CoordSystem
                 EllipsoidManage.tagEllipsoidItem tempEllipsoid = EllipsoidManage.GetInstance().get(dropDownEllipsoid.SelectedIndex);
                 editTextEllipsoidName.setValue(tempEllipsoid.strName);
                 editTextEllipsoidA.setValue(tempEllipsoid.dA);
-                editTextEllipsoidF.setValue(tempEllipsoid.dF);
+                editTextEllipsoidF.setValue(tempEllipsoid.dF.ToString("R"));
                 editTextEllipsoidName.Enabled = false;
                 editTextEllipsoidA.Enabled = false;
                 editTextEllipsoidF.Enabled = false;
