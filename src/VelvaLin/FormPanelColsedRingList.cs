@@ -142,7 +142,7 @@ namespace VelvaLin
             LanguageManage.getString("string_colsed_ring_length_error", "边长不满足要求");
             LanguageManage.getString("string_colsed_ring_average_length", "闭合环平均边长");
             LanguageManage.getString("string_colsed_ring_max_length", "闭合环最大边长");
-            LanguageManage.getString("string_colsed_ring_min_length", "闭合环平均边长");
+            LanguageManage.getString("string_colsed_ring_min_length", "闭合环最小边长");
             LanguageManage.getString("string_colsed_ring_max_points", "闭合环最大节点数");
             LanguageManage.getString("string_closing_error", "限差");
             LanguageManage.getString("string_colsed_ring_sync_count", "同步闭合环总数");
