@@ -839,8 +839,9 @@ namespace VelvaLin
         public bool isSyncRing()
         {
 
-            // Picks the three distinct points in the same way as getDXYZ. This needs exactly three
-            // lines; fewer throws on the index.
+            // Picks the three distinct points in the same way as getDXYZ, but by key, as each key
+            // has its own observation window. This needs exactly three lines; fewer throws on the
+            // index.
             int keyId0 = baseLines[0].startPointKeyId;
             int keyId1 = baseLines[1].startPointKeyId;
             if (keyId1 == keyId0)
@@ -899,18 +900,20 @@ namespace VelvaLin
         {
             bool reversedirction0 = false;
             bool reversedirction1 = false;
-            int keyId0 = baseLines[0].startPointKeyId;
-            int keyId1 = baseLines[1].startPointKeyId;
-            if(keyId1 == keyId0)
+            // Points are matched by name, as the ring search matches them, so a line of another
+            // session joins the ring at its station.
+            string name0 = baseLines[0].getStartName();
+            string name1 = baseLines[1].getStartName();
+            if(name1.Equals(name0))
             {
                 reversedirction0 = true;
-                keyId1 = baseLines[1].endPointKeyId;
+                name1 = baseLines[1].getEndName();
             }
-            int keyId2 = baseLines[2].startPointKeyId;
-            if(keyId2 == keyId0 || keyId2 == keyId1)
+            string name2 = baseLines[2].getStartName();
+            if(name2.Equals(name0) || name2.Equals(name1))
             {
                 reversedirction1 = true;
-                keyId2 = baseLines[2].endPointKeyId;
+                name2 = baseLines[2].getEndName();
             }
 
             XYZCoord dxyz = new XYZCoord();
