@@ -83,7 +83,7 @@ struct Static_AdjustBaseResult {
   double FCB = 1, X2CheckValue = 0, X2CheckLimit0 = 0, X2CheckLimit1 = 0;
   bool IsX2checkEligible = true;
 };
-// Height anomaly fit h = h_proj + A + B dx + C dy + D dx^2 + E dx dy + F dy^2, dx = N-X0, dy = E-Y0
+// Height anomaly fit h_proj - h = A + B dx + C dy + D dx^2 + E dx dy + F dy^2, dx = N-X0, dy = E-Y0
 struct HFixPar { double A = 0, B = 0, C = 0, D = 0, E = 0, F = 0, X0 = 0, Y0 = 0; };
 struct Static_Adjust2DLine {
   std::string stPoint, endPoint;

@@ -386,7 +386,7 @@ bool CAdjustCalculate::Local2DNetAdjust() {
     lsq::Normal ne(terms);
     for (int n : hc) {
       double u = (Na[n] - H.X0) / s, w = (Ea[n] - H.Y0) / s, a[6] = {1, u, w, u * u, u * w, w * w};
-      ne.add(a, P[n].RelatedCP.dLocalPos_h - G[n].dh);
+      ne.add(a, G[n].dh - P[n].RelatedCP.dLocalPos_h);
     }
     std::vector<double> c;
     if (!ne.solve(c)) continue;
@@ -400,7 +400,7 @@ bool CAdjustCalculate::Local2DNetAdjust() {
     p.dLocalPosAjusted_N = Na[n], p.dLocalPosAjusted_E = Ea[n];
     p.dLocalPosAjusted_h = p.RelatedCP.bLocalControled_Height
                                ? p.RelatedCP.dLocalPos_h
-                               : G[n].dh + H.A + H.B * u + H.C * w + H.D * u * u + H.E * u * w + H.F * w * w;
+                               : G[n].dh - (H.A + H.B * u + H.C * w + H.D * u * u + H.E * u * w + H.F * w * w);
     res2D.UsedPoints.push_back(p);
   }
   return true;
