@@ -178,10 +178,8 @@ namespace geo.basic.widget
             // Opens directly under the value panel, in screen coordinates, and as wide as it.
             dropDownTextList.setLocation(panelValue.PointToScreen(new Point(0, panelValue.Height)));
             dropDownTextList.setWidth(panelValue.Width);
-            // Owned by the field's window, so it stands above a dialog, and activated, as a window
-            // manager does not focus a window left out of the taskbar: it closes on Deactivate.
+            // Owned by the field's window, so a window manager keeps it above a dialog.
             dropDownTextList.Show(TopLevelControl);
-            dropDownTextList.Activate();
         }
 
         private IContainer components = null;

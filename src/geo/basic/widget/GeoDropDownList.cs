@@ -280,10 +280,8 @@ namespace geo.basic.widget
             dropDownTextList.setWidth(panelValue.Width);
             // Passes the position so the pop-up can check the current entry.
             dropDownTextList.SelectedIndex = mnSelectedItem;
-            // Owned by the field's window, so it stands above a dialog, and activated, as a window
-            // manager does not focus a window left out of the taskbar: it closes on Deactivate.
+            // Owned by the field's window, so a window manager keeps it above a dialog.
             dropDownTextList.Show(TopLevelControl);
-            dropDownTextList.Activate();
         }
 
         private IContainer components = null;

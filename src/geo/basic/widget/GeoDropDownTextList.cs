@@ -15,7 +15,7 @@ namespace geo.basic.widget
     /// Borderless pop-up list of text entries. It reports the picked label and its position, or a
     /// close, back to the owner.
     /// </summary>
-    public class GeoDropDownTextList : Form, IControlMenuTextListener
+    public class GeoDropDownTextList : Form, IControlMenuTextListener, IMessageFilter
     {
         public GeoDropDownTextList(IControlMenuTextListener listener)
         {
@@ -71,6 +71,7 @@ namespace geo.basic.widget
 
         private void GeoDropDownText_Load(object sender, EventArgs e)
         {
+            Application.AddMessageFilter(this);
             this.Width = this.width;
             this.Location = position;
             panelControl.Location = new Point(1, 1);
@@ -103,7 +104,9 @@ namespace geo.basic.widget
 
         public void OnCilckCallBack(object sender, String strTitle, int id)
         {
-            Close();
+            // Closes as a click elsewhere does, so the owner puts its arrow back before it takes the
+            // entry: Mono raises no Deactivate for a list closed under the pointer.
+            OnCloseCallBack();
             if (mControlItemListener != null)
             {
                 mControlItemListener.OnCilckCallBack(sender, strTitle, id);
@@ -132,6 +135,20 @@ namespace geo.basic.widget
             OnCloseCallBack();
         }
 
+        /// <summary>
+        /// A press outside the list closes it too: under Mono the list is activated only by a window
+        /// manager, and after a nested modal dialog Mono hands every activation back to the dialog.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            // WM_LBUTTONDOWN, WM_RBUTTONDOWN, WM_NCLBUTTONDOWN
+            if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0xA1) && !Bounds.Contains(Control.MousePosition))
+            {
+                OnCloseCallBack();
+            }
+            return false;
+        }
+
         private FormPanelObserveDataList formPanelObserveDataList;
 
         private IContainer components = null;
@@ -143,6 +160,7 @@ namespace geo.basic.widget
             {
                 components.Dispose();
             }
+            Application.RemoveMessageFilter(this);
             base.Dispose(disposing);
         }
 
