@@ -754,7 +754,7 @@ namespace VelvaLin
                     syncTatolCount++;
                     // A synchronous ring counts as failed when any component exceeds dwXLimit or
                     // the 3D misclosure exceeds dwCLimit.
-                    if (xyz.dX > dwXLimit || xyz.dY > dwXLimit || xyz.dZ > dwXLimit || distance > dwCLimit)
+                    if (Math.Abs(xyz.dX) > dwXLimit || Math.Abs(xyz.dY) > dwXLimit || Math.Abs(xyz.dZ) > dwXLimit || distance > dwCLimit)
                     {
                         syncFail++;
                     }
@@ -762,7 +762,7 @@ namespace VelvaLin
                 else
                 {
                     // Asynchronous rings use the same rule but are counted separately.
-                    if (xyz.dX > dwXLimit || xyz.dY > dwXLimit || xyz.dZ > dwXLimit || distance > dwCLimit)
+                    if (Math.Abs(xyz.dX) > dwXLimit || Math.Abs(xyz.dY) > dwXLimit || Math.Abs(xyz.dZ) > dwXLimit || distance > dwCLimit)
                     {
                         asyncFail++;
                     }
@@ -871,7 +871,7 @@ namespace VelvaLin
                         sw.Write("</td>\r\n");
 
                         sw.Write("<td>");
-                        if (xyz.dX > dwXLimit || xyz.dY > dwXLimit || xyz.dZ > dwXLimit || distance > dwCLimit)
+                        if (Math.Abs(xyz.dX) > dwXLimit || Math.Abs(xyz.dY) > dwXLimit || Math.Abs(xyz.dZ) > dwXLimit || distance > dwCLimit)
                         {
                             sw.Write("<span class=\"STYLE4\">");
                             sw.Write(getString("string_over_limit"));
@@ -1002,7 +1002,7 @@ namespace VelvaLin
                         sw.Write("</td>\r\n");
 
                         sw.Write("<td>");
-                        if (xyz.dX > dwXLimit || xyz.dY > dwXLimit || xyz.dZ > dwXLimit || distance > dwCLimit)
+                        if (Math.Abs(xyz.dX) > dwXLimit || Math.Abs(xyz.dY) > dwXLimit || Math.Abs(xyz.dZ) > dwXLimit || distance > dwCLimit)
                         {
                             sw.Write("<span class=\"STYLE4\">");
                             sw.Write(getString("string_over_limit"));
