@@ -44,6 +44,16 @@ public class CoordinateSystemTests : IDisposable
         CoordinateSystem_ProjectParameter projection = system.ProjectPar;
         projection.dCentralMeridian = 114;
         system.ProjectPar = projection;
+        // Parameters finer than the length decimals (3): the pages must show and save them whole.
+        CoordinateSystem_FourParameter four = system.FourPar;
+        four.dCk = 1.0000153;
+        system.FourPar = four;
+        CoordinateSystem_SevenParameter seven = system.SevenPar;
+        seven.dRY = -0.98765 / 3600;
+        system.SevenPar = seven;
+        CoordinateSystem_HeightFittingParameter fit = system.HeightFittingPar;
+        fit.a1 = 0.0000123;
+        system.HeightFittingPar = fit;
         Assert.True(system.Save());
 
         FromVelvaLinMain main = new FromVelvaLinMain();
@@ -60,6 +70,11 @@ public class CoordinateSystemTests : IDisposable
             GeoAngleEditText centralMeridian = Field<GeoAngleEditText>(Find<FormPanelCoordSystemProjectParam>(pages), "editText_CentralMeridian");
             Near(114, centralMeridian.getAngleValue(), 1e-9);
             centralMeridian.setAngleValue(111);
+            pages.OnCilckCallBack(pages, eMainMenuType.MENU_TYPE_COORD_SYSTEM_Four);
+            Assert.Equal("1.0000153", Field<GeoEditText>(Find<FormPanelCoordSystemFourParam>(pages), "editTextK").getTextValue());
+            pages.OnCilckCallBack(pages, eMainMenuType.MENU_TYPE_COORD_SYSTEM_Seven);
+            Assert.Equal("-0.98765", Field<GeoEditText>(Find<FormPanelCoordSystemSevenParam>(pages), "editTextRY").getTextValue());
+            pages.OnCilckCallBack(pages, eMainMenuType.MENU_TYPE_COORD_SYSTEM_HeightFitting);
             Click(Field<GeoButton>(Find<FormPanelCoordSystemSetting>(dlg), "ButtonOK"));
         });
         main.Close();
@@ -72,6 +87,9 @@ public class CoordinateSystemTests : IDisposable
         Assert.Equal("Xian80 GK 114", saved.strName);
         Assert.Equal(6378140, saved.EllipsoidPar.da);
         Near(111, saved.ProjectPar.dCentralMeridian, 1e-9);
+        Assert.Equal(1.0000153, saved.FourPar.dCk);
+        Assert.Equal(-0.98765 / 3600, saved.SevenPar.dRY);
+        Assert.Equal(0.0000123, saved.HeightFittingPar.a1);
     }
 
     [Fact]

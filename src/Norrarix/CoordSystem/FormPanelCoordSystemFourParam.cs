@@ -52,12 +52,12 @@ namespace Norrarix.CoordSystem
 
             checkButtonUse.Checked = parameter.bUse;
             // Shifts and origins go through the unit-aware setter, the rotation through the angle
-            // setter, and the scale K as a plain number; getFourParameter must read each field
-            // with the matching getter.
+            // setter, and the scale K as a plain number with all its digits; getFourParameter must
+            // read each field with the matching getter.
             editTextN.setUnitDoubleValue(parameter.dCx);
             editTextE.setUnitDoubleValue(parameter.dCy);
             editTextA.setAngleValue(parameter.dCa);
-            editTextK.setValue(parameter.dCk);
+            editTextK.setValue(parameter.dCk.ToString("R"));
             editTextN0.setUnitDoubleValue(parameter.dOrgx);
             editTextE0.setUnitDoubleValue(parameter.dOrgy);
         }

@@ -49,8 +49,8 @@ namespace Norrarix.CoordSystem
         }
 
         /// <summary>
-        /// Copies all nine fields, then shows them; every value uses plain setValue with no unit or
-        /// angle conversion, including the origin x0, y0.
+        /// Copies all nine fields, then shows them with no unit or angle conversion; a1 to a5 with
+        /// all their digits, a0 and the origin x0, y0 as lengths.
         /// </summary>
         public void setHeightFittingParameter(CoordinateSystem_HeightFittingParameter parameter)
         {
@@ -66,11 +66,11 @@ namespace Norrarix.CoordSystem
 
             checkButtonUse.Checked = parameter.bUse;
             editTextA0.setValue(parameter.a0);
-            editTextA1.setValue(parameter.a1);
-            editTextA2.setValue(parameter.a2);
-            editTextA3.setValue(parameter.a3);
-            editTextA4.setValue(parameter.a4);
-            editTextA5.setValue(parameter.a5);
+            editTextA1.setValue(parameter.a1.ToString("R"));
+            editTextA2.setValue(parameter.a2.ToString("R"));
+            editTextA3.setValue(parameter.a3.ToString("R"));
+            editTextA4.setValue(parameter.a4.ToString("R"));
+            editTextA5.setValue(parameter.a5.ToString("R"));
             editTextX0.setValue(parameter.x0);
             editTextY0.setValue(parameter.y0);
         }

@@ -132,11 +132,12 @@ namespace Norrarix.CoordSystem
             editTextDZ.setUnitDoubleValue(parameter.ddZ);
             
             // The stored rotation times 3600 gives seconds, so a stored 0.0005 shows as 1.8. For
-            // scale, a stored 0.0000035 shows as 3.5.
-            editTextRX.setValue(parameter.dRX * 3600);
-            editTextRY.setValue(parameter.dRY * 3600);
-            editTextRZ.setValue(parameter.dRZ * 3600);
-            editTextPPK.setValue(parameter.dK * 1000000);
+            // scale, a stored 0.0000035 shows as 3.5. Both show 15 significant digits, which drops
+            // the last-bit error of the scaling, so a typed value reads back as typed.
+            editTextRX.setValue((parameter.dRX * 3600).ToString());
+            editTextRY.setValue((parameter.dRY * 3600).ToString());
+            editTextRZ.setValue((parameter.dRZ * 3600).ToString());
+            editTextPPK.setValue((parameter.dK * 1000000).ToString());
 
             editTextX0.setUnitDoubleValue(parameter.dX0);
             editTextY0.setUnitDoubleValue(parameter.dY0);
