@@ -134,12 +134,14 @@ namespace VelvaLin
         public void updateBaseLineList()
         {
             // Update notifications may arrive off the UI thread, so the call is re-run on the
-            // form's thread. If Invoke fails, for example because the handle is already gone
-            // during close, the exception is swallowed and the update is dropped.
+            // list's thread, the control that was checked: while the form's own handle is still
+            // being made, the form reports no invoke required, and the call would run here again.
+            // If Invoke fails, for example because the handle is already gone during close, the
+            // exception is swallowed and the update is dropped.
             if (listViewDataList.InvokeRequired)
             {
                 try {
-                    Invoke(new MethodInvoker(delegate {
+                    listViewDataList.Invoke(new MethodInvoker(delegate {
                         updateBaseLineList();
                     }));
                 }
@@ -252,7 +254,7 @@ namespace VelvaLin
             if (listViewDataList.InvokeRequired)
             {
                 try {
-                    Invoke(new MethodInvoker(delegate {
+                    listViewDataList.Invoke(new MethodInvoker(delegate {
                         updateBaseLineItem(keyId, state, pos);
                     }));
                 }

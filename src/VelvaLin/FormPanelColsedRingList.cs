@@ -192,7 +192,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    this.Invoke(new MethodInvoker(() =>
+                    listViewClosedRingList.Invoke(new MethodInvoker(() =>
                     {
                         updateClosedRingList();
                     }));
@@ -298,7 +298,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    this.Invoke(new MethodInvoker(() =>
+                    listViewDataList.Invoke(new MethodInvoker(() =>
                     {
                         updateBaseLineList();
                     }));
@@ -423,7 +423,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    this.Invoke(new MethodInvoker(() =>
+                    listViewDataList.Invoke(new MethodInvoker(() =>
                     {
                         updateBaseLineItem(keyId, state, pos);
                     }));

@@ -87,7 +87,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    Invoke(new MethodInvoker(delegate { updateDataList(); }));
+                    listViewDataList.Invoke(new MethodInvoker(delegate { updateDataList(); }));
                 }
                 catch (Exception) { }
                 return;

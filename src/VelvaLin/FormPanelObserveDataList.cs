@@ -97,12 +97,12 @@ namespace VelvaLin
 
         public void updateDataList()
         {
-            // Loads report from their own threads; the rows are rebuilt on the form's thread.
+            // Loads report from their own threads; the rows are rebuilt on the list's thread.
             if (listViewDataList.InvokeRequired)
             {
                 try
                 {
-                    Invoke(new MethodInvoker(delegate { updateDataList(); }));
+                    listViewDataList.Invoke(new MethodInvoker(delegate { updateDataList(); }));
                 }
                 catch (Exception) { }
                 return;

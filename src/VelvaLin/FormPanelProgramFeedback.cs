@@ -118,7 +118,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    Invoke((MethodInvoker)delegate()
+                    labelPrompt.Invoke((MethodInvoker)delegate()
                     {
                         showSendResult(bSucceed, strPrompt);
                     });

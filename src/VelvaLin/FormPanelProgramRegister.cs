@@ -104,7 +104,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    Invoke((MethodInvoker)delegate()
+                    labelPrompt.Invoke((MethodInvoker)delegate()
                     {
                         messageGetRegisterPrompt(bSucceed, strPrompt);
                     });

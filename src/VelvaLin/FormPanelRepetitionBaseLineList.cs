@@ -166,7 +166,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    this.Invoke(new MethodInvoker(() => {
+                    this.listViewRepetBaseLineList.Invoke(new MethodInvoker(() => {
                         updateRepetitionBaseLineList(); //recursion  
                     }));
                 }
@@ -250,7 +250,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    this.Invoke(new MethodInvoker(() =>
+                    this.listViewDataList.Invoke(new MethodInvoker(() =>
                     {
                         updateBaseLineList(); //recursion  
                     }));
@@ -390,7 +390,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    this.Invoke(new MethodInvoker(() =>
+                    this.listViewDataList.Invoke(new MethodInvoker(() =>
                     {
                         updateBaseLineItem(keyId, state, pos); //recursion  
                     }));

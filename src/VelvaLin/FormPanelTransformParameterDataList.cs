@@ -90,7 +90,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    this.Invoke(new MethodInvoker(delegate
+                    this.listViewDataList.Invoke(new MethodInvoker(delegate
                     {
                         this.updateDataList();
                     }));

@@ -609,7 +609,7 @@ namespace VelvaLin
             {
                 try
                 {
-                    this.Invoke(new MethodInvoker(() => { updateProjectName(); }));
+                    labelProjectName.Invoke(new MethodInvoker(() => { updateProjectName(); }));
                 }
                 catch (Exception) { }
             }
