@@ -120,8 +120,9 @@ public class StaticSloveLibTests : IDisposable
         File.WriteAllLines(empty, File.ReadLines(Data + "gnss/A0020010.21O").TakeWhile(l => !l.Contains("END OF HEADER"))
             .Concat(new[] { new string(' ', 60) + "END OF HEADER" }));
         Import(Data + "gnss/A0010010.21O", empty, Data + "gnss/BRDC0010.21N");
-        WaitFor(() => Manage.getBaseLineManage().size() == 1);
-        BaseLineStaticItem line = (BaseLineStaticItem)Manage.getBaseLineManage().get(0);
+        // The last load's rebuild of the baselines may still be running: take the line once it stands.
+        BaseLineStaticItem line = null;
+        WaitFor(() => (line = (BaseLineStaticItem)Manage.getBaseLineManage().get(0)) != null);
 
         Solve(line.startSloveBaseLine);
 
@@ -154,8 +155,8 @@ public class StaticSloveLibTests : IDisposable
         }
         Import(a001, shared + "A0020010.21O");
         Import(shared + "BRDC0010.21N");
-        WaitFor(() => Manage.getBaseLineManage().size() == 1);
-        BaseLineItem line = Manage.getBaseLineManage().get(0);
+        BaseLineItem line = null;
+        WaitFor(() => (line = Manage.getBaseLineManage().get(0)) != null);
 
         Stopwatch sinceAbort = new Stopwatch();
         Solve(Manage.getBaseLineManage().sloveBaseLine, () =>
