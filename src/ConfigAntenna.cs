@@ -169,10 +169,6 @@ public class ConfigAntenna : RoverAntennaPar
     public bool SaveConfig()
     {
         string ConfigFile = ProjectManage.GetInstance().getProgramConfigPath() + "/AntennaConfig.cfg";
-        if (File.Exists(ConfigFile))
-        {
-            File.Delete(ConfigFile);
-        }
         try
         {
             XmlDocument docu = new XmlDocument();
@@ -264,12 +260,18 @@ public class ConfigAntenna : RoverAntennaPar
                 roverconfig.AppendChild(child);
             }
 
-            docu.Save(ConfigFile);
+            string TempFile = ConfigFile + ".tmp";
+            docu.Save(TempFile);
+            if (File.Exists(ConfigFile))
+            {
+                File.Delete(ConfigFile);
+            }
+            File.Move(TempFile, ConfigFile);
 
         }
         catch (Exception)
         {
-
+            return false;
         }
         return true;
     }
