@@ -309,9 +309,9 @@ public class DxfFileLayer
 
             DxfLayer dxfLayer = new DxfLayer();
 
-            // ASCII decoding turns any byte above 127 into '?', so non-ASCII layer names lose
-            // those characters.
-            dxfLayer.setLayerName(System.Text.Encoding.ASCII.GetString(cDxfLayer.getName()));
+            // Layer names are decoded with the system's default encoding, so names in the local
+            // multi-byte encoding keep their characters.
+            dxfLayer.setLayerName(System.Text.Encoding.Default.GetString(cDxfLayer.getName()));
             // The reader's colour is taken as a packed 32-bit ARGB value; its top byte becomes the
             // alpha.
             dxfLayer.setLayerColor(Color.FromArgb(cDxfLayer.getColor()));
