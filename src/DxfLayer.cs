@@ -284,7 +284,7 @@ public class DxfLayer : LayerObject
 
             if (mEntityObject.isObjectInRange(dMinN, dMaxN, dMinE, dMaxE))
             {
-                if (mEntityObject.isObjectInRange(dMinN, dMaxN, dMinE, dMaxE))
+                if (mEntityObject.isPointType())
                 {
                     SelectedObject mSelect = new SelectedObject();
 
