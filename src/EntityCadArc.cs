@@ -94,9 +94,13 @@ public class EntityCadArc : EntityCadObject
         double dAngle = (elementPoint.getAzimuth(basePoint)) * Math.PI / 180;
         // Brings the direction to or below the start. Anything then below the end is outside the
         // sweep and gets no result.
-        if (dAngle > dStartAngle)
+        while (dAngle > dStartAngle)
         {
             dAngle -= 2 * Math.PI;
+        }
+        while (dAngle + 2 * Math.PI <= dStartAngle)
+        {
+            dAngle += 2 * Math.PI;
         }
 
         if (dAngle < dEndAngle)
@@ -275,13 +279,13 @@ public class EntityCadArc : EntityCadObject
             base.addElementObject(elementLength);
 
             ElementAngle elementAngle = new ElementAngle();
-            elementAngle.dAzimuth = ((ElementPoint)elementObjects[0]).getAzimuth(mObject);
+            elementAngle.dAzimuth = (450 - ((ElementPoint)elementObjects[0]).getAzimuth(mObject)) % 360;
             return base.addElementObject(elementAngle);
         }
         else if (elementObjects.Count == 3 && mObject.getElementType() == eElementType.ELEMENT_TYPE_POINT)
         {
             ElementAngle elementAngle = new ElementAngle();
-            elementAngle.dAzimuth = ((ElementPoint)elementObjects[0]).getAzimuth(mObject);
+            elementAngle.dAzimuth = (450 - ((ElementPoint)elementObjects[0]).getAzimuth(mObject)) % 360;
             if (elementAngle.equals(elementObjects[2]))
             {
                 return false;
