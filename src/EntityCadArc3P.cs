@@ -146,8 +146,9 @@ public class EntityCadArc3P :EntityCadObject
     }
 
     /// <summary>
-    /// Builds the EntityCadArc through the three points. Returns null when unfinished, or when
-    /// point2 and point3 lie in the same direction from point1 to within 1E-08 degrees.
+    /// Builds the EntityCadArc through the three points. Returns null when unfinished, when
+    /// point2 and point3 lie in the same or opposite direction from point1 to within 1E-08 degrees,
+    /// or when the bisectors give no finite center.
     /// </summary>
     public override EntityCadObject getCadObject()
     {
@@ -161,7 +162,7 @@ public class EntityCadArc3P :EntityCadObject
         ElementPoint point3 = (ElementPoint)elementObjects[2];
         double dAngle1 = point1.getAzimuth(point2);
         double dAngle2 = point1.getAzimuth(point3);
-        if (Math.Abs(dAngle2 - dAngle1) < 1E-08)
+        if (Math.Abs(dAngle2 - dAngle1) < 1E-08 || Math.Abs(Math.Abs(dAngle2 - dAngle1) - 180) < 1E-08)
         {
             return null;
         }
@@ -213,6 +214,10 @@ public class EntityCadArc3P :EntityCadObject
         // radius 5.
         center.dNorth = (dMidY - dRadiusY - dTan2 * dMidX + dTan * dRadiusX) / (dTan - dTan2);
         center.dEast = dRadiusY + dTan * (dMidY - dRadiusY - dTan2 * dMidX + dTan2 * dRadiusX) / (dTan - dTan2);
+        if (double.IsNaN(center.dNorth) || double.IsInfinity(center.dNorth) || double.IsNaN(center.dEast) || double.IsInfinity(center.dEast))
+        {
+            return null;
+        }
         // The arc keeps a single height, the mean of the three points.
         center.dHeight = (point1.dHeight + point2.dHeight + point3.dHeight) / 3;
         double radius = center.getLength2D(point1);
