@@ -58,6 +58,21 @@ public class EntityCadLine : EntityCadPolyline
             return true;
         if (isIntersect((ElementPoint)get(0), (ElementPoint)get(1), dMaxN, dMinE, dMinN, dMaxE))
             return true;
+        // An endpoint inside the rectangle, or a crossing of any of its four edges, also selects it.
+        ElementPoint point1 = (ElementPoint)get(0);
+        ElementPoint point2 = (ElementPoint)get(1);
+        if (point1.dNorth >= dMinN && point1.dNorth <= dMaxN && point1.dEast >= dMinE && point1.dEast <= dMaxE)
+            return true;
+        if (point2.dNorth >= dMinN && point2.dNorth <= dMaxN && point2.dEast >= dMinE && point2.dEast <= dMaxE)
+            return true;
+        if (isIntersect(point1, point2, dMinN, dMinE, dMinN, dMaxE))
+            return true;
+        if (isIntersect(point1, point2, dMaxN, dMinE, dMaxN, dMaxE))
+            return true;
+        if (isIntersect(point1, point2, dMinN, dMinE, dMaxN, dMinE))
+            return true;
+        if (isIntersect(point1, point2, dMinN, dMaxE, dMaxN, dMaxE))
+            return true;
         return false;
     }
 
