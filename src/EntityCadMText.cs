@@ -273,7 +273,7 @@ public class EntityCadMText : EntityCadText
         }
         ElementText textObject = (ElementText)elementObjects[0];
         ElementPoint point = (ElementPoint)elementObjects[1];
-        string[] textString = textObject.strText.Replace("\\", "").Split('P');
+        string[] textString = textObject.strText.Split(new string[] { "\\P" }, StringSplitOptions.None);
         double textWidth = 0;
         double textHight = textObject.dHeight;
         if (textString != null)
@@ -281,7 +281,7 @@ public class EntityCadMText : EntityCadText
             textHight += (textObject.dHeight * 1.2) * (textString.Length - 1);
             for (int i = 0; i < textString.Length; i++)
             {
-                textWidth = Math.Max(textWidth, textString[i].Length * textObject.dHeight * 0.6);
+                textWidth = Math.Max(textWidth, textString[i].Replace("\\", "").Length * textObject.dHeight * 0.6);
             }
         }
         // The height extent is flat, taken from the insertion point only.
