@@ -320,14 +320,14 @@ public abstract class EntityCadObject : EntityObject
 
 
     /// <summary>
-    /// Writes the most significant byte first: 0x01020304 becomes 01 02 03 04.
+    /// Writes the least significant byte first: 0x01020304 becomes 04 03 02 01.
     /// </summary>
     protected bool intToBytes(int value, byte[] bytes, int index)
     {
-        bytes[index] = (byte)((value >> 24) & 0xFF);
-        bytes[index + 1] = (byte)((value >> 16) & 0xFF);
-        bytes[index + 2] = (byte)((value >> 8) & 0xFF);
-        bytes[index + 3] = (byte)(value & 0xFF);
+        bytes[index] = (byte)(value & 0xFF);
+        bytes[index + 1] = (byte)((value >> 8) & 0xFF);
+        bytes[index + 2] = (byte)((value >> 16) & 0xFF);
+        bytes[index + 3] = (byte)((value >> 24) & 0xFF);
         return true;
     }
 
