@@ -308,7 +308,7 @@ public class EntityCadPolyline : EntityCadObject {
                 double[] dMileage = new double[1];
                 double[] dOffset = new double[1];
                 this.getMileageAndOffset(elementPoint2, elementPoint3, elementPoint, dMileage, dOffset);
-                result = dOffset[0];
+                result = Math.Abs(dOffset[0]);
             } else {
                 double num = 10000000000.0;
                 for (int i = 0; i < this.size(); i++) {
@@ -461,7 +461,7 @@ public class EntityCadPolyline : EntityCadObject {
     /// </summary>
     public virtual EntityCadLine getSelectedLine() {
         EntityCadLine result;
-        if (this.mnSelectIndex >= 0 && this.mnSelectIndex <= this.size() - 1) {
+        if (this.mnSelectIndex >= 0 && this.mnSelectIndex < this.size() - 1) {
             EntityCadLine entityCadLine = new EntityCadLine();
             entityCadLine.addElementObject(this.get(this.mnSelectIndex));
             entityCadLine.addElementObject(this.get(this.mnSelectIndex + 1));
@@ -706,14 +706,13 @@ public class EntityCadPolyline : EntityCadObject {
                     num2++;
                 }
             }
-            // The point list is built once and reused while it stays non-empty.
-            if (this.points.Count == 0) {
-                this.points.Clear();
-                int num3 = 0;
-                while (num3 < this._temPts.Length) {
-                    this.points.Add(new PointF((float)this._temPts[num3], (float)this._temPts[num3 + 1]));
-                    num3 += 2;
-                }
+            // The point list is rebuilt in screen coordinates on every draw.
+            float[] screenPts = mapConvert.SurveyToScreen(this._temPts);
+            this.points.Clear();
+            int num3 = 0;
+            while (num3 < screenPts.Length) {
+                this.points.Add(new PointF(screenPts[num3], screenPts[num3 + 1]));
+                num3 += 2;
             }
             canvas.DrawLines(new Pen(drawPaint), this.points.ToArray());
             if (this.nColor != Color.Transparent && !bSelected) {
@@ -754,8 +753,8 @@ public class EntityCadPolyline : EntityCadObject {
             } else {
                 this.points.Clear();
                 int num3 = 0;
-                while (num3 < this._temPts.Length) {
-                    this.points.Add(new PointF((float)this._temPts[num3], (float)this._temPts[num3 + 1]));
+                while (num3 < array2.Length) {
+                    this.points.Add(new PointF(array2[num3], array2[num3 + 1]));
                     num3 += 2;
                 }
                 canvas.DrawLines(new Pen(drawPaint), this.points.ToArray());
@@ -786,6 +785,7 @@ public class EntityCadPolyline : EntityCadObject {
         } else {
             if (!this.elementObjects[0].equals(this.elementObjects[this.elementObjects.Count - 1])) {
                 this.elementObjects.Add(this.elementObjects[0]);
+                this.entityGeometry = null;
                 this.bChange = true;
             }
             result = this.finish();
