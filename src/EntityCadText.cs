@@ -253,8 +253,8 @@ public class EntityCadText : EntityCadObject
         double newEast = tempY * Math.Cos(-pte.dDirection) - tempX * Math.Sin(-pte.dDirection) + tempPt.dEast;
         double newNorth = tempY * Math.Sin(-pte.dDirection) + tempX * Math.Cos(-pte.dDirection) + tempPt.dNorth;
 
-        if (newNorth > dMinNorth && newNorth < dMinNorth + pte.dHeight &&
-            newEast < dMinEast + mSurveyWidth && newEast > dMinEast)
+        if (newNorth > tempPt.dNorth && newNorth < tempPt.dNorth + pte.dHeight &&
+            newEast < tempPt.dEast + mSurveyWidth && newEast > tempPt.dEast)
         {
             return true;
         }
@@ -380,7 +380,7 @@ public class EntityCadText : EntityCadObject
         float fWidth = canvas.MeasureString(textString, font).Width;
         float fHeight = canvas.MeasureString(textString, font).Height;
 
-        if (Math.Abs(pText.dDirection) > 1e110)
+        if (Math.Abs(pText.dDirection) > 0)
         {
             // Centres the text horizontally on the insertion point, with its bottom edge at the
             // point.
@@ -401,8 +401,11 @@ public class EntityCadText : EntityCadObject
         }
         else
         {
-            // Draws unrotated with the same anchoring. mSurveyWidth is not updated on this path.
+            // Draws unrotated with the same anchoring.
             canvas.DrawString(textString, font, new SolidBrush(drawPaint), floatValueX - fWidth / 2, floatValueY - fHeight);
+
+            //计算文本宽度
+            mSurveyWidth = mapConvert.getSurveyLength(fWidth);
         }
 
         if (nColor != Color.Transparent && !bSelected)
