@@ -164,8 +164,8 @@ public class EntityCadXLine : EntityCadLine
         newObject.addElementObject(pPoint);
 
         pPoint = new ElementPoint();
-        pPoint.dNorth = lastPoint.dNorth + offset * Math.Cos(rad);
-        pPoint.dEast = lastPoint.dEast + offset * Math.Sin(rad);
+        pPoint.dNorth = lastPoint.dNorth;
+        pPoint.dEast = lastPoint.dEast;
         pPoint.dHeight = lastPoint.dHeight;
         newObject.addElementObject(pPoint);
 
