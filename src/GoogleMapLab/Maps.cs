@@ -67,6 +67,7 @@ namespace GoogleMapLab
 
         public Bitmap resultImg;    //首次从内存加载图片 ；创建瓦片集 （resultImg就是最后的结果图片）
         public Graphics resultGraphics;
+        private readonly object drawLock = new object();
 
         private string[] server_urls = { "http://mt0.google.cn/vt/", "http://mt1.google.cn/vt/", "http://mt2.google.cn/vt/", "http://mt3.google.cn/vt/" };//地图源
 
@@ -152,7 +153,7 @@ namespace GoogleMapLab
 
             set
             {
-                lastCenter = new LonLat(this.lgCenter.Lon, this.lgCenter.Lat);
+                if (this.lgCenter != null) lastCenter = new LonLat(this.lgCenter.Lon, this.lgCenter.Lat);
                 lgCenter = value;
             }
         }
@@ -252,7 +253,7 @@ namespace GoogleMapLab
                 this.lastCenter = new LonLat(this.lgCenter.Lon, this.lgCenter.Lat);
             }
             if (lon < -90 || lon > 250) return;
-            else if (lat < -75 && lat > 65) return;
+            else if (lat < -75 || lat > 65) return;
             lgCenter = new LonLat(lon, lat);
             // Computed at the new zoom before the field is updated, so zoom_K below is taken from
             // the old value.
@@ -296,7 +297,7 @@ namespace GoogleMapLab
                 int maxcol = (startcol + numCols > maxRow) ? maxRow : startcol + numCols;
                 if (minrow > maxCol) minrow = maxCol;
 
-                if (this.resultImg != null) this.resultImg.Dispose();//创建结果图
+                lock (drawLock) { if (this.resultGraphics != null) this.resultGraphics.Dispose(); if (this.resultImg != null) this.resultImg.Dispose(); }//创建结果图
 
                 // Each tile takes 256 pixels of the result bitmap; a range of 5 rows by 4 columns
                 // gives 1280 by 1024.
@@ -317,10 +318,12 @@ namespace GoogleMapLab
                     this.resultImg = new Bitmap(256 * (maxrow - minrow + 1), 256 * (maxcol - mincol + 1));
                 }
 
-                if (this.resultGraphics != null) this.resultGraphics.Dispose();
-                // DrawTile locks on this Graphics, so it is replaced together with the bitmap it
-                // draws into.
-                this.resultGraphics = Graphics.FromImage(this.resultImg);
+                lock (drawLock)
+                {
+                    // DrawTile takes the same lock, so the Graphics is replaced together with the
+                    // bitmap it draws into.
+                    this.resultGraphics = Graphics.FromImage(this.resultImg);
+                }
 
                 //清除不显示的磁贴
                 if (zoomChanged || TypeChanged)
@@ -456,7 +459,7 @@ namespace GoogleMapLab
             {
                 // Pool threads draw tiles concurrently, and a GDI+ Graphics object does not allow
                 // concurrent use.
-                lock (resultGraphics)
+                lock (drawLock)
                 {
                     resultGraphics.DrawImage(mapTile.Img, currRow, currCol);//磁贴不会超出view范围，resultimg整体恒显示
                 }
@@ -471,8 +474,7 @@ namespace GoogleMapLab
             {
                 progressBar.Invoke(new Delegate_ProgressBarStep(ProgressBarStep));
                 
-                this.Maximum--;
-                if (Maximum == 0)
+                if (Interlocked.Decrement(ref this.Maximum) == 0)
                 {
                     Thread.Sleep(200);
 
@@ -824,7 +826,7 @@ namespace GoogleMapLab
             if (mapTool == MapAction.ZoomIn) //放大
             {
                 lgCenter = lng;
-                if (zoom > MAX_ZOOM)
+                if (zoom >= MAX_ZOOM)
                 {
                     this.Zoom = MAX_ZOOM;
                 }
@@ -840,7 +842,7 @@ namespace GoogleMapLab
             if (mapTool == MapAction.ZoomOut)//缩小
             {
                 lgCenter = lng;
-                if (zoom < MIN_ZOOM)
+                if (zoom <= MIN_ZOOM)
                 {
                     Zoom = MIN_ZOOM;
                 }
