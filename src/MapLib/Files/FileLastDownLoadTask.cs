@@ -94,11 +94,13 @@ namespace MapLib.Files
                             {
                                 Taskinfo = new TaskDownLoad(temp[0], DateTime.Parse(temp[1]), int.Parse(temp[7]), int.Parse(temp[8]), int.Parse(temp[6]),
                                     long.Parse(temp[4]), long.Parse(temp[5]), int.Parse(temp[3]), long.Parse(temp[2]), 0);
+                                bResult = true;
                             }
                             else if (temp.Length == 10)
                             {
                                 Taskinfo = new TaskDownLoad(temp[0], DateTime.Parse(temp[1]), int.Parse(temp[7]), int.Parse(temp[8]), int.Parse(temp[6]),
                                     long.Parse(temp[4]), long.Parse(temp[5]), int.Parse(temp[3]), long.Parse(temp[2]), int.Parse(temp[9]));
+                                bResult = true;
                             }
                             else
                             {
