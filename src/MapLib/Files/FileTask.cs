@@ -118,7 +118,7 @@ namespace MapLib.Files
 
 
                           
-                           Taskinfo = new Task( temp[1], temp[2], DateTime.Parse(temp[3]), int.Parse(temp[4]), int.Parse(temp[5]), double.Parse(temp[6]), double.Parse(temp[7]), double.Parse(temp[8]), double.Parse(temp[9]));
+                           Taskinfo = new Task( temp[1], temp[2], DateTime.Parse(temp[3]), int.Parse(temp[4]), int.Parse(temp[5]), double.Parse(temp[7]), double.Parse(temp[6]), double.Parse(temp[8]), double.Parse(temp[9]));
                        }
                        else
                        {
