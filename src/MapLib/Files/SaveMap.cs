@@ -5,6 +5,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 
 namespace MapLib.Files
 {
@@ -208,10 +209,10 @@ namespace MapLib.Files
             string sqlname = zoom.ToString() + "_" + x.ToString() + "_" + y.ToString();          
             string sqlTable = "Tiles" + (zoom).ToString();
             string sql = "Select Tile From " + sqlTable + "  Where Name='" + sqlname + "'";
-            // Dates are compared as text against the short-date form of timeUpdata.
+            // Dates are compared as text against the ISO date form of timeUpdata.
             if (boolUpdata)
             {
-                sql += " And CacheTime>'" + timeUpdata.ToShortDateString() + "'";
+                sql += " And CacheTime>'" + timeUpdata.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'";
             }
             SQLiteCommand cmd = cnn.CreateCommand();
             cmd.CommandText = sql;
@@ -228,7 +229,10 @@ namespace MapLib.Files
                     {
                         memoryStream.WriteByte(bt);
                     }
-                    Bitmap bitmap = new Bitmap(memoryStream);
+                    memoryStream.Position = 0;
+                    Bitmap source = new Bitmap(memoryStream);
+                    Bitmap bitmap = new Bitmap(source);
+                    source.Dispose();
                     memoryStream.Close();
                     reader.Dispose();
                     cmd.Dispose();
@@ -253,7 +257,7 @@ namespace MapLib.Files
             string sql = "Select Tile From " + sqlTable + "  Where Name='" + sqlname + "'";
             if (boolUpdata)
             {
-                sql += " And CacheTime>'" + timeUpdata.ToShortDateString() + "'";
+                sql += " And CacheTime>'" + timeUpdata.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'";
             }
             SQLiteCommand cmd = cnn.CreateCommand();
             cmd.CommandText = sql;
