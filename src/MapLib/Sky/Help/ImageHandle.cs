@@ -235,6 +235,8 @@ namespace MapLib.Sky.Help
                     ms.Close();
                     ms.Dispose();
                 }
+                if (copyImage != null)
+                    copyImage.Dispose();
                 if (ms1 != null)
                 {
                     ms1.Close();
