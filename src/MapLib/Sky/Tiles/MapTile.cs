@@ -217,7 +217,10 @@ namespace MapLib.Sky.Tiles
                 Stream Images = response.GetResponseStream();
                 if (!stop)
                 {
-                    image = Image.FromStream(Images); ;
+                    MemoryStream buffer = new MemoryStream();
+                    Images.CopyTo(buffer);
+                    buffer.Position = 0;
+                    image = Image.FromStream(buffer);
                 }
 
                 Images.Close();
