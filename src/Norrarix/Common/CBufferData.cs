@@ -165,7 +165,7 @@ namespace Norrarix.Common
         public bool openFile(String strFileName)
         {
             closeFile();
-            mpFileStream = new FileStream(strFileName, System.IO.FileMode.Open);
+            mpFileStream = new FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             if (mpFileStream == null)
             {
                 return false;
