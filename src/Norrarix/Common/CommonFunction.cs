@@ -249,7 +249,7 @@ namespace Norrarix.Common
                 N = a / Math.Sqrt(1 - e2 * Math.Sin(B) * Math.Sin(B));
                 lastH = h;
                 lastB = B;
-                h = XYZCor.dZ / Math.Sin(B) - N * (1 - e2);
+                h = Math.Sqrt(XYZCor.dX * XYZCor.dX + XYZCor.dY * XYZCor.dY) * Math.Cos(B) + XYZCor.dZ * Math.Sin(B) - a * a / N;
                 B = Math.Atan2(XYZCor.dZ / Math.Sqrt(XYZCor.dX * XYZCor.dX + XYZCor.dY * XYZCor.dY), 1 - e2 * N / (N + h));
             } while (Math.Abs(lastB - B) > Math.Pow(10, -11) || Math.Abs(lastH - h) > Math.Pow(10, -5));
 
@@ -257,7 +257,7 @@ namespace Norrarix.Common
             // N and the height are recomputed from the final latitude, so the returned height
             // matches the returned latitude rather than the previous pass.
             N = a / Math.Sqrt(1 - e2 * Math.Sin(B) * Math.Sin(B));
-            BLHCoord.dAltitude = XYZCor.dZ / Math.Sin(B) - N * (1 - e2);
+            BLHCoord.dAltitude = Math.Sqrt(XYZCor.dX * XYZCor.dX + XYZCor.dY * XYZCor.dY) * Math.Cos(B) + XYZCor.dZ * Math.Sin(B) - a * a / N;
             BLHCoord.dLatitude = BLHCoord.dLatitude * 180 / pi;
             BLHCoord.dLongitude = BLHCoord.dLongitude * 180 / pi;
             return BLHCoord;
