@@ -84,7 +84,7 @@ namespace Norrarix.CoordSystem
             filePathGeoidFile = new GeoEditFilePath(this.getString("edit_text_file_path"));
             // Filter text has the form "description|patterns"; the description reuses the
             // file-path label.
-            filePathGeoidFile.setFileFilter(string.Format("{0}(*.GGF,*.SGF,*.UGF,*.GSF)|*.GGF,*.SGF,*.UGF,*.GSF", this.getString("edit_text_file_path")));
+            filePathGeoidFile.setFileFilter(string.Format("{0}(*.GGF,*.SGF,*.UGF,*.GSF)|*.GGF;*.SGF;*.UGF;*.GSF", this.getString("edit_text_file_path")));
 
             panelControl.Controls.Add(checkButtonUse);
             panelControl.Controls.Add(dropDownGeoidMode);
