@@ -69,7 +69,7 @@ namespace Norrarix.CoordSystem
             filePathGridFile = new GeoEditFilePath(getString("edit_text_file_path"));
             // Accepts the same extensions as the geoid panel and labels the filter with the
             // geoid-file text.
-            filePathGridFile.setFileFilter(string.Format("{0}(*.GGF,*.SGF,*.UGF,*.GSF)|*.GGF,*.SGF,*.UGF,*.GSF", this.getString("edit_text_geoid_file")));
+            filePathGridFile.setFileFilter(string.Format("{0}(*.GGF,*.SGF,*.UGF,*.GSF)|*.GGF;*.SGF;*.UGF;*.GSF", this.getString("edit_text_geoid_file")));
 
             panelControl.Controls.Add(checkButtonUse);
             panelControl.Controls.Add(filePathGridFile);
