@@ -92,11 +92,15 @@ namespace Norrarix.Io
             }
 
             pReceiverIo.m_bIsRunThread = false;
+        }
+
+        ~IoInterface()
+        {
             lock (msgIdlocker)
             {
                 for (int i = 0; i < g_msgIdList.Count; i++)
                 {
-                    if (g_msgIdList[i] == pReceiverIo.getMsgId())
+                    if (g_msgIdList[i] == getMsgId())
                     {
                         g_msgIdList.RemoveAt(i);
                         return;
@@ -544,11 +548,6 @@ namespace Norrarix.Io
                 return false;
             }
 
-            if (mReceiverListener != null)
-            {
-                mReceiverListener.OnConnected(getMsgId());
-            }
-
             if (m_bIsRunThread)
             {
                 return true;
@@ -572,6 +571,11 @@ namespace Norrarix.Io
             }
 
             mSerialPort = serialPort;
+
+            if (mReceiverListener != null)
+            {
+                mReceiverListener.OnConnected(getMsgId());
+            }
 
             try
             {
