@@ -258,6 +258,7 @@ namespace Norrarix.Software
 
             Stream outFuleStream = null;
             long nDowned = 0;
+            bool bComplete = false;
             try
             {
                 try
@@ -288,6 +289,7 @@ namespace Norrarix.Software
                     }
                     bytes = urlStream.Read(buffer, 0, buffer.Length);
                 }
+                bComplete = bytes == 0;
             }
             catch (Exception)
             {
@@ -305,18 +307,23 @@ namespace Norrarix.Software
 
             try
             {
-                if (nDowned >= nLen)
+                if (bComplete && nDowned >= nLen)
                 {
+                    File.Delete(strLocalPathName);
                     File.Move(strLocalPathName + ".temp", strLocalPathName);
 
                     try
                     {
                         ZipFile.ExtractToDirectory(strLocalPathName, strLocalPathName.Substring(0, strLocalPathName.LastIndexOf('\\')));
                     }
+                    catch (InvalidDataException)
+                    {
+                        bComplete = false;
+                    }
                     catch (Exception)
                     {
                     }
-                    FormUINotify.getInstance().eventMessageUpdateProgressPrompt(true, 100);
+                    FormUINotify.getInstance().eventMessageUpdateProgressPrompt(bComplete, bComplete ? 100 : 0);
                 }
                 else
                 {
