@@ -484,7 +484,7 @@ namespace PeldaNor
             ElementLength elementLength = (ElementLength)this.get(1);
             float radius = mapConvert.getScreenHLength(elementLength.dLength);
             
-		    canvas.FillEllipse(new SolidBrush(drawPaint), dUpX - radius / 2, dUpY - radius / 2, radius, radius);
+		    canvas.FillEllipse(new SolidBrush(drawPaint), dUpX - radius, dUpY - radius, radius * 2, radius * 2);
 
             if (this.nColor != Color.Transparent && !bSelected)
 		        drawPaint = oldColor;
@@ -795,9 +795,11 @@ namespace PeldaNor
             ElementPoint elementPoint1 = (ElementPoint)this.elementObjects[0];
             ElementPoint elementPoint2 = (ElementPoint)this.elementObjects[1];
             ElementPoint elementPoint3 = (ElementPoint)this.elementObjects[2];
-            // No circle is built when p2 and p3 lie in the same direction from p1 within 1e-8.
+            // No circle is built when p2 and p3 lie in the same or opposite direction from p1 within 1e-8.
             double dAzimuth = elementPoint1.getAzimuth(elementPoint2);
             if (Math.Abs(elementPoint1.getAzimuth(elementPoint3) - dAzimuth) < 0.00000001)
+                return null;
+            if (Math.Abs(Math.Abs(elementPoint1.getAzimuth(elementPoint3) - dAzimuth) - 180) < 0.00000001)
                 return null;
 
             double k1 = 0, k2 = 0, dMidN1, dMidE1, dMidN2, dMidE2;
