@@ -283,7 +283,7 @@ public class ProjectConfig
     /// <summary>
     /// Returns false when the file is missing or on any exception. Fields read before the exception
     /// keep their new values, so a failed load can leave the object partly updated. Every element
-    /// named below must be present, because a missing child makes the indexer return null and
+    /// named below, except the Rtcm ones, must be present, because a missing child makes the indexer return null and
     /// InnerText then throws. Unknown sections are ignored, and section order does not matter.
     /// </summary>
     public bool LoadConfig(string strPathName)
@@ -329,6 +329,14 @@ public class ProjectConfig
                         bCoordinateSystemParEncrypt = Norrarix.Common.CommonFunction.parseInt(item["CoordinateSystemParEncrypt"].InnerText) == 1;
                         // After a load the type is always local, whatever the file holds.
                         nUseCoordSystemType = CoordSystemType.SYSTEM_TYPE_LOCAL;
+                        strRtcmInputEllipsoid = getChildText(item, "RtcmInputEllipsoid");
+                        strRtcmInputProjectPar = getChildText(item, "RtcmInputProjectPar");
+                        strRtcmInputSevenPar = getChildText(item, "RtcmInputSevenPar");
+                        strRtcmInputFourPar = getChildText(item, "RtcmInputFourPar");
+                        strRtcmInputHeightFitting = getChildText(item, "RtcmInputHeightFitting");
+                        strRtcmInputVerticalPar = getChildText(item, "RtcmInputVerticalPar");
+                        strRtcmInputCorrectPar = getChildText(item, "RtcmInputCorrectPar");
+                        strRtcmPassword = getChildText(item, "RtcmPassword");
                     }
                     else if (strNodeName == "DataOption")
                     {
@@ -348,15 +356,17 @@ public class ProjectConfig
         return true;
     }
 
+    private static string getChildText(XmlNode item, string strName)
+    {
+        XmlElement child = item[strName];
+        return child == null ? "" : child.InnerText;
+    }
+
     public bool SaveConfig(string strPathName)
     {
-        // The old file is deleted before the new document is built, so a later failure returns
-        // false with no file left. An exception from Delete itself is outside the try and reaches
-        // the caller.
-        if (System.IO.File.Exists(strPathName))
-        {
-            System.IO.File.Delete(strPathName);
-        }
+        // The document is first saved to a temporary file, and the old file is replaced only after
+        // that succeeds.
+        string strTempName = strPathName + ".tmp";
         try
         {
             XmlDocument xmldoc = new XmlDocument();
@@ -454,7 +464,12 @@ public class ProjectConfig
             node2.InnerText = strDictionaryFileName;
             node1.AppendChild(node2);
 
-            xmldoc.Save(strPathName);
+            xmldoc.Save(strTempName);
+            if (System.IO.File.Exists(strPathName))
+            {
+                System.IO.File.Delete(strPathName);
+            }
+            System.IO.File.Move(strTempName, strPathName);
         }
         catch (Exception)
         {
