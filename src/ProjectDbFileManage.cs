@@ -170,8 +170,11 @@ public class ProjectDbFileManage
                 execDML("ALTER TABLE Point ADD [EndTime] CHAR;");
             }
         }
-        rd.Close();
-        rd.Dispose();
+        if (rd != null)
+        {
+            rd.Close();
+            rd.Dispose();
+        }
 
         //GPSCoordinate 表
         rd = rawQuery("select * from GPSCoordinate;");
@@ -220,8 +223,11 @@ public class ProjectDbFileManage
                 execDML("ALTER TABLE GPSCoordinate ADD [Base_Time] CHAR;");
             }
         }
-        rd.Close();
-        rd.Dispose();
+        if (rd != null)
+        {
+            rd.Close();
+            rd.Dispose();
+        }
         //GPSBackup 表
         rd = rawQuery("select * from GPSBackup;");
         if (rd != null)
@@ -269,8 +275,11 @@ public class ProjectDbFileManage
                 execDML("ALTER TABLE GPSBackup ADD [Base_Time] CHAR DEFAULT '';");
             }
         }
-        rd.Close();
-        rd.Dispose();
+        if (rd != null)
+        {
+            rd.Close();
+            rd.Dispose();
+        }
         //Stakeout表
         rd = rawQuery("select * from Stakeout;");
         if (rd != null)
@@ -283,13 +292,19 @@ public class ProjectDbFileManage
                 execDML("ALTER TABLE Stakeout ADD [HostIMEI] CHAR DEFAULT '';");
             }
         }
-        rd.Close();
-        rd.Dispose();
+        if (rd != null)
+        {
+            rd.Close();
+            rd.Dispose();
+        }
         //StationCorrect表
         rd = rawQuery("select * from StationCorrect;");
         bool bDrop = rd != null && rd.FieldCount < 13;
-        rd.Close();
-        rd.Dispose();
+        if (rd != null)
+        {
+            rd.Close();
+            rd.Dispose();
+        }
         if (bDrop)
         {
             //删除原始表
@@ -496,7 +511,7 @@ public class ProjectDbFileManage
         }
         catch (Exception ex)
         {
-            nIndex = 0;
+            nIndex = -1;
         }
         if (nIndex < 0)
             return -1;
@@ -781,13 +796,14 @@ public class ProjectDbFileManage
             gpsPoint.m_GPSData.setStatusMark(strSolutionType);
             gpsPoint.m_GPSData.setAgeofDiff(rd.GetInt32(20));
             DateTime dt = rd.GetDateTime(22);
+            DateTime dDate = rd.GetDateTime(21);
             GnssDataTime localDateTime = new GnssDataTime();
-            localDateTime.day = dt.Day;
+            localDateTime.day = dDate.Day;
             localDateTime.hour = dt.Hour;
             localDateTime.minute = dt.Minute;
-            localDateTime.month = dt.Month;
+            localDateTime.month = dDate.Month;
             localDateTime.second = dt.Second;
-            localDateTime.year = dt.Year;
+            localDateTime.year = dDate.Year;
             gpsPoint.m_GPSData.setLocalDate(localDateTime);
             gpsPoint.m_GPSData.getCalData().dDistanceToBase = (float)rd.GetDouble(27);
             gpsPoint.m_GPSData.setAntennaHeight(rd.GetDouble(31));
@@ -922,9 +938,9 @@ public class ProjectDbFileManage
             node.setTotalSpaceDistance(rd.GetDouble(18));
             node.setLastSpaceDistance(rd.GetDouble(19));
 
-            node.setElevMask(rd.GetInt32(20));
-            node.setStartTime(rd.GetString(21));
-            node.setEndTime(rd.GetString(22));
+            node.setElevMask(rd.IsDBNull(20) ? 0 : rd.GetInt32(20));
+            node.setStartTime(rd.IsDBNull(21) ? "" : rd.GetString(21));
+            node.setEndTime(rd.IsDBNull(22) ? "" : rd.GetString(22));
 
             // 获取里程和偏差距离
             Point_Stakeout StakeoutPoint = new Point_Stakeout();
@@ -1202,9 +1218,9 @@ public class ProjectDbFileManage
             node.setLastxyhDistance(rd.GetDouble(17));
             node.setTotalSpaceDistance(rd.GetDouble(18));
             node.setLastSpaceDistance(rd.GetDouble(19));
-            node.setElevMask(rd.GetInt32(20));
-            node.setStartTime(rd.GetString(21));
-            node.setEndTime(rd.GetString(22));
+            node.setElevMask(rd.IsDBNull(20) ? 0 : rd.GetInt32(20));
+            node.setStartTime(rd.IsDBNull(21) ? "" : rd.GetString(21));
+            node.setEndTime(rd.IsDBNull(22) ? "" : rd.GetString(22));
             List.Add(node);
         }
         return List;
@@ -1272,7 +1288,7 @@ public class ProjectDbFileManage
         node.setTotalxyhDistance(GeneralPoint.dTotalxyhDis);
         node.setLastxyhDistance(GeneralPoint.dLastxyhDis);
         node.setTotalSpaceDistance(GeneralPoint.dTotalspaceDis);
-        node.setLastxyhDistance(GeneralPoint.dLastspaceDis);
+        node.setLastSpaceDistance(GeneralPoint.dLastspaceDis);
         node.setElevMask(GeneralPoint.nElevMask);
         node.setStartTime(GeneralPoint.StartTime);
         node.setEndTime(GeneralPoint.EndTime);
