@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Drawing;
+using System.Text;
 
 namespace Sky.Help
 {
@@ -45,9 +46,10 @@ namespace Sky.Help
                             // The bytes are copied into memory, so the data file is already closed
                             // before decoding.
                             MemoryStream ms = new MemoryStream();
-                            BinaryWriter bw = new BinaryWriter(ms);
+                            BinaryWriter bw = new BinaryWriter(ms, new UTF8Encoding(), true);
                             bw.Write(bts);
                             bw.Flush();
+                            ms.Position = 0;
                             Bitmap bm = new Bitmap(ms);
                             bw.Close();
                             return bm;
