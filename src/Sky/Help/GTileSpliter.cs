@@ -246,6 +246,7 @@ namespace Sky.Help
                             {
                                 img.Save(saveDir + file + "." + imageFormat, save);
                             }
+                            img.Dispose();
                             // Each source tile uses up 16 consecutive numbers.
                             spliter.num++;
                         }
@@ -297,9 +298,11 @@ namespace Sky.Help
                             {
                                 img.Save(saveDir + file + "." + imageFormat, save);
                             }
+                            img.Dispose();
                         }
                     }
                 }
+                sourceImage.Dispose();
             }
         }
         #endregion
