@@ -143,6 +143,10 @@ namespace Sky.Help
         {
             // Probes from the hash slot to the first slot whose Id and DataLen are both 0. pos
             // advances by one entry for each occupied slot read.
+            if (imageBytes.Length > short.MaxValue)
+            {
+                return;
+            }
             int pos = (int)hashXyz(x, y, zoom) * ImageIndex.INDEX_SIZE;
             ireader.BaseStream.Seek(pos, SeekOrigin.Begin);
             ImageIndex img = null;
