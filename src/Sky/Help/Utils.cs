@@ -182,6 +182,7 @@ namespace Sky.Help
             double azimuth = Math.Atan2(DeltaXLen, DeltaYLen);
             // cos(azimuth) has the sign of DeltaYLen, so the quotient is the non-negative length.
             dist = DeltaYLen / Math.Cos(azimuth);
+            if (DeltaYLen == 0) dist = Math.Abs(DeltaXLen);
             // The azimuth is corrected by half of Ddelta.
             angle = azimuth - Ddelta * 0.5;
         }
@@ -343,9 +344,10 @@ namespace Sky.Help
                             alpha_n_count++;
                         }
                     }
-                    // The turn direction with the larger angle sum is taken as the interior.
+                    // The turn direction that gives the smaller total corner sum is taken as the
+                    // interior.
                     // Angles of the other direction are replaced by 2π minus the angle.
-                    if (alpha_p > alpha_n)
+                    if (alpha_p + (2.0 * Math.PI * alpha_n_count - alpha_n) < 2.0 * Math.PI * alpha_p_count - alpha_p + alpha_n)
                         d_alpha = alpha_p + (2.0 * Math.PI * alpha_n_count - alpha_n);
                     else
                         d_alpha = 2.0 * Math.PI * alpha_p_count - alpha_p + alpha_n;
