@@ -222,7 +222,7 @@ namespace Sky.Layers
             if ((zoom <= 0x13) && (zoom >= 0))
             {
                 this.projectPixelCenter = new Pixel(x, y);
-                this.lgCenter = Utils.ProjectPixelPointToLonLat(this.projectPixelCenter, this.Zoom);
+                this.lgCenter = Utils.ProjectPixelPointToLonLat(this.projectPixelCenter, zoom);
                 if (this.zoom != zoom)
                 {
                     this.zoomChanged = true;
