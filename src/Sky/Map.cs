@@ -72,6 +72,7 @@ namespace Sky
             // Half the change in size, e.g. growing from 800 to 1000 wide gives dx = -100.
             int dx = (this.MapSize.Width / 2) - (this.container.Width / 2);
             int dy = (this.MapSize.Height / 2) - (this.container.Height / 2);
+            this.layerContainer.Size = this.container.Size;
             this.Pan(dx, dy);
             // Stored after panning so the next resize is measured from this size.
             this.MapSize = this.container.Size;
