@@ -71,7 +71,7 @@ namespace Sky.Tiles
                             this.layer.TileContainer.Invoke(new InvokeDelegate(this.DrawImage), new object[] { bitmap });
                         }
                     }
-                    catch (WebException)
+                    catch (Exception)
                     {
                     }
                 }
@@ -124,6 +124,10 @@ namespace Sky.Tiles
             finally
             {
                 hwr = null;
+                if (response != null)
+                {
+                    response.Close();
+                }
                 response = null;
             }
         }
