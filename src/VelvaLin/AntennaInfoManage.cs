@@ -128,7 +128,7 @@ namespace VelvaLin
             {
                 tagDeviceInfoAntenna infoAntenna = mAntennaInfoList[i];
 
-                steamWriter.Write("{0},{1},{2},{3},{4}\r\n", infoAntenna.StrType, infoAntenna.DH, infoAntenna.DR, infoAntenna.DHl1, infoAntenna.DHl2);
+                steamWriter.Write(String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4}\r\n", infoAntenna.StrType, infoAntenna.DH, infoAntenna.DR, infoAntenna.DHl1, infoAntenna.DHl2));
             }
             steamWriter.Close();
             fileStream.Close();
