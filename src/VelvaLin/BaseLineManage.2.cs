@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -473,7 +474,7 @@ namespace VelvaLin
                     {
                         Static_ProcessOption processOption = ((BaseLineStaticItem)item).getProcessOption();
                         StaticResult sloveResult = ((BaseLineStaticItem)item).getSloveResult();
-                        sw.Write("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},{22},",
+                        sw.Write(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},{22},",
                             processOption.SolveMode, processOption.EleCutOff, processOption.interval, processOption.LeastEpoches,
                             processOption.LimitedRatio, processOption.LimitedRms, processOption.EphType, processOption.TropModel,
                             processOption.IonModel, processOption.LcModeDistance, processOption.RefGPSSat, processOption.RefGLOSat,
@@ -481,11 +482,11 @@ namespace VelvaLin
                             processOption.SatelliteSystem.bIsUseGPS ? 1 : 0, processOption.SatelliteSystem.bIsUseBDS ? 1 : 0,
                             processOption.SatelliteSystem.bIsUseGalileo ? 1 : 0, processOption.SatelliteSystem.bIsUseGlonass ? 1 : 0,
                             1, processOption.dWeather_AirPressure, processOption.dWeather_Temperature,
-                            processOption.dWeather_RelativeHumidity);
-                        sw.Write("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},",
+                            processOption.dWeather_RelativeHumidity));
+                        sw.Write(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},",
                             sloveResult.state, sloveResult.Ratio, sloveResult.Rms, sloveResult.nError, sloveResult.DX, sloveResult.DY,
                             sloveResult.DZ, sloveResult.RX, sloveResult.RY, sloveResult.RZ, sloveResult.Q11, sloveResult.Q22,
-                            sloveResult.Q33, sloveResult.Q12, sloveResult.Q13, sloveResult.Q23);
+                            sloveResult.Q33, sloveResult.Q12, sloveResult.Q13, sloveResult.Q23));
                     }
                     else if (item.getBaseLineType() == eGnssDataType.TYPE_GNSS_DYNAMIC)
                     {
