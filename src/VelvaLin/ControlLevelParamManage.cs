@@ -2,6 +2,7 @@ using geo.basic;
 using Norrarix.Common;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -464,8 +465,8 @@ namespace VelvaLin
                 tagControlLevelParameter param = mControlLevelParamList[i];
                 // Field order must match the indexes loadConfig reads. A name containing a comma
                 // would not read back as one field.
-                sw.Write("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}\r\n", param.strName, param.dFixedError, param.dRelativelyError,
-                    param.dAverageLength, param.dHorizontalComponentError, param.dVerticalComponentError, param.dWeakestBaselineProportionalError, (int)param.nMeasurementSpecification, param.dSynchronizerRing_RelativeClosureErrorofCoordinateComponent, param.dSynchronizerRing_RelativeClosureErrorofTotalLength);
+                sw.Write(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}\r\n", param.strName, param.dFixedError, param.dRelativelyError,
+                    param.dAverageLength, param.dHorizontalComponentError, param.dVerticalComponentError, param.dWeakestBaselineProportionalError, (int)param.nMeasurementSpecification, param.dSynchronizerRing_RelativeClosureErrorofCoordinateComponent, param.dSynchronizerRing_RelativeClosureErrorofTotalLength));
             }
 
             //2、清理缓存区
