@@ -23,6 +23,7 @@ namespace VelvaLin
         {
             this.InitializeComponent();
             this.editTextName = new GeoEditText("名称");
+            this.panelMain.Controls.Add(this.editTextName);
         }
 
         /// <summary>
