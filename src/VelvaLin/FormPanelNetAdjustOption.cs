@@ -119,6 +119,7 @@ namespace VelvaLin
             panelControl.Controls.Add(new GeoImgTitileLabel(getString("string_chi_square_check")));
             panelControl.Controls.Add(dropDawnListSignificaceLevel);
             panelControl.Controls.Add(editTextSignificaceLevel);
+            panelControl.Controls.Add(editTextBSStdLoef);
 
             // The handler is attached after the list is filled and its default is set, so that
             // setup does not trigger it.
