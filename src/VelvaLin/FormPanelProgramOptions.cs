@@ -118,8 +118,8 @@ namespace VelvaLin
             curForm.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             curForm.Parent = panelControl;
 
-            // The width is read before the panel is resized below, so bralelixg uses the old width.
-            // With 540 and a 400-wide page, x is 70.
+            // The width is read before the panel is resized below, but bralelixg uses the new width.
+            // With a 400-wide page, x is 0.
             int panelWidth = panelControl.Width;
             int panelHeight = panelControl.Height;
 
@@ -130,7 +130,7 @@ namespace VelvaLin
             // 是不是标题类窗口
             if (!curForm.isZoomForm())
             {
-                curForm.Location = new Point((panelWidth - curForm.Width) / 2, curForm.Location.Y);
+                curForm.Location = new Point((panelControl.Width - curForm.Width) / 2, curForm.Location.Y);
             }
 
             mCurMainFrom = curForm;
