@@ -109,7 +109,7 @@ namespace VelvaLin
         /// Enable mode
         public void setEnableMode(bool bEnable)
         {
-            dropDownListApply.Enabled = false;
+            dropDownListApply.Enabled = bEnable;
         }
 
         /// Set Apply mode
@@ -322,6 +322,7 @@ namespace VelvaLin
 
             panelControlRight.Controls.Add(new GeoImgTitileLabel(getString("string_meteorological_parameters")));
             panelControlRight.Controls.Add(editTextAirPressure);
+            panelControlRight.Controls.Add(editTextTemperature);
             panelControlRight.Controls.Add(editTextRelativeHumidity);
 
             panelControlRight.Controls.Add(new GeoImgTitileLabel(getString("string_satellite_system_settings")));
