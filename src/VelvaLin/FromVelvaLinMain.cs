@@ -643,11 +643,11 @@ namespace VelvaLin
         
         private void FromVelvaLinMain_SizeChanged(object sender, EventArgs e)
         {
-            // Recentres from the working area's size after every size change. Example: a 1920x1040
-            // area and a 1280x720 window give Left 320 and Top 160.
+            // Recentres within the working area after every size change. Example: a 1920x1040
+            // area at (0, 0) and a 1280x720 window give Left 320 and Top 160.
             Rectangle rect = Screen.GetWorkingArea(this);
-            this.Left = (rect.Width - this.Width) / 2;
-            this.Top = (rect.Height - this.Height) / 2;
+            this.Left = rect.Left + (rect.Width - this.Width) / 2;
+            this.Top = rect.Top + (rect.Height - this.Height) / 2;
         }
     }
 }
