@@ -67,9 +67,9 @@ namespace VelvaLin
             string tmepString = "";
             foreach (string fileName in fileList)
             {
-                // Each name is appended from its last backslash onward, so the log shows the file
-                // names separated by backslashes.
-                tmepString += fileName.Substring(fileName.LastIndexOf('\\'));
+                // Each name is appended from its last backslash onward, or whole when it has none,
+                // so the log shows the file names separated by backslashes.
+                tmepString += fileName.Substring(Math.Max(0, fileName.LastIndexOf('\\')));
             }
 
             // Both lists are cleared before rebuilding so names from an earlier load are never
