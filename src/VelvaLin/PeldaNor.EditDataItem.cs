@@ -314,8 +314,8 @@ namespace VelvaLin
         {
             if (mCurMainFrom != null)
             {
-                int nWidth = this.panelControl.Width;
-                int nHeight = this.panelControl.Height;
+                int nWidth = this.panelMain.Width;
+                int nHeight = this.panelMain.Height;
                 if (mCurMainFrom.isZoomForm())
                 {
                     mCurMainFrom.Size = new Size(nWidth, nHeight);
