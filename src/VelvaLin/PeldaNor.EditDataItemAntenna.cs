@@ -223,7 +223,8 @@ namespace VelvaLin
                             param.DHl1 = from.getAntennaInfo().DHl1;
                             param.DHl2 = from.getAntennaInfo().DHl2;
                             AntennaInfoManage.GetInstance().saveConfig();
-                            string strName = dropDownListAntennaType.getTextValue();
+                            updateAntennaParamItem();
+                            string strName = param.StrType;
                             dropDownListAntennaType.setTextValue(strName);
                         }
 
