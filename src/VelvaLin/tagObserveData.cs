@@ -246,7 +246,8 @@ namespace VelvaLin
                 pThis.signgleCoord.dY = spp_coord.dCoordY;
                 pThis.signgleCoord.dZ = spp_coord.dCoordZ;
             }
-            pThis.dataType = eGnssDataType.TYPE_GNSS_STATIC;
+            if (pThis.dataType != eGnssDataType.TYPE_GNSS_DYNAMIC)
+                pThis.dataType = eGnssDataType.TYPE_GNSS_STATIC;
             // A coordinate counts as present only when |X|+|Y|+|Z| exceeds 0.0001. This works
             // because all three coordinates start at zero in the constructor.
             if (Math.Abs(pThis.recordCoord.dX) + Math.Abs(pThis.recordCoord.dY) + Math.Abs(pThis.recordCoord.dZ) > 0.0001) 
