@@ -45,6 +45,7 @@ namespace geo.basic.widget{
             {
                 this.pictureBoxValue.Enabled = value;
                 this.panelValue.Enabled = value;
+                this.textBoxTitle.Enabled = value;
             }
         }
 
@@ -111,6 +112,10 @@ namespace geo.basic.widget{
         /// </summary>
         private void pictureBoxValue_Click(object sender, EventArgs e)
         {
+            if (!this.Enabled)
+            {
+                return;
+            }
             this.Checked = !this.Checked;
         }
     }
