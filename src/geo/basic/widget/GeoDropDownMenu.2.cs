@@ -17,6 +17,7 @@ namespace geo.basic.widget
         private IMenuDropDownListener mMenuDropDownListener;
         private IControlMenuButtonListener mControlItemListener;
         private eMainMenuType baseMenuType = eMainMenuType.MENU_TYPE_NULL;
+        private bool mClosingFromClick;
         private Point mLocation;
 
         private List<eMainMenuType> menuList = new List<eMainMenuType>();
@@ -133,6 +134,7 @@ namespace geo.basic.widget
         /// </summary>
         public void OnCilckCallBack(object sender, eMainMenuType nMenuType)
         {
+            mClosingFromClick = true;
             Close();
             if (mControlItemListener != null)
             {
@@ -147,7 +149,7 @@ namespace geo.basic.widget
         private void FormPanelMeunTest_Deactivate(object sender, EventArgs e)
         {
             Close();
-            if (mMenuDropDownListener != null)
+            if (mMenuDropDownListener != null && !mClosingFromClick)
             {
                 mMenuDropDownListener.dropDown_Closed(this.baseMenuType);
             }
