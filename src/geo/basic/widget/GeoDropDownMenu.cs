@@ -239,7 +239,7 @@ namespace geo.basic.widget
         private void GeoPanel_MouseLeave(object sender, EventArgs e)
         {
             bMouseEnter = false;
-            updateButtonState(eButtonState.DEFAULT);
+            updateButtonState(bDropDownChecking ? eButtonState.CHECKING : eButtonState.DEFAULT);
         }
 
         /// <summary>
