@@ -130,7 +130,7 @@ namespace geo.basic.widget
         {
             get
             {
-                return this.panelControl.BorderColor;
+                return this.panelControl.BackColor;
             }
             set
             {
