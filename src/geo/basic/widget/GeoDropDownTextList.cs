@@ -26,7 +26,9 @@ namespace geo.basic.widget
         }
 
         public GeoDropDownTextList(FormPanelObserveDataList formPanelObserveDataList) {
+            InitializeComponent();
             this.formPanelObserveDataList = formPanelObserveDataList;
+            width = this.Width;
         }
 
         IControlMenuTextListener mControlItemListener;
