@@ -13,6 +13,11 @@ namespace geo.basic.widget
     {
         protected IControlMenuButtonListener mControlFormListener;
 
+        public GeoFormPanel()
+        {
+            InitializeComponent();
+        }
+
         public void setControlFormListener(IControlMenuButtonListener formListener)
         {
             mControlFormListener = formListener;
