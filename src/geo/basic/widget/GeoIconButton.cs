@@ -270,6 +270,11 @@ namespace geo.basic.widget
             {
                 components.Dispose();
             }
+            if (disposing && tipsLabel != null)
+            {
+                tipsLabel.Close();
+                tipsLabel = null;
+            }
             base.Dispose(disposing);
         }
 
