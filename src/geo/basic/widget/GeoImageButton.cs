@@ -186,7 +186,7 @@ namespace geo.basic.widget
         {
             get
             {
-                return this.panelControl.BorderColor;
+                return mDefaultBackColor;
             }
             set
             {
