@@ -102,7 +102,7 @@ namespace Norrarix.Common
             {
                 try
                 {
-                    nValue = double.Parse(mSplitStringList[nIndex]);
+                    nValue = double.Parse(mSplitStringList[nIndex], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (System.Exception)
                 {
