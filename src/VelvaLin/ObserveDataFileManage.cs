@@ -827,7 +827,7 @@ namespace VelvaLin
 
                     // Each line holds 34 fields, whose order must match the indexes read in
                     // loadConfig. Flags are written as "1" or "0".
-                    srPrinter.Write("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},{22},{23},{24},{25},{26},{27},{28},{29},{30},{31},{32},{33}\r\n",
+                    srPrinter.Write(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},{22},{23},{24},{25},{26},{27},{28},{29},{30},{31},{32},{33}\r\n",
                         tagObserveDataItem.keyId,
                         tagObserveDataItem.strPointName,
                         tagObserveDataItem.strFilePathName,
@@ -862,7 +862,7 @@ namespace VelvaLin
                         tagObserveDataItem.dLocalPos_N,
                         tagObserveDataItem.dLocalPos_E,
                         tagObserveDataItem.dLocalPos_h
-                        );
+                        ));
                 }
                 // Closing the writer flushes the buffered text before the stream closes.
                 srPrinter.Close();
