@@ -985,12 +985,6 @@ public class ConfigSystem
     {
         // The file name must match the one used in LoadConfig.
         String strFileName = ProjectManage.GetInstance().getProgramConfigPath() + "/System_Config.cfg";
-        if (File.Exists(strFileName) == true)
-        {
-            // The old file is deleted before the new document is built, so if anything below
-            // throws, the method returns false and no settings file is left on disk.
-            File.Delete(strFileName);
-        }
         try
         {
             // 创建XmlDocument
@@ -1198,7 +1192,12 @@ public class ConfigSystem
             News1.AppendChild(headline);
 
             // 保存
-            XMLdoc.Save(strFileName);
+            XMLdoc.Save(strFileName + ".tmp");
+            if (File.Exists(strFileName) == true)
+            {
+                File.Delete(strFileName);
+            }
+            File.Move(strFileName + ".tmp", strFileName);
         }
         catch (Exception ex)
         {
