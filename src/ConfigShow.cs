@@ -188,11 +188,6 @@ public class ConfigShow
     {
         String path = ProjectManage.GetInstance().getProgramConfigPath() + "/DisplayConfig.cfg";
 
-        if (System.IO.File.Exists(path))
-        {
-            System.IO.File.Delete(path);
-        }
-
         try
         {
             XmlDocument doc = new XmlDocument();
@@ -276,7 +271,12 @@ public class ConfigShow
             subHead.InnerText = bEnableBasePoint ? "1" : "0";
             enablePoint.AppendChild(subHead);
 
-            doc.Save(path);
+            doc.Save(path + ".tmp");
+            if (System.IO.File.Exists(path))
+            {
+                System.IO.File.Delete(path);
+            }
+            System.IO.File.Move(path + ".tmp", path);
         }
         catch (Exception e)
         {
