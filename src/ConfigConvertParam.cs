@@ -51,14 +51,6 @@ public class ConfigConvertParam : CoordinateSystem_ConvertCalculateParameter
     {
         string xmlPath = ProjectManage.GetInstance().getProgramConfigPath() + "/Convert.cfg";
 
-        //如果该文件已经存在，则删除之
-        if (File.Exists(xmlPath))
-        {
-            // As in ConfigBCCP, the old file is deleted before writing, so a failed save leaves no
-            // file.
-            File.Delete(xmlPath);
-        }
-
         try
         {
             XmlDocument doc = new XmlDocument();
@@ -102,7 +94,13 @@ public class ConfigConvertParam : CoordinateSystem_ConvertCalculateParameter
             Option.AppendChild(getDLimitV);
 
             //保存到文件，如果发生异常，则返回false.
-            doc.Save(xmlPath);
+            doc.Save(xmlPath + ".tmp");
+            //如果该文件已经存在，则删除之
+            if (File.Exists(xmlPath))
+            {
+                File.Delete(xmlPath);
+            }
+            File.Move(xmlPath + ".tmp", xmlPath);
         }
         catch (Exception exp)
         {
