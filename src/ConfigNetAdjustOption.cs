@@ -122,10 +122,6 @@ public class ConfigNetAdjustOption
     public bool SaveConfig()
     {
         String path = ProjectManage.GetInstance().getProgramConfigPath() + "/NetAdjust_Config.cfg";
-        if (System.IO.File.Exists(path))
-        {
-            System.IO.File.Delete(path);
-        }
 
         try
         {
@@ -161,7 +157,12 @@ public class ConfigNetAdjustOption
             sub.InnerText = StringFunction.valueOf(processOption.BSStdLoef);
             group.AppendChild(sub);
 
-            doc.Save(path);
+            doc.Save(path + ".tmp");
+            if (System.IO.File.Exists(path))
+            {
+                System.IO.File.Delete(path);
+            }
+            System.IO.File.Move(path + ".tmp", path);
         }
         catch (Exception e)
         {
