@@ -303,15 +303,6 @@ public class ConfigBCCP
         // Must be the same path that LoadConfig reads.
         string xmlPath = ProjectManage.GetInstance().getProjectConfigDirectory() + "/BaseChangeCorrectPar.cfg";
 
-        //如果该文件已经存在，则删除之
-        if (File.Exists(xmlPath))
-        {
-            // The old file is deleted before the new document is built, and outside the try. An
-            // error in Delete propagates to the caller. A later failure leaves no file at all, so
-            // the next LoadConfig returns false with defaults.
-            File.Delete(xmlPath);
-        }
-
         try
         {
             XmlDocument doc = new XmlDocument();
@@ -590,7 +581,13 @@ public class ConfigBCCP
             RefreshCurrectPoint.AppendChild(GPSID4);
 
             //保存到文件，如果发生异常，则返回false.
-            doc.Save(xmlPath);
+            doc.Save(xmlPath + ".tmp");
+            //如果该文件已经存在，则删除之
+            if (File.Exists(xmlPath))
+            {
+                File.Delete(xmlPath);
+            }
+            File.Move(xmlPath + ".tmp", xmlPath);
         }
         catch (Exception exp)
         {
