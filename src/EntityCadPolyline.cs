@@ -473,8 +473,9 @@ public class EntityCadPolyline : EntityCadObject {
     }
     /// <summary>
     /// Treats the first four ring vertices of the pick polygon as a rectangle and selects the first
-    /// segment that crosses either diagonal (0–2 or 1–3). Ring X is used as north and Y as east.
-    /// mnSelectIndex is reset first, so a miss leaves it at -1.
+    /// segment that crosses either diagonal (0–2 or 1–3), else the segment at the first vertex
+    /// inside the rectangle. Ring X is used as north and Y as east. mnSelectIndex is reset first,
+    /// so a miss leaves it at -1.
     /// </summary>
     public override bool isSelectObject(SharpMap.Geometries.Geometry polygon) {
         this.mnSelectIndex = -1;
@@ -491,6 +492,15 @@ public class EntityCadPolyline : EntityCadObject {
                 }
                 if (this.isIntersect((ElementPoint)this.get(i), (ElementPoint)this.get(i + 1), vertices[1].X, vertices[1].Y, vertices[3].X, vertices[3].Y)) {
                     this.mnSelectIndex = i;
+                    result = true;
+                    return result;
+                }
+            }
+            // A segment lying wholly inside the rectangle crosses neither diagonal.
+            for (int i = 0; i < this.size(); i++) {
+                ElementPoint elementPoint = (ElementPoint)this.get(i);
+                if (elementPoint.dNorth >= Math.Min(vertices[0].X, vertices[2].X) && elementPoint.dNorth <= Math.Max(vertices[0].X, vertices[2].X) && elementPoint.dEast >= Math.Min(vertices[0].Y, vertices[2].Y) && elementPoint.dEast <= Math.Max(vertices[0].Y, vertices[2].Y)) {
+                    this.mnSelectIndex = Math.Min(i, this.size() - 2);
                     result = true;
                     return result;
                 }
