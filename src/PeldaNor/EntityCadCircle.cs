@@ -839,6 +839,9 @@ namespace PeldaNor
             // second branch gives k1 = 1 and k2 = −1, so the centre is (0,0) and the radius is 5.
             cenPoint.dNorth = (dMidE2 - dMidE1 - k2 * dMidN2 + k1 * dMidN1) / (k1 - k2);
             cenPoint.dEast = dMidE1 + k1 * (dMidE2 - dMidE1 - k2 * dMidN2 + k2 * dMidN1) / (k1 - k2);
+            // A duplicated pick makes both bisectors one line, which gives no finite centre.
+            if (double.IsNaN(cenPoint.dNorth) || double.IsInfinity(cenPoint.dNorth) || double.IsNaN(cenPoint.dEast) || double.IsInfinity(cenPoint.dEast))
+                return null;
 	        // The height is the mean of the three point heights.
 	        cenPoint.dHeight = (elementPoint1.dHeight + elementPoint2.dHeight + elementPoint3.dHeight) / 3;
 
