@@ -119,6 +119,7 @@ namespace MapLib.Files
 
                           
                            Taskinfo = new Task( temp[1], temp[2], DateTime.Parse(temp[3]), int.Parse(temp[4]), int.Parse(temp[5]), double.Parse(temp[7]), double.Parse(temp[6]), double.Parse(temp[8]), double.Parse(temp[9]));
+                           bResult = true;
                        }
                        else
                        {
@@ -158,6 +159,7 @@ namespace MapLib.Files
                            }
 
                            Tasktype= new TaskType(types);
+                           bResult = true;
                        }
                        else
                        {
@@ -196,6 +198,7 @@ namespace MapLib.Files
                            }
 
                            Taskcompleted = new TaskCompleted(CompletedTime, types);
+                           bResult = true;
                        }
                        else
                        {
@@ -227,6 +230,7 @@ namespace MapLib.Files
                                type = MapType.baidusatemap;
                          
                            Tasksave = new TaskSave(DateTime.Parse(temp[1]), type, int.Parse(temp[3]), int.Parse(temp[4]), int.Parse(temp[5]));
+                           bResult = true;
                        }
                        else
                        {
