@@ -110,6 +110,7 @@ namespace Sky.Layers
             this.tileContainer.Enabled = false;
             this.tileContainer.Width = this.width;
             this.tileContainer.Height = this.height;
+            this.tileContainer.Dock = DockStyle.Fill;
             this.parent.Controls.Add(this.tileContainer);
         }
 
