@@ -104,7 +104,10 @@ namespace Sky.Tiles
             try
             {
                 response = (HttpWebResponse) hwr.EndGetResponse(ar);
-                Bitmap img = new Bitmap(response.GetResponseStream());
+                MemoryStream buffer = new MemoryStream();
+                response.GetResponseStream().CopyTo(buffer);
+                buffer.Position = 0;
+                Bitmap img = new Bitmap(buffer);
                 string fn = Map.strMapFile + @"\" + this.layer.Zoom.ToString() + @"\" + this.layer.Zoom.ToString() + "_" + this.Row.ToString() + "_" + this.Col.ToString() + ".gif";
                 img.Save(fn);
                 response.Close();
