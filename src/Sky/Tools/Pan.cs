@@ -27,7 +27,6 @@ namespace Sky.Tools
                 float outputWidth = Math.Abs((int) (this.sPoint.X - e.X));
                 float outputHeigh = Math.Abs((int) (this.sPoint.Y - e.Y));
                 g.DrawRectangle(p, (float) Math.Min(this.sPoint.X, e.X), (float) Math.Min(this.sPoint.Y, e.Y), outputWidth, outputHeigh);
-                g.DrawLine(p, new System.Drawing.Point(0, 0), new System.Drawing.Point(500, 500));
                 g.Flush();
                 g.Dispose();
             }
