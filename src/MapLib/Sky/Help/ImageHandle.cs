@@ -43,7 +43,7 @@ namespace MapLib.Sky.Help
 
                 // The file is read fully into memory and closed before decoding. That way the
                 // image holds no lock on the path, and Save can later write over the same file.
-                FileStream fs = new FileStream(sourcePicture, FileMode.Open);
+                FileStream fs = new FileStream(sourcePicture, FileMode.Open, FileAccess.Read);
                 // A file larger than int.MaxValue bytes makes int.Parse throw; the catch reports
                 // it through ErrMsg.
                 byte[] bytes = new byte[int.Parse(fs.Length.ToString())];
@@ -160,7 +160,7 @@ namespace MapLib.Sky.Help
             try
             {
 
-                FileStream fs = new FileStream(sourcePicture, FileMode.Open);
+                FileStream fs = new FileStream(sourcePicture, FileMode.Open, FileAccess.Read);
                 byte[] bytes = new byte[int.Parse(fs.Length.ToString())];
                 fs.Read(bytes, 0, int.Parse(fs.Length.ToString()));
                 fs.Close();
@@ -174,7 +174,7 @@ namespace MapLib.Sky.Help
                 g.DrawImage(img, new System.Drawing.Rectangle(0, 0, imgWidth, imgHeight), 0, 0, imgWidth, imgHeight, System.Drawing.GraphicsUnit.Pixel);
                  // The overlay path gets no existence or extension check. If it is missing, the
                  // FileStream throws and the catch reports it.
-                 FileStream fs1 = new FileStream(InsPicture, FileMode.Open);
+                 FileStream fs1 = new FileStream(InsPicture, FileMode.Open, FileAccess.Read);
                 byte[] bytes1 = new byte[int.Parse(fs1.Length.ToString())];
                 fs1.Read(bytes1, 0, int.Parse(fs1.Length.ToString()));
                 fs1.Close();
