@@ -200,13 +200,13 @@ namespace geo.basic.widget
             int nTipsY = tipsPoint.Y ;
             Rectangle rect = Screen.GetWorkingArea(this);
 
-            // If the tip would start left of zero, it shifts right by half its width. With centre
-            // x 30 and width 100: 30-50 = -20, then -20+50 = 30.
-            if ( nTipsX < 0)
+            // If the tip would start left of the work area, it shifts right by half its width. With
+            // the area at 0, centre x 30 and width 100: 30-50 = -20, then -20+50 = 30.
+            if ( nTipsX < rect.Left)
             {
                 nTipsX += tipsLabel.Width / 2;
             }
-            else if (nTipsX + tipsLabel.Width > rect.Width)
+            else if (nTipsX + tipsLabel.Width > rect.Right)
             {
                 nTipsX -= tipsLabel.Width / 2;
             }
