@@ -355,14 +355,14 @@ namespace geo.basic.widget
             //check if out of border
 
             System.Drawing.Rectangle rcScreen = Screen.GetWorkingArea(this);
-            // Moves the tip right by half its width when it starts left of zero, or left by half
-            // its width when its right edge passes the work-area width.
-            if (x < 0)
+            // Moves the tip right by half its width when it starts left of the work area, or left
+            // by half its width when its right edge passes the work area's right edge.
+            if (x < rcScreen.Left)
             {
                 x = x + tipsLabel.Width / 2;
             }
           
-            else if (x + (tipsLabel.Width) > rcScreen.Width)
+            else if (x + (tipsLabel.Width) > rcScreen.Right)
             {
                 x = x - tipsLabel.Width / 2;
             }
