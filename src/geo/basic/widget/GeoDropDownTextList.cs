@@ -121,6 +121,10 @@ namespace geo.basic.widget
         /// </summary>
         public void OnCloseCallBack()
         {
+            if (IsDisposed || Disposing)
+            {
+                return;
+            }
             this.Dispose();
             if (mControlItemListener != null)
             {
