@@ -170,6 +170,25 @@ public class HelpMenuTests : IDisposable
         string bat = File.ReadAllText(Path.Combine(Base, "update.bat"));
         Assert.Contains("xcopy .\\.update . /s /e /y /c /h /r", bat);
         Assert.Contains("start \"\" \"VelvaLin.exe\"", bat);
+
+        // Downloading again, with the first download's files in Installation, succeeds too; a
+        // package that is no zip archive is reported as failed.
+        string url = "http://update-server.example:2032/VelvaLin/VelvaLin_update.zip";
+        string package = Path.Combine(Base, "Installation") + "\\VelvaLin_update.zip";
+        progress.Clear();
+        FormUINotify.getInstance().MessageUpdateProgressPromptHandler += record;
+        try
+        {
+            UpdateManage.GetInstance().DownloadUrlFile(url, package);
+            Assert.Equal(100, progress.Last());
+            File.WriteAllText(Path.Combine(mWww, "VelvaLin", "VelvaLin_update.zip"), "no archive");
+            UpdateManage.GetInstance().DownloadUrlFile(url, package);
+            Assert.Equal(-1, progress.Last());
+        }
+        finally
+        {
+            FormUINotify.getInstance().MessageUpdateProgressPromptHandler -= record;
+        }
     }
 
     [Fact]
