@@ -84,7 +84,7 @@ namespace VelvaLin
             dropDownListCoordType.addItem(getString("string_coord_type_0"), 0);
             dropDownListCoordType.addItem(getString("string_coord_type_2"), 2);
 
-            // The configured display type is used directly as a list position. It is set before
+            // The configured display type is used directly as the item's id. It is set before
             // the handler at 105 is attached, so no conversion runs here.
             dropDownListCoordType.SelectedIndex = (ConfigSystem.getInstance().getCoordDisplayType());
 

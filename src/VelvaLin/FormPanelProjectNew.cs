@@ -135,8 +135,8 @@ namespace VelvaLin
 
         public void setCoordSystemType(CoordSystemType type)
         {
-            // The enum value is used directly as a list position, so this relies on
-            // CoordSystemType values matching the order of the dropdown items.
+            // The enum value is used directly as the item's id, so this relies on
+            // CoordSystemType values matching the ids given to the dropdown items.
             dropDownListCoordSystem.SelectedIndex = (int)type;
         }
 
@@ -255,8 +255,7 @@ namespace VelvaLin
         {
             if (mCoordSystemTypeListener != null && dropDownListCoordSystem != null)
             {
-                // This passes the selected position in the list, not the -1 or 0 value given to
-                // addItem.
+                // This passes the selected item's id, the -1 or 0 value given to addItem.
                 mCoordSystemTypeListener.OnTypeChangeCallBack(dropDownListCoordSystem.SelectedIndex);
             }
         }

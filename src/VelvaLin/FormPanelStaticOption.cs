@@ -84,8 +84,8 @@ namespace VelvaLin
 
             dropDawnLcModeDistance  .setValue(option.LcModeDistance);
 
-            // Reference satellites are stored as list positions. Position 0 is Auto (item value
-            // -1) and position n is satellite n, so position 5 means satellite 5.
+            // Reference satellites are stored as item ids. Auto is -1 and satellite n has id n, so
+            // 5 means satellite 5.
             dropDawnListRefGPSSat   .SelectedIndex = option.RefGPSSat;
             dropDawnListRefGLOSat   .SelectedIndex = option.RefGLOSat;
             dropDawnListRefCMPSat   .SelectedIndex = option.RefCMPSat;
@@ -228,8 +228,8 @@ namespace VelvaLin
             dropDawnLcModeDistance.addItem("5000");
 
             dropDawnListRefGPSSat = new GeoDropDownList(getString("edit_text_ref_sat") + "(GPS)");
-            // Auto must stay first so that list position n matches satellite number n (GPS 1-32,
-            // GLONASS 1-24, BDS 1-40, GAL 1-24).
+            // Auto comes first with id -1, then satellite n with id n (GPS 1-32, GLONASS 1-24,
+            // BDS 1-40, GAL 1-24).
             dropDawnListRefGPSSat.addItem(getString("string_auto"), -1);
             for (int i = 1; i <= 32; i++)
             {
@@ -375,7 +375,7 @@ namespace VelvaLin
 
             processOption.LcModeDistance= dropDawnLcModeDistance.getDoubleValue();
 
-            // Stored as list positions, not item values. Auto is therefore 0 here, not -1.
+            // Stored as item ids, so Auto is -1.
             processOption.RefGPSSat     = dropDawnListRefGPSSat.SelectedIndex;
             processOption.RefGLOSat     = dropDawnListRefGLOSat.SelectedIndex;
             processOption.RefCMPSat     = dropDawnListRefCMPSat.SelectedIndex;

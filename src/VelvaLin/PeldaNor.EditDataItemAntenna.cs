@@ -50,7 +50,7 @@ namespace VelvaLin
             dropDownListMeasureType = new GeoDropDownList(getString("edit_text_antenna_measure_type"));
             // Items are added in enum order: Pole, Upright, Slanting, AltimetryTablet.
             // setAntennaParameter and getAntennaParameter cast between SelectedIndex and
-            // EAntennaMeasureType, so the list position must equal the enum value.
+            // EAntennaMeasureType, so each item's id is its enum value.
             AntennaMeasureType antennaMeasureType = new AntennaMeasureType(EAntennaMeasureType.Pole);
             dropDownListMeasureType.addItem(antennaMeasureType.getTitle(), (int)antennaMeasureType.getMeasureType());
 

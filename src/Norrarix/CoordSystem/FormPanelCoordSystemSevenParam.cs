@@ -151,7 +151,7 @@ namespace Norrarix.CoordSystem
         public CoordinateSystem_SevenParameter getSevenParameter()
         {
             sevenParameter.bUse = checkButtonUse.Checked;
-            // nMode round-trips through SelectedIndex, the list position, in both directions.
+            // nMode round-trips through SelectedIndex, the item's id, in both directions.
             sevenParameter.nMode = dropDownType.SelectedIndex;
             sevenParameter.ddX = editTextDX.getUnitDoubleValue();
             sevenParameter.ddY = editTextDY.getUnitDoubleValue();
@@ -203,8 +203,8 @@ namespace Norrarix.CoordSystem
             checkButtonUse.CheckedChanged += new EventHandler(checkButton_CheckedChanged);
 
             dropDownType = new GeoDropDownList(getString("edit_text_seven_mode"));
-            // Items are added in this order with values 0, 3, 1, 2, but nMode and the X0 check use
-            // the list position, not these values.
+            // Items are added in this order with ids 0, 3, 1, 2; nMode and the X0 check use these
+            // ids, which SelectedIndex gets and sets.
             dropDownType.addItem(getString("string_seven_parameter_mode_bursa"), 0);
             dropDownType.addItem(getString("string_seven_parameter_mode_bursa_org"), 3);
             dropDownType.addItem(getString("string_seven_parameter_mode_bursa_arithmetic"), 1);
