@@ -156,13 +156,13 @@ public class EntityCadPolyline : EntityCadObject {
     /// </summary>
     private bool getMileageAndOffset(ElementPoint elementPoint1, ElementPoint elementPoint2, ElementPoint elementPoint, double[] dMileage, double[] dOffset) {
         double azimuth = elementPoint1.getAzimuth(elementPoint2);
-        double num = elementPoint1.getAzimuth(elementPoint) - azimuth;
+        double angleDiff = elementPoint1.getAzimuth(elementPoint) - azimuth;
         // Moves the angle difference into (0, 360]. A difference of exactly 0 becomes 360, which
         // has the same sine and cosine.
-        num = ((num > 0.0) ? num : (num + 360.0));
+        angleDiff = ((angleDiff > 0.0) ? angleDiff : (angleDiff + 360.0));
         double length2D = elementPoint1.getLength2D(elementPoint);
-        dMileage[0] = length2D * Math.Cos(num * 3.1415926535897931 / 180.0);
-        dOffset[0] = length2D * Math.Sin(num * 3.1415926535897931 / 180.0);
+        dMileage[0] = length2D * Math.Cos(angleDiff * 3.1415926535897931 / 180.0);
+        dOffset[0] = length2D * Math.Sin(angleDiff * 3.1415926535897931 / 180.0);
         bool result;
         // The 1e-6 tolerance lets a projection exactly on either endpoint count as inside.
         if (dMileage[0] + 9.9999999999999995E-07 < 0.0 || dMileage[0] > elementPoint1.getLength2D(elementPoint2) + 9.9999999999999995E-07) {
@@ -219,39 +219,39 @@ public class EntityCadPolyline : EntityCadObject {
         if (dMileage < this.getStartMileage() || this.elementObjects.Count < 2 || node == null) {
             result = false;
         } else {
-            double num = this.getStartMileage();
+            double segmentStartMileage = this.getStartMileage();
             for (int i = 0; i < this.size() - 1; i++) {
                 ElementPoint elementPoint = (ElementPoint)this.get(i);
                 ElementPoint elementPoint2 = (ElementPoint)this.get(i + 1);
                 double length2D = elementPoint.getLength2D(elementPoint2);
                 // Both ends are inclusive, so a station exactly at a vertex resolves to the
                 // earlier segment.
-                if (num <= dMileage && dMileage <= num + length2D) {
+                if (segmentStartMileage <= dMileage && dMileage <= segmentStartMileage + length2D) {
                     double azimuth = elementPoint.getAzimuth(elementPoint2);
                     node.mileage = dMileage;
                     node.azimuth = azimuth;
                     node.offset = dOffset;
-                    double num2 = azimuth * 3.1415926535897931 / 180.0;
-                    double num3 = elementPoint.dNorth + (dMileage - num) * Math.Cos(num2);
-                    double num4 = elementPoint.dEast + (dMileage - num) * Math.Sin(num2);
+                    double azimuthRad = azimuth * 3.1415926535897931 / 180.0;
+                    double northOnLine = elementPoint.dNorth + (dMileage - segmentStartMileage) * Math.Cos(azimuthRad);
+                    double eastOnLine = elementPoint.dEast + (dMileage - segmentStartMileage) * Math.Sin(azimuthRad);
                     // The offset is applied along azimuth + 90°: north shifts by -sin and east by
                     // +cos. Example: on a segment heading north (azimuth 0), an offset of 2 moves
                     // the point 2 east.
-                    node.north = num3 - dOffset * Math.Sin(num2);
-                    node.east = num4 + dOffset * Math.Cos(num2);
-                    node.height = elementPoint.dHeight + (elementPoint2.dHeight - elementPoint.dHeight) * (dMileage - num) / length2D;
+                    node.north = northOnLine - dOffset * Math.Sin(azimuthRad);
+                    node.east = eastOnLine + dOffset * Math.Cos(azimuthRad);
+                    node.height = elementPoint.dHeight + (elementPoint2.dHeight - elementPoint.dHeight) * (dMileage - segmentStartMileage) / length2D;
                     // The node name is the station with two decimals, e.g. 12.5 gives "12.50".
                     node.name = StringFunction.format("{0:F2}", dMileage);
                     return true;
                 }
-                num += elementPoint.getLength2D(elementPoint2);
+                segmentStartMileage += elementPoint.getLength2D(elementPoint2);
             }
             // Station past the end: a closed polyline wraps by repeatedly subtracting the end
             // station and searches again, while an open one extrapolates along its last segment.
-            if (num < dMileage) {
+            if (segmentStartMileage < dMileage) {
                 if (this.isClosed()) {
-                    while (num < dMileage) {
-                        dMileage -= num;
+                    while (segmentStartMileage < dMileage) {
+                        dMileage -= segmentStartMileage;
                     }
                     return this.getNodeForMileage(dMileage, dOffset, node);
                 } else {
@@ -262,13 +262,13 @@ public class EntityCadPolyline : EntityCadObject {
                     node.mileage = dMileage;
                     node.azimuth = azimuth2;
                     node.offset = dOffset;
-                    double num5 = azimuth2 * 3.1415926535897931 / 180.0;
-                    double num6 = elementPoint2.dNorth + (dMileage - num) * Math.Cos(num5);
-                    double num7 = elementPoint2.dEast + (dMileage - num) * Math.Sin(num5);
-                    node.north = num6 - dOffset * Math.Sin(num5);
-                    node.east = num7 + dOffset * Math.Cos(num5);
+                    double azimuthRad = azimuth2 * 3.1415926535897931 / 180.0;
+                    double northOnLine = elementPoint2.dNorth + (dMileage - segmentStartMileage) * Math.Cos(azimuthRad);
+                    double eastOnLine = elementPoint2.dEast + (dMileage - segmentStartMileage) * Math.Sin(azimuthRad);
+                    node.north = northOnLine - dOffset * Math.Sin(azimuthRad);
+                    node.east = eastOnLine + dOffset * Math.Cos(azimuthRad);
                     // Past the end vertex, height continues with the last segment's slope.
-                    node.height = elementPoint2.dHeight + (elementPoint2.dHeight - elementPoint.dHeight) * (dMileage - num) / length2D2;
+                    node.height = elementPoint2.dHeight + (elementPoint2.dHeight - elementPoint.dHeight) * (dMileage - segmentStartMileage) / length2D2;
                     node.name = StringFunction.format("{0:F2}", dMileage);
                     result = true;
                     return result;
@@ -299,9 +299,9 @@ public class EntityCadPolyline : EntityCadObject {
         if (this.elementObjects.Count < 2 | elementPoint == null) {
             result = 0.0;
         } else {
-            tagStakeResult tagStakeResult = new tagStakeResult();
-            if (this.StakeCalculate(elementPoint.dNorth, elementPoint.dEast, elementPoint.dHeight, tagStakeResult)) {
-                result = Math.Abs(tagStakeResult.offset);
+            tagStakeResult stakeResult = new tagStakeResult();
+            if (this.StakeCalculate(elementPoint.dNorth, elementPoint.dEast, elementPoint.dHeight, stakeResult)) {
+                result = Math.Abs(stakeResult.offset);
             } else if (this.elementObjects.Count == 2) {
                 ElementPoint elementPoint2 = (ElementPoint)this.elementObjects[0];
                 ElementPoint elementPoint3 = (ElementPoint)this.elementObjects[1];
@@ -310,11 +310,11 @@ public class EntityCadPolyline : EntityCadObject {
                 this.getMileageAndOffset(elementPoint2, elementPoint3, elementPoint, dMileage, dOffset);
                 result = Math.Abs(dOffset[0]);
             } else {
-                double num = 10000000000.0;
+                double minVertexDistance = 10000000000.0;
                 for (int i = 0; i < this.size(); i++) {
-                    num = Math.Min(elementPoint.getLength2D(this.get(i)), num);
+                    minVertexDistance = Math.Min(elementPoint.getLength2D(this.get(i)), minVertexDistance);
                 }
-                result = num;
+                result = minVertexDistance;
             }
         }
         return result;
@@ -330,11 +330,11 @@ public class EntityCadPolyline : EntityCadObject {
             result = null;
         } else {
             ElementPoint elementPoint2 = null;
-            tagStakeResult tagStakeResult = new tagStakeResult();
-            if (this.StakeCalculate(elementPoint.dNorth, elementPoint.dEast, elementPoint.dHeight, tagStakeResult)) {
+            tagStakeResult stakeResult = new tagStakeResult();
+            if (this.StakeCalculate(elementPoint.dNorth, elementPoint.dEast, elementPoint.dHeight, stakeResult)) {
                 elementPoint2 = new ElementPoint();
-                elementPoint2.dNorth = elementPoint.dNorth + tagStakeResult.detalN;
-                elementPoint2.dEast = elementPoint.dEast + tagStakeResult.detalE;
+                elementPoint2.dNorth = elementPoint.dNorth + stakeResult.detalN;
+                elementPoint2.dEast = elementPoint.dEast + stakeResult.detalE;
                 elementPoint2.dHeight = elementPoint.dHeight;
             } else if (this.elementObjects.Count == 2) {
                 elementPoint2 = new ElementPoint();
@@ -345,22 +345,22 @@ public class EntityCadPolyline : EntityCadObject {
                 this.getMileageAndOffset(elementPoint3, elementPoint4, elementPoint, dMileage, dOffset);
                 // The foot may fall on the extension of the segment, because this path ignores
                 // whether the projection landed inside it.
-                double num = elementPoint3.getAzimuth(elementPoint4) * 3.1415926535897931 / 180.0;
-                elementPoint2.dNorth = elementPoint3.dNorth + dMileage[0] * Math.Cos(num);
-                elementPoint2.dEast = elementPoint3.dEast + dMileage[0] * Math.Sin(num);
+                double azimuthRad = elementPoint3.getAzimuth(elementPoint4) * 3.1415926535897931 / 180.0;
+                elementPoint2.dNorth = elementPoint3.dNorth + dMileage[0] * Math.Cos(azimuthRad);
+                elementPoint2.dEast = elementPoint3.dEast + dMileage[0] * Math.Sin(azimuthRad);
                 elementPoint2.dHeight = elementPoint3.dHeight + (elementPoint4.dHeight - elementPoint3.dHeight) * dMileage[0] / elementPoint3.getLength2D(elementPoint4);
             } else {
-                double num2 = 10000000000.0;
-                int num3 = -1;
+                double minDistance = 10000000000.0;
+                int nearestIndex = -1;
                 for (int i = 0; i < this.elementObjects.Count; i++) {
                     double length = ((ElementPoint)this.elementObjects[i]).getLength2D(elementPoint);
-                    if (num2 > length) {
-                        num2 = length;
-                        num3 = i;
+                    if (minDistance > length) {
+                        minDistance = length;
+                        nearestIndex = i;
                     }
                 }
-                if (num3 >= 0 && num3 < this.elementObjects.Count) {
-                    elementPoint2 = (ElementPoint)this.elementObjects[num3];
+                if (nearestIndex >= 0 && nearestIndex < this.elementObjects.Count) {
+                    elementPoint2 = (ElementPoint)this.elementObjects[nearestIndex];
                 }
             }
             result = elementPoint2;
@@ -376,17 +376,17 @@ public class EntityCadPolyline : EntityCadObject {
     /// its repeated first vertex, so it reloads as closed.
     /// </summary>
     public override byte[] getValueBytes() {
-        int num = this.elementObjects.Count;
-        byte[] array = new byte[(4 + num * 24)];
-        this.intToBytes(num, array, 0);
-        for (int i = 0; i < num; i++) {
+        int count = this.elementObjects.Count;
+        byte[] bytes = new byte[(4 + count * 24)];
+        this.intToBytes(count, bytes, 0);
+        for (int i = 0; i < count; i++) {
             int offset = 4 + i * 24;
             ElementPoint elementPoint = (ElementPoint)this.elementObjects[i];
-            this.doubleToBytes(elementPoint.dNorth, array, offset);
-            this.doubleToBytes(elementPoint.dEast, array, offset + 8);
-            this.doubleToBytes(elementPoint.dHeight, array, offset + 16);
+            this.doubleToBytes(elementPoint.dNorth, bytes, offset);
+            this.doubleToBytes(elementPoint.dEast, bytes, offset + 8);
+            this.doubleToBytes(elementPoint.dHeight, bytes, offset + 16);
         }
-        return array;
+        return bytes;
     }
     public override bool setValueBytes(byte[] valueBytes) {
         bool result;
@@ -394,13 +394,13 @@ public class EntityCadPolyline : EntityCadObject {
         if (valueBytes == null || valueBytes.Length <= 4) {
             result = false;
         } else {
-            int num = this.bytesToInt(valueBytes, 0);
+            int count = this.bytesToInt(valueBytes, 0);
             // Data shorter than the count claims is rejected; extra trailing bytes are ignored.
-            if (valueBytes.Length < 4 + num * 24) {
+            if (valueBytes.Length < 4 + count * 24) {
                 result = false;
             } else {
                 // Vertices are appended to any already present.
-                for (int i = 0; i < num; i++) {
+                for (int i = 0; i < count; i++) {
                     int offset = 4 + i * 24;
                     ElementPoint elementPoint = new ElementPoint();
                     elementPoint.dNorth = this.bytesToDouble(valueBytes, offset);
@@ -551,9 +551,9 @@ public class EntityCadPolyline : EntityCadObject {
             result = null;
         } else {
             ElementPoint objectValue = new ElementPoint();
-            double num = (elementPointA.dNorth - elementPointB.dNorth) * (elementPointC.dEast - elementPointD.dEast) * elementPointA.dEast - (elementPointA.dEast - elementPointB.dEast) * (elementPointC.dEast - elementPointD.dEast) * elementPointA.dNorth - (elementPointC.dNorth - elementPointD.dNorth) * (elementPointA.dEast - elementPointB.dEast) * elementPointC.dEast + (elementPointA.dEast - elementPointB.dEast) * (elementPointC.dEast - elementPointD.dEast) * elementPointC.dNorth;
-            double num2 = (elementPointA.dNorth - elementPointB.dNorth) * (elementPointC.dEast - elementPointD.dEast) - (elementPointC.dNorth - elementPointD.dNorth) * (elementPointA.dEast - elementPointB.dEast);
-            objectValue.dEast = num / num2;
+            double numerator = (elementPointA.dNorth - elementPointB.dNorth) * (elementPointC.dEast - elementPointD.dEast) * elementPointA.dEast - (elementPointA.dEast - elementPointB.dEast) * (elementPointC.dEast - elementPointD.dEast) * elementPointA.dNorth - (elementPointC.dNorth - elementPointD.dNorth) * (elementPointA.dEast - elementPointB.dEast) * elementPointC.dEast + (elementPointA.dEast - elementPointB.dEast) * (elementPointC.dEast - elementPointD.dEast) * elementPointC.dNorth;
+            double denominator = (elementPointA.dNorth - elementPointB.dNorth) * (elementPointC.dEast - elementPointD.dEast) - (elementPointC.dNorth - elementPointD.dNorth) * (elementPointA.dEast - elementPointB.dEast);
+            objectValue.dEast = numerator / denominator;
             // North is taken from whichever line has a usable east difference, avoiding a division
             // by a zero east difference.
             if (Math.Abs(elementPointA.dEast - elementPointB.dEast) < 0.0001) {
@@ -593,12 +593,12 @@ public class EntityCadPolyline : EntityCadObject {
     /// Reverses the vertex order in place. With an odd count, the middle vertex stays put.
     /// </summary>
     public override void invert() {
-        int num = this.elementObjects.Count;
+        int count = this.elementObjects.Count;
         ElementObject elementObject = null;
-        for (int i = 0; i < num / 2; i++) {
+        for (int i = 0; i < count / 2; i++) {
             elementObject = this.elementObjects[i];
-            this.elementObjects[i] = this.elementObjects[num - 1 - i];
-            this.elementObjects[num - 1 - i] = elementObject;
+            this.elementObjects[i] = this.elementObjects[count - 1 - i];
+            this.elementObjects[count - 1 - i] = elementObject;
         }
     }
     /// <summary>
@@ -617,15 +617,15 @@ public class EntityCadPolyline : EntityCadObject {
                 ElementPoint elementPoint2 = (ElementPoint)this.get(i + 1);
                 // Example: a segment with azimuth 90 (heading east) and offset 2 is shifted along
                 // azimuth 180, i.e. 2 south.
-                double num = elementPoint.getAzimuth(elementPoint2) * 3.1415926535897931 / 180.0 + 1.5707963267948966;
+                double normalRad = elementPoint.getAzimuth(elementPoint2) * 3.1415926535897931 / 180.0 + 1.5707963267948966;
                 ElementPoint elementPoint3 = new ElementPoint();
-                elementPoint3.dNorth = elementPoint.dNorth + offset * Math.Cos(num);
-                elementPoint3.dEast = elementPoint.dEast + offset * Math.Sin(num);
+                elementPoint3.dNorth = elementPoint.dNorth + offset * Math.Cos(normalRad);
+                elementPoint3.dEast = elementPoint.dEast + offset * Math.Sin(normalRad);
                 elementPoint3.dHeight = elementPoint.dHeight;
                 list.Add(elementPoint3);
                 elementPoint3 = new ElementPoint();
-                elementPoint3.dNorth = elementPoint2.dNorth + offset * Math.Cos(num);
-                elementPoint3.dEast = elementPoint2.dEast + offset * Math.Sin(num);
+                elementPoint3.dNorth = elementPoint2.dNorth + offset * Math.Cos(normalRad);
+                elementPoint3.dEast = elementPoint2.dEast + offset * Math.Sin(normalRad);
                 elementPoint3.dHeight = elementPoint2.dHeight;
                 list.Add(elementPoint3);
             }
@@ -679,14 +679,14 @@ public class EntityCadPolyline : EntityCadObject {
     public override void onDrawEdit(Graphics canvas, ScreenMapConvert mapConvert, Color drawPaint, ElementPoint curPoint) {
         this.onDraw(canvas, mapConvert, drawPaint);
         if (this.elementObjects.Count > 0 && curPoint != null) {
-            double[] array = new double[4];
+            double[] surveyXY = new double[4];
             ElementPoint elementPoint = (ElementPoint)this.elementObjects[this.elementObjects.Count - 1];
-            array[0] = elementPoint.dNorth;
-            array[1] = elementPoint.dEast;
-            array[2] = curPoint.dNorth;
-            array[3] = curPoint.dEast;
-            float[] array2 = mapConvert.SurveyToScreen(array);
-            canvas.DrawLine(new Pen(drawPaint), array2[0], array2[1], array2[2], array2[3]);
+            surveyXY[0] = elementPoint.dNorth;
+            surveyXY[1] = elementPoint.dEast;
+            surveyXY[2] = curPoint.dNorth;
+            surveyXY[3] = curPoint.dEast;
+            float[] screenXY = mapConvert.SurveyToScreen(surveyXY);
+            canvas.DrawLine(new Pen(drawPaint), screenXY[0], screenXY[1], screenXY[2], screenXY[3]);
         }
         base.onDrawEdit(canvas, mapConvert, drawPaint, null);
     }
@@ -705,24 +705,24 @@ public class EntityCadPolyline : EntityCadObject {
                 }
             }
             ElementPoint elementPoint = null;
-            int num = this.size();
-            if (this._temPts == null || this._temPts.Length != num * 2) {
-                this._temPts = new double[checked(num * 2)];
-                int num2 = 0;
-                while (num2 < num) {
-                    elementPoint = (ElementPoint)this.get(num2);
-                    this._temPts[num2 * 2] = elementPoint.dNorth;
-                    this._temPts[num2 * 2 + 1] = elementPoint.dEast;
-                    num2++;
+            int pointCount = this.size();
+            if (this._temPts == null || this._temPts.Length != pointCount * 2) {
+                this._temPts = new double[checked(pointCount * 2)];
+                int i = 0;
+                while (i < pointCount) {
+                    elementPoint = (ElementPoint)this.get(i);
+                    this._temPts[i * 2] = elementPoint.dNorth;
+                    this._temPts[i * 2 + 1] = elementPoint.dEast;
+                    i++;
                 }
             }
             // The point list is rebuilt in screen coordinates on every draw.
             float[] screenPts = mapConvert.SurveyToScreen(this._temPts);
             this.points.Clear();
-            int num3 = 0;
-            while (num3 < screenPts.Length) {
-                this.points.Add(new PointF(screenPts[num3], screenPts[num3 + 1]));
-                num3 += 2;
+            int j = 0;
+            while (j < screenPts.Length) {
+                this.points.Add(new PointF(screenPts[j], screenPts[j + 1]));
+                j += 2;
             }
             canvas.DrawLines(new Pen(drawPaint), this.points.ToArray());
             if (this.nColor != Color.Transparent && !bSelected) {
@@ -736,36 +736,36 @@ public class EntityCadPolyline : EntityCadObject {
     /// </summary>
     public override void onDrawSelected(Graphics canvas, ScreenMapConvert mapConvert, Color drawPaint) {
         if (this.elementObjects.Count >= 2) {
-            double[] array = new double[checked(this.size() * 2)];
+            double[] surveyXY = new double[checked(this.size() * 2)];
             for (int i = 0; i < this.size(); i++) {
                 ElementPoint elementPoint = (ElementPoint)this.get(i);
-                array[i * 2] = elementPoint.dNorth;
-                array[i * 2 + 1] = elementPoint.dEast;
+                surveyXY[i * 2] = elementPoint.dNorth;
+                surveyXY[i * 2 + 1] = elementPoint.dEast;
             }
-            float[] array2 = mapConvert.SurveyToScreen(array);
-            int num = this.size();
+            float[] screenXY = mapConvert.SurveyToScreen(surveyXY);
+            int labelCount = this.size();
             if (this.isClosed()) {
-                num--;
+                labelCount--;
             }
             Font font = new Font("宋体", 10f);
-            int num2 = 0;
-            while (num2 < num) {
-                canvas.FillEllipse(new SolidBrush(drawPaint), array2[num2 * 2] - 1f, array2[num2 * 2 + 1] - 1f, 2f, 2f);
-                string text = StringFunction.format("({0})", num2 + 1);
+            int j = 0;
+            while (j < labelCount) {
+                canvas.FillEllipse(new SolidBrush(drawPaint), screenXY[j * 2] - 1f, screenXY[j * 2 + 1] - 1f, 2f, 2f);
+                string text = StringFunction.format("({0})", j + 1);
                 float width = canvas.MeasureString(text, font).Width;
                 float height = canvas.MeasureString(text, font).Height;
-                canvas.DrawString(text, font, new SolidBrush(drawPaint), new PointF(array2[num2 * 2] - width / 2f, array2[num2 * 2 + 1] - height));
-                num2++;
+                canvas.DrawString(text, font, new SolidBrush(drawPaint), new PointF(screenXY[j * 2] - width / 2f, screenXY[j * 2 + 1] - height));
+                j++;
             }
             // Four screen values mean exactly two vertices, drawn as a single line.
-            if (array2.Length == 4) {
-                canvas.DrawLine(new Pen(drawPaint), array2[0], array2[1], array2[2], array2[3]);
+            if (screenXY.Length == 4) {
+                canvas.DrawLine(new Pen(drawPaint), screenXY[0], screenXY[1], screenXY[2], screenXY[3]);
             } else {
                 this.points.Clear();
-                int num3 = 0;
-                while (num3 < array2.Length) {
-                    this.points.Add(new PointF(array2[num3], array2[num3 + 1]));
-                    num3 += 2;
+                int k = 0;
+                while (k < screenXY.Length) {
+                    this.points.Add(new PointF(screenXY[k], screenXY[k + 1]));
+                    k += 2;
                 }
                 canvas.DrawLines(new Pen(drawPaint), this.points.ToArray());
             }
@@ -809,18 +809,18 @@ public class EntityCadPolyline : EntityCadObject {
     /// A closed polyline already includes its closing segment through the repeated vertex.
     /// </summary>
     public override double getLength2D() {
-        double num = 0.0;
+        double length = 0.0;
         for (int i = 0; i < this.size() - 1; i++) {
-            num += ((ElementPoint)this.get(i)).getLength2D(this.get(i + 1));
+            length += ((ElementPoint)this.get(i)).getLength2D(this.get(i + 1));
         }
-        return num;
+        return length;
     }
     public override double getLength3D() {
-        double num = 0.0;
+        double length = 0.0;
         for (int i = 0; i < this.size() - 1; i++) {
-            num += ((ElementPoint)this.get(i)).getLength3D(this.get(i + 1));
+            length += ((ElementPoint)this.get(i)).getLength3D(this.get(i + 1));
         }
-        return num;
+        return length;
     }
     public override string getElementTitle() {
         string result;
