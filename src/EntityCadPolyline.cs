@@ -98,8 +98,8 @@ public class EntityCadPolyline : EntityCadObject {
                 double azimuth = elementPoint2.getAzimuth(elementPoint3);
                 // Azimuths are in degrees clockwise from north, so north uses cos and east uses
                 // sin.
-                double dN = elementPoint2.dNorth + dMileage[0] * Math.Cos(azimuth * 3.1415926535897931 / 180.0);
-                double dE = elementPoint2.dEast + dMileage[0] * Math.Sin(azimuth * 3.1415926535897931 / 180.0);
+                double dN = elementPoint2.dNorth + dMileage[0] * Math.Cos(azimuth * Math.PI / 180.0);
+                double dE = elementPoint2.dEast + dMileage[0] * Math.Sin(azimuth * Math.PI / 180.0);
                 // Design height is interpolated linearly by the projected distance along the
                 // segment.
                 double dH = elementPoint2.dHeight + (elementPoint3.dHeight - elementPoint2.dHeight) * dMileage[0] / elementPoint2.getLength2D(elementPoint3);
@@ -161,8 +161,8 @@ public class EntityCadPolyline : EntityCadObject {
         // has the same sine and cosine.
         angleDiff = ((angleDiff > 0.0) ? angleDiff : (angleDiff + 360.0));
         double length2D = elementPoint1.getLength2D(elementPoint);
-        dMileage[0] = length2D * Math.Cos(angleDiff * 3.1415926535897931 / 180.0);
-        dOffset[0] = length2D * Math.Sin(angleDiff * 3.1415926535897931 / 180.0);
+        dMileage[0] = length2D * Math.Cos(angleDiff * Math.PI / 180.0);
+        dOffset[0] = length2D * Math.Sin(angleDiff * Math.PI / 180.0);
         bool result;
         // The 1e-6 tolerance lets a projection exactly on either endpoint count as inside.
         if (dMileage[0] + 9.9999999999999995E-07 < 0.0 || dMileage[0] > elementPoint1.getLength2D(elementPoint2) + 9.9999999999999995E-07) {
@@ -231,7 +231,7 @@ public class EntityCadPolyline : EntityCadObject {
                     node.mileage = dMileage;
                     node.azimuth = azimuth;
                     node.offset = dOffset;
-                    double azimuthRad = azimuth * 3.1415926535897931 / 180.0;
+                    double azimuthRad = azimuth * Math.PI / 180.0;
                     double northOnLine = elementPoint.dNorth + (dMileage - segmentStartMileage) * Math.Cos(azimuthRad);
                     double eastOnLine = elementPoint.dEast + (dMileage - segmentStartMileage) * Math.Sin(azimuthRad);
                     // The offset is applied along azimuth + 90°: north shifts by -sin and east by
@@ -262,7 +262,7 @@ public class EntityCadPolyline : EntityCadObject {
                     node.mileage = dMileage;
                     node.azimuth = azimuth2;
                     node.offset = dOffset;
-                    double azimuthRad = azimuth2 * 3.1415926535897931 / 180.0;
+                    double azimuthRad = azimuth2 * Math.PI / 180.0;
                     double northOnLine = elementPoint2.dNorth + (dMileage - segmentStartMileage) * Math.Cos(azimuthRad);
                     double eastOnLine = elementPoint2.dEast + (dMileage - segmentStartMileage) * Math.Sin(azimuthRad);
                     node.north = northOnLine - dOffset * Math.Sin(azimuthRad);
@@ -345,7 +345,7 @@ public class EntityCadPolyline : EntityCadObject {
                 this.getMileageAndOffset(elementPoint3, elementPoint4, elementPoint, dMileage, dOffset);
                 // The foot may fall on the extension of the segment, because this path ignores
                 // whether the projection landed inside it.
-                double azimuthRad = elementPoint3.getAzimuth(elementPoint4) * 3.1415926535897931 / 180.0;
+                double azimuthRad = elementPoint3.getAzimuth(elementPoint4) * Math.PI / 180.0;
                 elementPoint2.dNorth = elementPoint3.dNorth + dMileage[0] * Math.Cos(azimuthRad);
                 elementPoint2.dEast = elementPoint3.dEast + dMileage[0] * Math.Sin(azimuthRad);
                 elementPoint2.dHeight = elementPoint3.dHeight + (elementPoint4.dHeight - elementPoint3.dHeight) * dMileage[0] / elementPoint3.getLength2D(elementPoint4);
@@ -617,7 +617,7 @@ public class EntityCadPolyline : EntityCadObject {
                 ElementPoint elementPoint2 = (ElementPoint)this.get(i + 1);
                 // Example: a segment with azimuth 90 (heading east) and offset 2 is shifted along
                 // azimuth 180, i.e. 2 south.
-                double normalRad = elementPoint.getAzimuth(elementPoint2) * 3.1415926535897931 / 180.0 + 1.5707963267948966;
+                double normalRad = elementPoint.getAzimuth(elementPoint2) * Math.PI / 180.0 + Math.PI / 2;
                 ElementPoint elementPoint3 = new ElementPoint();
                 elementPoint3.dNorth = elementPoint.dNorth + offset * Math.Cos(normalRad);
                 elementPoint3.dEast = elementPoint.dEast + offset * Math.Sin(normalRad);
