@@ -42,17 +42,18 @@ namespace Sky.Help
         public static double getWGS84Latitude(double mLat, int zoom)
         {
             double pi = 3.1415926535897931;
-            double test1 = Math.Pow(2, zoom);
-            // mLat is a pixel row counted from the top. test2 is 2·y divided by the world height,
-            // so test3 runs from 2π at the top to -2π at the bottom.
-            double test2 = mLat * 2 / test1 / 256;
-            double test3 = (1 - test2) * pi;
-            test3 *= 2;
-            double expss = Math.Pow(Math.E, test3);
+            double tilesPerAxis = Math.Pow(2, zoom);
+            // mLat is a pixel row counted from the top. yFraction is 2·y divided by the world
+            // height, so mercatorY runs from π at the top to -π at the bottom, and from 2π to
+            // -2π once doubled.
+            double yFraction = mLat * 2 / tilesPerAxis / 256;
+            double mercatorY = (1 - yFraction) * pi;
+            mercatorY *= 2;
+            double expMercatorY = Math.Pow(Math.E, mercatorY);
             // asin((e^t-1)/(e^t+1)) is asin(tanh(t/2)). For example y = half the world height
             // gives 0°, and y = 0 gives about 85.0511°.
-            double test4 = Math.Asin((expss - 1) / (expss + 1));
-            return test4 * 180 / Math.PI;
+            double latRad = Math.Asin((expMercatorY - 1) / (expMercatorY + 1));
+            return latRad * 180 / Math.PI;
         }
 
         /// <summary>
@@ -70,35 +71,35 @@ namespace Sky.Help
                 lat -= 180;
             if (lat < -90)
                 lat += 180;
-            double radx2 = pi * lat / 180;
+            double latRad = pi * lat / 180;
             // At exactly ±90° the log ratio becomes infinite, so the result is ∓infinity.
-            double merctor2 = 0.5 * Math.Log((1 + Math.Sin(radx2)) / (1 - Math.Sin(radx2)));
-            double result2 = Math.Pow(2, zoom);
+            double mercatorY = 0.5 * Math.Log((1 + Math.Sin(latRad)) / (1 - Math.Sin(latRad)));
+            double tilesPerAxis = Math.Pow(2, zoom);
             // Returns a fractional tile row, not pixels. For example lat 0 at zoom 1 gives 1.0,
             // and higher latitudes give smaller rows.
-            double lat2 = (1 - merctor2 / pi) / 2 * result2;
-            return lat2;
+            double tileRow = (1 - mercatorY / pi) / 2 * tilesPerAxis;
+            return tileRow;
         }
         public static int getMercatorLatitude(double lati, int zoom)
         {
-            double lat2 = getMercatordlat(lati, zoom);
+            double tileRow = getMercatordlat(lati, zoom);
             // The int cast truncates toward zero, so a negative row such as -0.5 becomes 0 rather
             // than -1.
-            return (int)lat2;
+            return (int)tileRow;
         }
         public static int getMercatorLongitude(double longi, int zoom)
         {
-            double lon2;
+            double tileColumn;
             // Wraps by 360° only once.
             if (longi > 180)
                 longi -= 360;
             if (longi < -180)
                 longi += 360;
-            double degreex = (longi + 180) / 360;
+            double lonFraction = (longi + 180) / 360;
             // Tile column, for example lon 0 at zoom 2 gives 2. Lon 180 gives 2^zoom, one past the
             // last column.
-            lon2 = degreex * Math.Pow(2, zoom);
-            return (int)lon2;
+            tileColumn = lonFraction * Math.Pow(2, zoom);
+            return (int)tileColumn;
         }
         public static double getWGS84Longitude(double mLon, int zoom)
         {
