@@ -41,13 +41,12 @@ namespace Sky.Help
         /// <returns></returns>
         public static double getWGS84Latitude(double mLat, int zoom)
         {
-            double pi = 3.1415926535897931;
             double tilesPerAxis = Math.Pow(2, zoom);
             // mLat is a pixel row counted from the top. yFraction is 2·y divided by the world
             // height, so mercatorY runs from π at the top to -π at the bottom, and from 2π to
             // -2π once doubled.
             double yFraction = mLat * 2 / tilesPerAxis / 256;
-            double mercatorY = (1 - yFraction) * pi;
+            double mercatorY = (1 - yFraction) * Math.PI;
             mercatorY *= 2;
             double expMercatorY = Math.Pow(Math.E, mercatorY);
             // asin((e^t-1)/(e^t+1)) is asin(tanh(t/2)). For example y = half the world height
@@ -64,20 +63,19 @@ namespace Sky.Help
         /// <returns></returns>
         public static double getMercatordlat(double lati, int zoom)
         {
-            double pi = 3.1415926535897931;
             double lat = lati;
             // Wraps by 180° only once, so 100 becomes -80. Values beyond ±270 stay outside ±90.
             if (lat > 90)
                 lat -= 180;
             if (lat < -90)
                 lat += 180;
-            double latRad = pi * lat / 180;
+            double latRad = Math.PI * lat / 180;
             // At exactly ±90° the log ratio becomes infinite, so the result is ∓infinity.
             double mercatorY = 0.5 * Math.Log((1 + Math.Sin(latRad)) / (1 - Math.Sin(latRad)));
             double tilesPerAxis = Math.Pow(2, zoom);
             // Returns a fractional tile row, not pixels. For example lat 0 at zoom 1 gives 1.0,
             // and higher latitudes give smaller rows.
-            double tileRow = (1 - mercatorY / pi) / 2 * tilesPerAxis;
+            double tileRow = (1 - mercatorY / Math.PI) / 2 * tilesPerAxis;
             return tileRow;
         }
         public static int getMercatorLatitude(double lati, int zoom)
