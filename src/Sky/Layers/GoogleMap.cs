@@ -154,14 +154,14 @@ namespace Sky.Layers
             int col2 = ((y + numTileRows) > tilemaxRow) ? tilemaxRow : (y + numTileRows);
             // The values are copied first because removing from a Dictionary while enumerating it
             // throws.
-            GoogleTile[] names = new GoogleTile[this.grid.Values.Count];
-            this.grid.Values.CopyTo(names, 0);
-            for (int i1 = 0; i1 < names.Length; i1++)
+            GoogleTile[] tiles = new GoogleTile[this.grid.Values.Count];
+            this.grid.Values.CopyTo(tiles, 0);
+            for (int i = 0; i < tiles.Length; i++)
             {
-                if (((names[i1].Row > row2) || (names[i1].Row < row1)) || ((names[i1].Col > col2) || (names[i1].Col < col1)))
+                if (((tiles[i].Row > row2) || (tiles[i].Row < row1)) || ((tiles[i].Col > col2) || (tiles[i].Col < col1)))
                 {
-                    names[i1].Dispose();
-                    string id = names[i1].Row.ToString() + "_" + names[i1].Col.ToString();
+                    tiles[i].Dispose();
+                    string id = tiles[i].Row.ToString() + "_" + tiles[i].Col.ToString();
                     this.grid.Remove(id);
                 }
             }
