@@ -141,8 +141,8 @@ namespace Sky.Layers
             int y = tile[1];
             // Example: width 800 with 256 px tiles gives floor(1.56) + 1 = 2, so five columns from
             // x - 2 to x + 2.
-            int numTileCols = ((int) Math.Floor((double) (((double) this.width) / 2.0 / this.tileWidth))) + 1;
-            int numTileRows = ((int) Math.Floor((double) (((double) this.height) / 2.0 / this.tileHeight))) + 1;
+            int numTileCols = ((int) Math.Floor(((double) this.width) / 2.0 / this.tileWidth)) + 1;
+            int numTileRows = ((int) Math.Floor(((double) this.height) / 2.0 / this.tileHeight)) + 1;
             // 1 for Normal, 4 for Min, because a 64 px tile is a quarter of a 256-unit cell.
             int gridtype = this.BaseTile / ((int) this.tileType);
             // Both limits are equal, e.g. zoom 4 with Normal gives 15, and with Min gives 63.
@@ -280,7 +280,7 @@ namespace Sky.Layers
         {
             // Floor so negative pixels round down, e.g. X -10 gives tile -1. X 1100 gives tile 4
             // with 256 px tiles.
-            return new int[] { (int) Math.Floor((double) (((double) pixel.X) / ((double) this.tileWidth))), (int) Math.Floor((double) (((double) pixel.Y) / ((double) this.tileHeight))) };
+            return new int[] { (int) Math.Floor(((double) pixel.X) / ((double) this.tileWidth)), (int) Math.Floor(((double) pixel.Y) / ((double) this.tileHeight)) };
         }
 
         public int[] coord_to_tile(LonLat lonlat, int zl)
