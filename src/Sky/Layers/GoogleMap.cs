@@ -220,7 +220,7 @@ namespace Sky.Layers
 
         public void SetCenter(int x, int y, int zoom)
         {
-            if ((zoom <= 0x13) && (zoom >= 0))
+            if ((zoom <= MAX_ZOOM) && (zoom >= 0))
             {
                 this.projectPixelCenter = new Pixel(x, y);
                 this.lgCenter = Utils.ProjectPixelPointToLonLat(this.projectPixelCenter, zoom);
@@ -235,7 +235,7 @@ namespace Sky.Layers
 
         public void SetCenter(double lon, double lat, int zoom)
         {
-            if ((zoom <= 0x13) && (zoom >= 0))
+            if ((zoom <= MAX_ZOOM) && (zoom >= 0))
             {
                 this.lgCenter = new LonLat(lon, lat);
                 if (this.zoom != zoom)
