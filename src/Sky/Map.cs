@@ -95,7 +95,7 @@ namespace Sky
 
         public void ZoomTo(int zl)
         {
-            if ((zl <= 0x13) && (zl >= 4))
+            if ((zl <= MAX_ZOOM) && (zl >= MIN_ZOOM))
             {
                 this.zoom = zl;
                 foreach (ILayer layer in this.layers)
@@ -125,7 +125,7 @@ namespace Sky
 
         public void SetCenter(double lon, double lat, int zoom)
         {
-            if ((zoom <= 0x13) && (zoom >= 4))
+            if ((zoom <= MAX_ZOOM) && (zoom >= MIN_ZOOM))
             {
                 this.zoom = zoom;
                 foreach (ILayer layer in this.layers)
