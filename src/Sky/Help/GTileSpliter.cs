@@ -258,11 +258,11 @@ namespace Sky.Help
                     // throws. Piece coordinates are 4a+j and 4b+k, e.g. source 3_5 gives pieces
                     // 12_20 to 15_23.
                     string[] hs = sourceFileName.Split('_');
-                    int healder = Convert.ToInt32(hs[0]);
-                    int trail = Convert.ToInt32(hs[1]);
+                    int sourceX = Convert.ToInt32(hs[0]);
+                    int sourceY = Convert.ToInt32(hs[1]);
 
-                    int h = 4 * healder;
-                    int t = 4 * trail;
+                    int pieceX0 = 4 * sourceX;
+                    int pieceY0 = 4 * sourceY;
                     for (int j = 0; j < 4; j++)
                     {
                         for (int k = 0; k < 4; k++)
@@ -271,14 +271,14 @@ namespace Sky.Help
                             Image img = new Bitmap(64, 64);
                             // Each piece's directory comes from Utils.GetTilePath on that piece's
                             // own coordinates, not on the source tile's coordinates.
-                            string saveDir = savePath + "\\" + Utils.GetTilePath((h + j).ToString(), (t + k).ToString());
+                            string saveDir = savePath + "\\" + Utils.GetTilePath((pieceX0 + j).ToString(), (pieceY0 + k).ToString());
 
                             if (!Directory.Exists(saveDir))
                             {
                                 Directory.CreateDirectory(saveDir);
 
                             }
-                            string file = ((h + j).ToString() + "_" + (t + k).ToString());
+                            string file = ((pieceX0 + j).ToString() + "_" + (pieceY0 + k).ToString());
                             // 插入新在新图画布上画图。
                             Graphics g = Graphics.FromImage(img);
                             Rectangle di = new Rectangle(0, 0, 64, 64);
