@@ -29,7 +29,7 @@ namespace Sky.Help
         /// Running piece number used for names when ReNameed is true. It is shared across all
         /// source tiles, and this class only increments it.
         /// </summary>
-        public int num = 0; //保存第几个图片
+        public int pieceNumber = 0; //保存第几个图片
         private bool reNameed;
         private string[] tileFiles;
         /// <summary>
@@ -118,8 +118,8 @@ namespace Sky.Help
             }
             for (int i = 0; i < tileFiles.Length; i++)
             {
-                // Tiles are split one at a time on this one thread, so the increments of num never
-                // run concurrently.
+                // Tiles are split one at a time on this one thread, so the increments of
+                // pieceNumber never run concurrently.
                 DoSplit ds = new DoSplit(tileFiles[i], savePath);
                 ds.ImageFormat = destFormat;
                 ds.ReNameed = reNameed;
@@ -209,8 +209,8 @@ namespace Sky.Help
                 if (reNameed)
                 {
                     // j selects the column (x = j*64) and k the row (y = k*64). Numbered pieces
-                    // therefore run down each column before moving right, e.g. num+1 is column 0,
-                    // row 1.
+                    // therefore run down each column before moving right, e.g. pieceNumber+1 is
+                    // column 0, row 1.
                     for (int j = 0; j < 4; j++)
                     {
                         for (int k = 0; k < 4; k++)
@@ -222,7 +222,7 @@ namespace Sky.Help
                             {
                                 Directory.CreateDirectory(saveDir);
                             }
-                            string file = (spliter.num).ToString();
+                            string file = (spliter.pieceNumber).ToString();
                             // 插入新在新图画布上画图。
                             Graphics g = Graphics.FromImage(img);
                             Rectangle di = new Rectangle(0, 0, 64, 64);
@@ -248,7 +248,7 @@ namespace Sky.Help
                             }
                             img.Dispose();
                             // Each source tile uses up 16 consecutive numbers.
-                            spliter.num++;
+                            spliter.pieceNumber++;
                         }
                     }
                 }
