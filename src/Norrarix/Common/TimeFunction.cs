@@ -121,9 +121,9 @@ namespace Norrarix.Common
             int n = (int)((l - 122.1) / 365.25);
             int i = (int)(365.25 * n);
             int j = (int)((l - i) / 30.6001);
-            nDay = (int)(l - i - (int)(30.6001 * j));
-            nMonth = (int)(j - 1 - 12 * (j / 14));
-            nYear = (int)(int)(n - 4715 - ((7 + nMonth) / 10));
+            nDay = l - i - (int)(30.6001 * j);
+            nMonth = j - 1 - 12 * (j / 14);
+            nYear = n - 4715 - ((7 + nMonth) / 10);
             nHour = (int)(second / 3600);
             nMinute = (int)((second - nHour * 3600) / 60);
             nSecond = (int)(second) - nHour * 3600 - nMinute * 60;
@@ -187,7 +187,7 @@ namespace Norrarix.Common
                 }
             }
             days = days + dismonth + nDay - 6; //加上从月初开始到现在过去多少天数:
-            week = (int)(days / 7);
+            week = days / 7;
             secondOfweek = ((days % 7) * 86400 + nHour * 3600 + nMinute * 60 + nSecond); //求出现在是本周第几秒:
 
             // Keeps secondOfweek within 0..604799 by moving one week. Before 1980, days is
