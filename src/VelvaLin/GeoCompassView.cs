@@ -86,14 +86,14 @@ namespace VelvaLin
 
             //指北针坐标
             //绘制直线坐标
-            float fDLLineX0 = fx + (float)(width * 32 / 64);  //短线起始坐标 x0
+            float fDLLineX0 = fx + width * 32 / 64;  //短线起始坐标 x0
             // Example for a 64 by 64 box at (0,0): the apex is at (32,24), the shaft ends at
             // (32,54), and the fin tips are at (44,64) and (20,64).
-            float fDLLineY0 = fy + (float)(height * 24 / 64); //短线起始坐标 y0
+            float fDLLineY0 = fy + height * 24 / 64; //短线起始坐标 y0
 
-            float fDLLineHeight1 = (float)(height * 30 / 64); //长线高度
-            float fDLLineHeight2 = (float)(height * 40 / 64); //短线高度
-            float fDLLineWidth = (float)(width * 12 / 64); //底部宽带
+            float fDLLineHeight1 = height * 30 / 64; //长线高度
+            float fDLLineHeight2 = height * 40 / 64; //短线高度
+            float fDLLineWidth = width * 12 / 64; //底部宽带
 
             //直线
             float fDLLineX1 = fDLLineX0;  //直线终点坐标 x1
