@@ -24,8 +24,8 @@ namespace Sky.Tools
             {
                 Pen p = new Pen(Color.Red, 2f);
                 Graphics g = base.map.Container.CreateGraphics();
-                float outputWidth = Math.Abs((int) (this.sPoint.X - e.X));
-                float outputHeigh = Math.Abs((int) (this.sPoint.Y - e.Y));
+                float outputWidth = Math.Abs(this.sPoint.X - e.X);
+                float outputHeigh = Math.Abs(this.sPoint.Y - e.Y);
                 g.DrawRectangle(p, (float) Math.Min(this.sPoint.X, e.X), (float) Math.Min(this.sPoint.Y, e.Y), outputWidth, outputHeigh);
                 g.Flush();
                 g.Dispose();
