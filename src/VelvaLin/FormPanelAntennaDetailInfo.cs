@@ -92,7 +92,7 @@ namespace VelvaLin
             for (int i = 0; i < panelControl.Controls.Count; i++)
             {
                 // Every control in panelControl must be a GeoUserControl, or this cast throws.
-                GeoUserControl control = (GeoUserControl)(object)panelControl.Controls[i];
+                GeoUserControl control = (GeoUserControl)panelControl.Controls[i];
                 if (control.Visible)
                 {
                     control.Location = new Point(0, y);
