@@ -308,7 +308,7 @@ namespace MapLib.Sky.Help
                 g.DrawImage(b, new Rectangle(0, 0, iWidth, iHeight), new Rectangle(StartX, StartY, iWidth, iHeight), GraphicsUnit.Pixel);
                 g.Dispose();
 
-                return (Bitmap)bmpOut;
+                return bmpOut;
             }
             catch
             {
