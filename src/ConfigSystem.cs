@@ -998,198 +998,198 @@ public class ConfigSystem
             // LoadConfig looks for.
             XmlElement Root = XMLdoc.CreateElement("WORK");
             XMLdoc.AppendChild(Root);
-            XmlElement News1 = XMLdoc.CreateElement("WorkOption");
+            XmlElement workOption = XMLdoc.CreateElement("WorkOption");
 
-            Root.AppendChild(News1);
+            Root.AppendChild(workOption);
 
-            XmlElement headline = XMLdoc.CreateElement("ArithmeticType");
-            headline.InnerText = StringFunction.valueOf(get_ArithmeticType());
-            News1.AppendChild(headline);
+            XmlElement element = XMLdoc.CreateElement("ArithmeticType");
+            element.InnerText = StringFunction.valueOf(get_ArithmeticType());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("StakeoutPlaySound");
-            headline.InnerText = StringFunction.valueOf(get_StakeoutPlaySound());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("StakeoutPlaySound");
+            element.InnerText = StringFunction.valueOf(get_StakeoutPlaySound());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("CoordinateSystemParEncrypt");
-            headline.InnerText = StringFunction.valueOf(get_CoordinateSystemParEncrypt());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("CoordinateSystemParEncrypt");
+            element.InnerText = StringFunction.valueOf(get_CoordinateSystemParEncrypt());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("InclineAngleLimit");
-            headline.InnerText = StringFunction.valueOf(dInclineAngleLimit);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("InclineAngleLimit");
+            element.InnerText = StringFunction.valueOf(dInclineAngleLimit);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("UseBaiduMap");
-            headline.InnerText = StringFunction.valueOf(get_UseBaiduMap());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("UseBaiduMap");
+            element.InnerText = StringFunction.valueOf(get_UseBaiduMap());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("MapSelect");
-            headline.InnerText = isMapSelect() ? "1" : "0";
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("MapSelect");
+            element.InnerText = isMapSelect() ? "1" : "0";
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("FullScreen");
-            headline.InnerText = StringFunction.valueOf(FullScreen);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("FullScreen");
+            element.InnerText = StringFunction.valueOf(FullScreen);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("OrientationScreen");
-            headline.InnerText = StringFunction.valueOf(OrientationScreen);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("OrientationScreen");
+            element.InnerText = StringFunction.valueOf(OrientationScreen);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("TTsEnable");
-            headline.InnerText = StringFunction.valueOf(TTsEnable);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("TTsEnable");
+            element.InnerText = StringFunction.valueOf(TTsEnable);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("baseinfo");
-            headline.InnerText = StringFunction.valueOf(get_baseinfo());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("baseinfo");
+            element.InnerText = StringFunction.valueOf(get_baseinfo());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeLandformPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeLandformPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeLandformPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeLandformPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeControlPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeControlPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeControlPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeControlPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeQuickPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeQuickPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeQuickPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeQuickPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeContinuumPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeContinuumPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeContinuumPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeContinuumPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeHouseCornerPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeHouseCornerPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeHouseCornerPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeHouseCornerPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeTiltPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeTiltPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeTiltPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeTiltPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyTowerPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyTowerPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyTowerPoint");
+            element.InnerText = StringFunction.valueOf(getKeyTowerPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeFarthestPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeFarthestPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeFarthestPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeFarthestPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeLatestPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeLatestPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeLatestPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeLatestPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeLastPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeLastPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeLastPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeLastPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeNextPoint");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeNextPoint());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeNextPoint");
+            element.InnerText = StringFunction.valueOf(getKeyCodeNextPoint());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("KeyCodeSurveyLibrary");
-            headline.InnerText = StringFunction.valueOf(getKeyCodeSurveyLibrary());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("KeyCodeSurveyLibrary");
+            element.InnerText = StringFunction.valueOf(getKeyCodeSurveyLibrary());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("LaicaDeviceHeight");
-            headline.InnerText = StringFunction.valueOf((double)getLaicaDeviceHeight());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("LaicaDeviceHeight");
+            element.InnerText = StringFunction.valueOf((double)getLaicaDeviceHeight());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("LenghtUnit");
-            headline.InnerText = StringFunction.valueOf((int)mLenghtUnit.getUnitType());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("LenghtUnit");
+            element.InnerText = StringFunction.valueOf((int)mLenghtUnit.getUnitType());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("DistanceDecimal");
-            headline.InnerText = StringFunction.valueOf(mnDistanceDecimal);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("DistanceDecimal");
+            element.InnerText = StringFunction.valueOf(mnDistanceDecimal);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("AngleFormat");
-            headline.InnerText = StringFunction.valueOf((int)mAngleFormat.getFormatType());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("AngleFormat");
+            element.InnerText = StringFunction.valueOf((int)mAngleFormat.getFormatType());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("AngleDecimal");
-            headline.InnerText = StringFunction.valueOf(mnAngleDecimal);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("AngleDecimal");
+            element.InnerText = StringFunction.valueOf(mnAngleDecimal);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("LanguageType");
-            headline.InnerText = StringFunction.valueOf((int)mLanguageType.getLanguageType());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("LanguageType");
+            element.InnerText = StringFunction.valueOf((int)mLanguageType.getLanguageType());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("TextEncoding");
-            headline.InnerText = StringFunction.valueOf(mstrTextEncoding, new object[0]);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("TextEncoding");
+            element.InnerText = StringFunction.valueOf(mstrTextEncoding, new object[0]);
+            workOption.AppendChild(element);
 
-			headline = XMLdoc.CreateElement("TextKoEncoding");
-			headline.InnerText = StringFunction.valueOf(mstrTextKoEncoding, new object[0]);
-			News1.AppendChild(headline);
+			element = XMLdoc.CreateElement("TextKoEncoding");
+			element.InnerText = StringFunction.valueOf(mstrTextKoEncoding, new object[0]);
+			workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("MileageType");
-            headline.InnerText = StringFunction.valueOf((int)mMileageType);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("MileageType");
+            element.InnerText = StringFunction.valueOf((int)mMileageType);
+            workOption.AppendChild(element);
 
 
-            headline = XMLdoc.CreateElement("MenuType");
-            headline.InnerText = "";
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("MenuType");
+            element.InnerText = "";
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("BackgroundColor");
-            headline.InnerText = StringFunction.valueOf(nBackgroundColor.ToArgb());
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("BackgroundColor");
+            element.InnerText = StringFunction.valueOf(nBackgroundColor.ToArgb());
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("IgnoreVeVersion");
-            headline.InnerText = mStrIgnoreUpdateVersion;
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("IgnoreVeVersion");
+            element.InnerText = mStrIgnoreUpdateVersion;
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("ElectronBubblePercentX");
+            element = XMLdoc.CreateElement("ElectronBubblePercentX");
             // Values are widened to double before formatting so that the text read back by
             // parseDouble matches.
-            headline.InnerText = StringFunction.valueOf((double)m_fElectronBubblePercentX);//由于配置文件保存时直接将float类型转换为字符串可能不一致。
-            News1.AppendChild(headline);
-            headline = XMLdoc.CreateElement("ElectronBubblePercentY");
-            headline.InnerText = StringFunction.valueOf((double)m_fElectronBubblePercentY);
-            News1.AppendChild(headline);
-            headline = XMLdoc.CreateElement("ElectronBubblePercentW");
-            headline.InnerText = StringFunction.valueOf((double)m_fElectronBubblePercentWidth);
-            News1.AppendChild(headline);
+            element.InnerText = StringFunction.valueOf((double)m_fElectronBubblePercentX);//由于配置文件保存时直接将float类型转换为字符串可能不一致。
+            workOption.AppendChild(element);
+            element = XMLdoc.CreateElement("ElectronBubblePercentY");
+            element.InnerText = StringFunction.valueOf((double)m_fElectronBubblePercentY);
+            workOption.AppendChild(element);
+            element = XMLdoc.CreateElement("ElectronBubblePercentW");
+            element.InnerText = StringFunction.valueOf((double)m_fElectronBubblePercentWidth);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("ZQBImportConfig");
-            headline.InnerText = m_strZQBImportConfig;
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("ZQBImportConfig");
+            element.InnerText = m_strZQBImportConfig;
+            workOption.AppendChild(element);
 
-			headline = XMLdoc.CreateElement("VTCImportConfig");
-			headline.InnerText = m_strVerticalCurveImportConfig;
-			News1.AppendChild(headline);
+			element = XMLdoc.CreateElement("VTCImportConfig");
+			element.InnerText = m_strVerticalCurveImportConfig;
+			workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("RoadDatImportConfig");
-            headline.InnerText = m_strRoadDatImportConfig;
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("RoadDatImportConfig");
+            element.InnerText = m_strRoadDatImportConfig;
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("UbloxSystem");
-            headline.InnerText = strUbloxSystem;
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("UbloxSystem");
+            element.InnerText = strUbloxSystem;
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("AutoMoveCenter");
-            headline.InnerText = StringFunction.valueOf(m_bMoveCenterAuto);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("AutoMoveCenter");
+            element.InnerText = StringFunction.valueOf(m_bMoveCenterAuto);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("LayerPointStyle");
-            headline.InnerText = StringFunction.valueOf(m_nLayerPointStyle);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("LayerPointStyle");
+            element.InnerText = StringFunction.valueOf(m_nLayerPointStyle);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("ExportDataPath");
-            headline.InnerText = StringFunction.valueOf(strExportDataPath, new object[0]);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("ExportDataPath");
+            element.InnerText = StringFunction.valueOf(strExportDataPath, new object[0]);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("ImportDataPath");
-            headline.InnerText = StringFunction.valueOf(strImportDataPath, new object[0]);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("ImportDataPath");
+            element.InnerText = StringFunction.valueOf(strImportDataPath, new object[0]);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("ControlPointPath");
-            headline.InnerText = StringFunction.valueOf(strControlPointPath, new object[0]);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("ControlPointPath");
+            element.InnerText = StringFunction.valueOf(strControlPointPath, new object[0]);
+            workOption.AppendChild(element);
 
-            headline = XMLdoc.CreateElement("ProjectPath");
-            headline.InnerText = StringFunction.valueOf(strProjectPath, new object[0]);
-            News1.AppendChild(headline);
+            element = XMLdoc.CreateElement("ProjectPath");
+            element.InnerText = StringFunction.valueOf(strProjectPath, new object[0]);
+            workOption.AppendChild(element);
 
             // 保存
             XMLdoc.Save(strFileName + ".tmp");
