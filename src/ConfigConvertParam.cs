@@ -89,9 +89,9 @@ public class ConfigConvertParam : CoordinateSystem_ConvertCalculateParameter
             LimitH.InnerText = dLimitH + "";
             Option.AppendChild(LimitH);
 
-            XmlElement getDLimitV = doc.CreateElement("LimitV");
-            getDLimitV.InnerText = dLimitV + "";
-            Option.AppendChild(getDLimitV);
+            XmlElement LimitV = doc.CreateElement("LimitV");
+            LimitV.InnerText = dLimitV + "";
+            Option.AppendChild(LimitV);
 
             //保存到文件，如果发生异常，则返回false.
             doc.Save(xmlPath + ".tmp");
