@@ -535,24 +535,24 @@ namespace VelvaLin
                     if (mMenuSelectObject != null && mMenuSelectObject is tagObserveData)
                     {
                         tagObserveData selectObserveData = (tagObserveData)mMenuSelectObject;
-                        FormPanelEditDataItem yourform = new FormPanelEditDataItem();
-                        yourform.setNameEnable(false);
-                        yourform.setPointName(selectObserveData.strPointName);
-                        yourform.setDataType(selectObserveData.dataType);
-                        yourform.setAntennaParameter(selectObserveData.AntennaParameter);
-                        yourform.setDatumCoord(selectObserveData.datumCoord, selectObserveData.recordCoord, selectObserveData.signgleCoord);
-                        GeoSemiDialogForm aDialog = new GeoSemiDialogForm(yourform);
+                        FormPanelEditDataItem editForm = new FormPanelEditDataItem();
+                        editForm.setNameEnable(false);
+                        editForm.setPointName(selectObserveData.strPointName);
+                        editForm.setDataType(selectObserveData.dataType);
+                        editForm.setAntennaParameter(selectObserveData.AntennaParameter);
+                        editForm.setDatumCoord(selectObserveData.datumCoord, selectObserveData.recordCoord, selectObserveData.signgleCoord);
+                        GeoSemiDialogForm dialog = new GeoSemiDialogForm(editForm);
 
-                        if (aDialog.ShowDialog() == DialogResult.OK)
+                        if (dialog.ShowDialog() == DialogResult.OK)
                         {
                             // Name, type and antenna are written through the manager by index,
                             // while datumCoord is assigned to the object directly; saveConfig runs
                             // after both.
                             int nItem = ObserveDataFileManage.getInstance().indexOf(selectObserveData);
-                            ObserveDataFileManage.getInstance().setPointName(nItem, yourform.getPointName());
-                            ObserveDataFileManage.getInstance().setDataType(nItem, yourform.getDataType());
-                            ObserveDataFileManage.getInstance().setAntennaParameter(nItem, yourform.getAntennaParameter());
-                            selectObserveData.datumCoord = yourform.getDatumCoord();
+                            ObserveDataFileManage.getInstance().setPointName(nItem, editForm.getPointName());
+                            ObserveDataFileManage.getInstance().setDataType(nItem, editForm.getDataType());
+                            ObserveDataFileManage.getInstance().setAntennaParameter(nItem, editForm.getAntennaParameter());
+                            selectObserveData.datumCoord = editForm.getDatumCoord();
                             ObserveDataFileManage.getInstance().saveConfig();
                             this.Invalidate();
                         }
@@ -586,10 +586,10 @@ namespace VelvaLin
                     if (mMenuSelectObject != null &&  mMenuSelectObject is tagObserveData)
                     {
                         tagObserveData selectObserveData = (tagObserveData)mMenuSelectObject;
-                        FormPanelMarkControlPoint yourform = new FormPanelMarkControlPoint(false);
-                        yourform.setPointName(selectObserveData.strPointName);
-                        GeoSemiDialogForm aDialog = new GeoSemiDialogForm(yourform);
-                        if (DialogResult.OK == aDialog.ShowDialog())
+                        FormPanelMarkControlPoint markForm = new FormPanelMarkControlPoint(false);
+                        markForm.setPointName(selectObserveData.strPointName);
+                        GeoSemiDialogForm dialog = new GeoSemiDialogForm(markForm);
+                        if (DialogResult.OK == dialog.ShowDialog())
                         {
                             ObserveDataFileManage.getInstance().saveConfig();
                             this.Invalidate();
@@ -599,8 +599,8 @@ namespace VelvaLin
                 }
                 case eMainMenuType.BUTTON_SATELLITE_QUALITY:
                 {
-                    GeoSemiDialogForm aDialog = new GeoSemiDialogForm(new FormPanelSatelliteQuality(), true);
-                    aDialog.ShowDialog();
+                    GeoSemiDialogForm dialog = new GeoSemiDialogForm(new FormPanelSatelliteQuality(), true);
+                    dialog.ShowDialog();
                     break;
                 }
                 case eMainMenuType.BUTTON_BASELINE_SETTING:
@@ -610,14 +610,14 @@ namespace VelvaLin
                         BaseLineItem castItem = (BaseLineItem)mMenuSelectObject;
                         if (castItem.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                         {
-                            FormPanelStaticOption yourform = new FormPanelStaticOption();
-                            yourform.setSolveOption(((BaseLineStaticItem)castItem).getProcessOption());
-                            yourform.setApplyMode(eApplyMode.MODE_CUR);
-                            yourform.setEnableMode(false);
-                            GeoSemiDialogForm aDialog = new GeoSemiDialogForm(yourform);
-                            if (DialogResult.OK == aDialog.ShowDialog())
+                            FormPanelStaticOption optionForm = new FormPanelStaticOption();
+                            optionForm.setSolveOption(((BaseLineStaticItem)castItem).getProcessOption());
+                            optionForm.setApplyMode(eApplyMode.MODE_CUR);
+                            optionForm.setEnableMode(false);
+                            GeoSemiDialogForm dialog = new GeoSemiDialogForm(optionForm);
+                            if (DialogResult.OK == dialog.ShowDialog())
                             {
-                                ((BaseLineStaticItem)castItem).setProcessOption(yourform.getSolveOption());
+                                ((BaseLineStaticItem)castItem).setProcessOption(optionForm.getSolveOption());
                                 this.Invalidate();
                             }
                         }
