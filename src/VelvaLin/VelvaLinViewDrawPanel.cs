@@ -9,7 +9,7 @@ namespace VelvaLin
 {
     public class VelvaLinViewDrawPanel : geo.basic.widget.GeoUserControl, geo.basic.Interface.IControlMenuButtonListener, geo.basic.Interface.IPropertyListener
     {
-        private geo.basic.widget.GeoPropertyInfoControl swimFromPropertyInfo;
+        private geo.basic.widget.GeoPropertyInfoControl propertyInfoPanel;
         private Object mSelectEntity;
         private Point prePoint;
         private bool bMoveMouse;
@@ -22,13 +22,13 @@ namespace VelvaLin
             InitializeComponent();
 
             //初始化相关控件
-            swimFromPropertyInfo = new geo.basic.widget.GeoPropertyInfoControl(this);
-            swimFromPropertyInfo.HideVisible = false;
+            propertyInfoPanel = new geo.basic.widget.GeoPropertyInfoControl(this);
+            propertyInfoPanel.HideVisible = false;
             // The panel starts at the right edge and hidden; onSizeChanged re-anchors it to the
             // right after resizing.
-            swimFromPropertyInfo.Location = new Point(this.Right, 100);
-            swimFromPropertyInfo.Parent = this;
-            swimFromPropertyInfo.Hide();
+            propertyInfoPanel.Location = new Point(this.Right, 100);
+            propertyInfoPanel.Parent = this;
+            propertyInfoPanel.Hide();
         }
 
         private void InitializeComponent()
@@ -51,7 +51,7 @@ namespace VelvaLin
         /**该接口说UIFrame发出的通知刷新的消息，通知本panel刷新显示*/
         public void onSizeChanged()
         {
-            swimFromPropertyInfo.resetLocation(AnchorStyles.Right);
+            propertyInfoPanel.resetLocation(AnchorStyles.Right);
         }
 
         /**注册刷新监听器*/
@@ -178,39 +178,39 @@ namespace VelvaLin
 
             // Hiding before clear() and add() means the rows are rebuilt while the panel is not
             // visible.
-            swimFromPropertyInfo.Hide();
+            propertyInfoPanel.Hide();
 
             if (mSelectEntity is tagObserveData)
             {
                 tagObserveData tmpObserveData = (tagObserveData)mSelectEntity;
-                swimFromPropertyInfo.clear();
-                swimFromPropertyInfo.add("站点名", tmpObserveData.strPointName);
-                swimFromPropertyInfo.add("数据类型", tmpObserveData.dataType == eGnssDataType.TYPE_GNSS_STATIC ? "静态站" : "动态站");
-                swimFromPropertyInfo.addPartition("时段信息");
-                swimFromPropertyInfo.add("记录时长", TimeFunction.getTimeString(TimeFunction.getTimeInterval(tmpObserveData.startDateTime, tmpObserveData.endDateTime)));
-                swimFromPropertyInfo.add("开始时间", TimeFunction.formatDateTime(tmpObserveData.startDateTime));
-                swimFromPropertyInfo.add("结束时间", TimeFunction.formatDateTime(tmpObserveData.endDateTime));
-                swimFromPropertyInfo.addPartition("天线信息");
-                swimFromPropertyInfo.add("天线高度", StringFunction.valueOf(tmpObserveData.AntennaParameter.getAntennaHeight()));
-                swimFromPropertyInfo.add("量取方式", tmpObserveData.AntennaParameter.getTypeTitle());
-                swimFromPropertyInfo.add("量取高度", StringFunction.valueOf(tmpObserveData.AntennaParameter.getMeasureHeight()));
-                swimFromPropertyInfo.add("天线类型", tmpObserveData.AntennaParameter.getAntennaInfo().StrType);
-                swimFromPropertyInfo.addPartition("起算坐标");
+                propertyInfoPanel.clear();
+                propertyInfoPanel.add("站点名", tmpObserveData.strPointName);
+                propertyInfoPanel.add("数据类型", tmpObserveData.dataType == eGnssDataType.TYPE_GNSS_STATIC ? "静态站" : "动态站");
+                propertyInfoPanel.addPartition("时段信息");
+                propertyInfoPanel.add("记录时长", TimeFunction.getTimeString(TimeFunction.getTimeInterval(tmpObserveData.startDateTime, tmpObserveData.endDateTime)));
+                propertyInfoPanel.add("开始时间", TimeFunction.formatDateTime(tmpObserveData.startDateTime));
+                propertyInfoPanel.add("结束时间", TimeFunction.formatDateTime(tmpObserveData.endDateTime));
+                propertyInfoPanel.addPartition("天线信息");
+                propertyInfoPanel.add("天线高度", StringFunction.valueOf(tmpObserveData.AntennaParameter.getAntennaHeight()));
+                propertyInfoPanel.add("量取方式", tmpObserveData.AntennaParameter.getTypeTitle());
+                propertyInfoPanel.add("量取高度", StringFunction.valueOf(tmpObserveData.AntennaParameter.getMeasureHeight()));
+                propertyInfoPanel.add("天线类型", tmpObserveData.AntennaParameter.getAntennaInfo().StrType);
+                propertyInfoPanel.addPartition("起算坐标");
                 // Display type 0 shows latitude, longitude and height in the configured angle
                 // format; any other value shows the raw XYZ values.
                 if (ConfigSystem.getInstance().getCoordDisplayType() == 0)
                 {
                     BLHCoord blh = CommonFunction.WGS84_XYZtoBLH(tmpObserveData.datumCoord);
                     AngleFormatType angleFomat = ConfigSystem.getInstance().getAngleFormatType();
-                    swimFromPropertyInfo.add("B/X", angleFomat.toString(blh.dLatitude));
-                    swimFromPropertyInfo.add("L/Y", angleFomat.toString(blh.dLongitude));
-                    swimFromPropertyInfo.add("H/Z", StringFunction.valueOf(blh.dAltitude));
+                    propertyInfoPanel.add("B/X", angleFomat.toString(blh.dLatitude));
+                    propertyInfoPanel.add("L/Y", angleFomat.toString(blh.dLongitude));
+                    propertyInfoPanel.add("H/Z", StringFunction.valueOf(blh.dAltitude));
                 }
                 else
                 {
-                    swimFromPropertyInfo.add("B/X", StringFunction.valueOf(tmpObserveData.datumCoord.dX));
-                    swimFromPropertyInfo.add("L/Y", StringFunction.valueOf(tmpObserveData.datumCoord.dY));
-                    swimFromPropertyInfo.add("H/Z", StringFunction.valueOf(tmpObserveData.datumCoord.dZ));
+                    propertyInfoPanel.add("B/X", StringFunction.valueOf(tmpObserveData.datumCoord.dX));
+                    propertyInfoPanel.add("L/Y", StringFunction.valueOf(tmpObserveData.datumCoord.dY));
+                    propertyInfoPanel.add("H/Z", StringFunction.valueOf(tmpObserveData.datumCoord.dZ));
                 }
 
                 // Each constraint section is added only for the flags that are set; a point with
@@ -219,7 +219,7 @@ namespace VelvaLin
                 {
                     if (tmpObserveData.bWGS84Controled)
                     {
-                        swimFromPropertyInfo.addPartition("使用WGS84约束");
+                        propertyInfoPanel.addPartition("使用WGS84约束");
                         if (ConfigSystem.getInstance().getCoordDisplayType() == 0)
                         {
                             BLHCoord blh = CommonFunction.WGS84_XYZtoBLH(new XYZCoord()
@@ -230,29 +230,29 @@ namespace VelvaLin
                                                                             });
                             AngleFormatType angleFomat = ConfigSystem.getInstance().getAngleFormatType();
 
-                            swimFromPropertyInfo.add("B/X", angleFomat.toString(blh.dLatitude));
-                            swimFromPropertyInfo.add("L/Y", angleFomat.toString(blh.dLongitude));
-                            swimFromPropertyInfo.add("H/Z", StringFunction.valueOf(blh.dAltitude));
+                            propertyInfoPanel.add("B/X", angleFomat.toString(blh.dLatitude));
+                            propertyInfoPanel.add("L/Y", angleFomat.toString(blh.dLongitude));
+                            propertyInfoPanel.add("H/Z", StringFunction.valueOf(blh.dAltitude));
                         }
                         else
                         {
-                            swimFromPropertyInfo.add("B/X", StringFunction.valueOf(tmpObserveData.dWGS84SpaPos_X));
-                            swimFromPropertyInfo.add("L/Y", StringFunction.valueOf(tmpObserveData.dWGS84SpaPos_Y));
-                            swimFromPropertyInfo.add("H/Z", StringFunction.valueOf(tmpObserveData.dWGS84SpaPos_Z));
+                            propertyInfoPanel.add("B/X", StringFunction.valueOf(tmpObserveData.dWGS84SpaPos_X));
+                            propertyInfoPanel.add("L/Y", StringFunction.valueOf(tmpObserveData.dWGS84SpaPos_Y));
+                            propertyInfoPanel.add("H/Z", StringFunction.valueOf(tmpObserveData.dWGS84SpaPos_Z));
                         }
                     }
 
                     if (tmpObserveData.bLocalControled_Plane)
                     {
-                        swimFromPropertyInfo.addPartition(LanguageManage.getString("string_use_plane"));
-                        swimFromPropertyInfo.add("北坐标", StringFunction.valueOf(tmpObserveData.dLocalPos_N));
-                        swimFromPropertyInfo.add("东坐标", StringFunction.valueOf(tmpObserveData.dLocalPos_E));
+                        propertyInfoPanel.addPartition(LanguageManage.getString("string_use_plane"));
+                        propertyInfoPanel.add("北坐标", StringFunction.valueOf(tmpObserveData.dLocalPos_N));
+                        propertyInfoPanel.add("东坐标", StringFunction.valueOf(tmpObserveData.dLocalPos_E));
                     }
 
                     if (tmpObserveData.bLocalControled_Height)
                     {
-                        swimFromPropertyInfo.addPartition(LanguageManage.getString("string_use_height"));
-                        swimFromPropertyInfo.add("高程", StringFunction.valueOf(tmpObserveData.dLocalPos_h));
+                        propertyInfoPanel.addPartition(LanguageManage.getString("string_use_height"));
+                        propertyInfoPanel.add("高程", StringFunction.valueOf(tmpObserveData.dLocalPos_h));
                     }
                 }
             }
@@ -260,12 +260,12 @@ namespace VelvaLin
             {
                 BaseLineItem baseLineItem = (BaseLineItem)mSelectEntity;
 
-                swimFromPropertyInfo.clear();
+                propertyInfoPanel.clear();
 
-                swimFromPropertyInfo.add("基线名", baseLineItem.getBaseLineName());
-                swimFromPropertyInfo.add("是否启用", baseLineItem.bEnable ? "启用" : "禁用");
-                swimFromPropertyInfo.add("数据类型", baseLineItem.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC ? "静态站" : "动态站");
-                swimFromPropertyInfo.add("同步时长", TimeFunction.getTimeString(baseLineItem.nSyncTime));
+                propertyInfoPanel.add("基线名", baseLineItem.getBaseLineName());
+                propertyInfoPanel.add("是否启用", baseLineItem.bEnable ? "启用" : "禁用");
+                propertyInfoPanel.add("数据类型", baseLineItem.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC ? "静态站" : "动态站");
+                propertyInfoPanel.add("同步时长", TimeFunction.getTimeString(baseLineItem.nSyncTime));
 
                 tagObserveData startPoint = ObserveDataFileManage.getInstance().getForKeyId(baseLineItem.startPointKeyId);
                 XYZCoord startCoord = baseLineItem.getStartCoord();
@@ -273,23 +273,23 @@ namespace VelvaLin
                 // of the panel still fills.
                 if (startPoint != null)
                 {
-                    swimFromPropertyInfo.addPartition("起点坐标");
+                    propertyInfoPanel.addPartition("起点坐标");
                     if (ConfigSystem.getInstance().getCoordDisplayType() == 0)
                     {
                         BLHCoord startBLH = CommonFunction.WGS84_XYZtoBLH(startCoord);
                         AngleFormatType angleFomat = ConfigSystem.getInstance().getAngleFormatType();
-                        swimFromPropertyInfo.add("B/X", angleFomat.toString(startBLH.dLatitude));
-                        swimFromPropertyInfo.add("L/Y", angleFomat.toString(startBLH.dLongitude));
-                        swimFromPropertyInfo.add("H/Z", StringFunction.valueOf(startBLH.dAltitude));
+                        propertyInfoPanel.add("B/X", angleFomat.toString(startBLH.dLatitude));
+                        propertyInfoPanel.add("L/Y", angleFomat.toString(startBLH.dLongitude));
+                        propertyInfoPanel.add("H/Z", StringFunction.valueOf(startBLH.dAltitude));
                     }
                     else
                     {
-                        swimFromPropertyInfo.add("B/X", StringFunction.valueOf(startCoord.dX));
-                        swimFromPropertyInfo.add("L/Y", StringFunction.valueOf(startCoord.dY));
-                        swimFromPropertyInfo.add("H/Z", StringFunction.valueOf(startCoord.dZ));
+                        propertyInfoPanel.add("B/X", StringFunction.valueOf(startCoord.dX));
+                        propertyInfoPanel.add("L/Y", StringFunction.valueOf(startCoord.dY));
+                        propertyInfoPanel.add("H/Z", StringFunction.valueOf(startCoord.dZ));
                     }
 
-                    swimFromPropertyInfo.add("天线高度", StringFunction.valueOf(startPoint.AntennaParameter.getAntennaHeight()));
+                    propertyInfoPanel.add("天线高度", StringFunction.valueOf(startPoint.AntennaParameter.getAntennaHeight()));
                 }
 
                 // The end point section and the solution values appear only for enabled static
@@ -303,47 +303,47 @@ namespace VelvaLin
                     tagObserveData endPoint = ObserveDataFileManage.getInstance().getForKeyId(baseLineItem.endPointKeyId);
                     if (endPoint != null)
                     {
-                        swimFromPropertyInfo.addPartition("终点坐标");
+                        propertyInfoPanel.addPartition("终点坐标");
                         if (ConfigSystem.getInstance().getCoordDisplayType() == 0)
                         {
                             BLHCoord endBLH = CommonFunction.WGS84_XYZtoBLH(endCoord);
                             AngleFormatType angleFomat = ConfigSystem.getInstance().getAngleFormatType();
-                            swimFromPropertyInfo.add("B/X", angleFomat.toString(endBLH.dLatitude));
-                            swimFromPropertyInfo.add("L/Y", angleFomat.toString(endBLH.dLongitude));
-                            swimFromPropertyInfo.add("H/Z", StringFunction.valueOf(endBLH.dAltitude));
+                            propertyInfoPanel.add("B/X", angleFomat.toString(endBLH.dLatitude));
+                            propertyInfoPanel.add("L/Y", angleFomat.toString(endBLH.dLongitude));
+                            propertyInfoPanel.add("H/Z", StringFunction.valueOf(endBLH.dAltitude));
                         }
                         else
                         {
-                            swimFromPropertyInfo.add("B/X", StringFunction.valueOf(endCoord.dX));
-                            swimFromPropertyInfo.add("L/Y", StringFunction.valueOf(endCoord.dY));
-                            swimFromPropertyInfo.add("H/Z", StringFunction.valueOf(endCoord.dZ));
+                            propertyInfoPanel.add("B/X", StringFunction.valueOf(endCoord.dX));
+                            propertyInfoPanel.add("L/Y", StringFunction.valueOf(endCoord.dY));
+                            propertyInfoPanel.add("H/Z", StringFunction.valueOf(endCoord.dZ));
                         }
-                        swimFromPropertyInfo.add("天线高度", StringFunction.valueOf(endPoint.AntennaParameter.getAntennaHeight()));
+                        propertyInfoPanel.add("天线高度", StringFunction.valueOf(endPoint.AntennaParameter.getAntennaHeight()));
                     }
 
-                    swimFromPropertyInfo.addPartition("基线信息");
+                    propertyInfoPanel.addPartition("基线信息");
 
-                    swimFromPropertyInfo.add("解算状态", baseLineItem.getSolutionState());
+                    propertyInfoPanel.add("解算状态", baseLineItem.getSolutionState());
                     // Increments, ratio, RMS and derived values are shown only for a solved
                     // baseline; other states show just the state text.
                     if (baseLineItem.baseLineState == eBaseLineState.STATE_SUCCEED)
                     {
-                        swimFromPropertyInfo.add("X增量", StringFunction.valueOf(endCoord.dX-startCoord.dX));
-                        swimFromPropertyInfo.add("Y增量", StringFunction.valueOf(endCoord.dY - startCoord.dY));
-                        swimFromPropertyInfo.add("Z增量", StringFunction.valueOf(endCoord.dZ - startCoord.dZ));
-                        swimFromPropertyInfo.add("方差比", StringFunction.valueOf(sloveResult.Ratio));
-                        swimFromPropertyInfo.add("中误差", StringFunction.valueOf(sloveResult.Rms));
+                        propertyInfoPanel.add("X增量", StringFunction.valueOf(endCoord.dX-startCoord.dX));
+                        propertyInfoPanel.add("Y增量", StringFunction.valueOf(endCoord.dY - startCoord.dY));
+                        propertyInfoPanel.add("Z增量", StringFunction.valueOf(endCoord.dZ - startCoord.dZ));
+                        propertyInfoPanel.add("方差比", StringFunction.valueOf(sloveResult.Ratio));
+                        propertyInfoPanel.add("中误差", StringFunction.valueOf(sloveResult.Rms));
 
                         // Straight-line length in XYZ; increments of 3, 4 and 12 give 13.
                         double fLen = Math.Sqrt(Math.Pow(endCoord.dX - startCoord.dX, 2) +
                                         Math.Pow(endCoord.dY - startCoord.dY, 2) +
                                         Math.Pow(endCoord.dZ - startCoord.dZ, 2));
-                        swimFromPropertyInfo.add("基线长度", StringFunction.valueOf(fLen));
+                        propertyInfoPanel.add("基线长度", StringFunction.valueOf(fLen));
                         AngleFormatType angleFomat = ConfigSystem.getInstance().getAngleFormatType();
                         // Relative error is sqrt(Q11+Q22+Q33) in metres per fLen metres, scaled to
                         // ppm; 0.01 over 10000 gives 1. Lengths of 1e-6 or less show an empty cell
                         // so there is no division by near zero.
-                        swimFromPropertyInfo.add("相对误差(ppm)", Math.Abs(fLen) > 0.000001 ? StringFunction.valueOf(Math.Sqrt(sloveResult.Q11 + sloveResult.Q22 + sloveResult.Q33) * 1000000 / fLen) : "");
+                        propertyInfoPanel.add("相对误差(ppm)", Math.Abs(fLen) > 0.000001 ? StringFunction.valueOf(Math.Sqrt(sloveResult.Q11 + sloveResult.Q22 + sloveResult.Q33) * 1000000 / fLen) : "");
                         
 
                         BLHCoord startBLH = CommonFunction.WGS84_XYZtoBLH(startCoord);
@@ -353,16 +353,16 @@ namespace VelvaLin
                         // one common plane.
                         xyhCoord startxyh = ProjectCoordSystem.getInstance().BLHtoxyh(startBLH, startBLH.dLongitude, startBLH.dLatitude);
                         xyhCoord endxyh = ProjectCoordSystem.getInstance().BLHtoxyh(endBLH, startBLH.dLongitude, startBLH.dLatitude);
-                        swimFromPropertyInfo.add("方位角", angleFomat.toString(CommonFunction.GetAzimuth(startxyh.dx, startxyh.dy, endxyh.dx, endxyh.dy)));
-                        swimFromPropertyInfo.add("平距", StringFunction.valueOf(CommonFunction.GetDistance(startxyh.dx, startxyh.dy, endxyh.dx, endxyh.dy)));
-                        swimFromPropertyInfo.add("高差", StringFunction.valueOf(endxyh.dh - startxyh.dh));
+                        propertyInfoPanel.add("方位角", angleFomat.toString(CommonFunction.GetAzimuth(startxyh.dx, startxyh.dy, endxyh.dx, endxyh.dy)));
+                        propertyInfoPanel.add("平距", StringFunction.valueOf(CommonFunction.GetDistance(startxyh.dx, startxyh.dy, endxyh.dx, endxyh.dy)));
+                        propertyInfoPanel.add("高差", StringFunction.valueOf(endxyh.dh - startxyh.dh));
 
                     }
                 }
                 
             }
 
-            swimFromPropertyInfo.Show();
+            propertyInfoPanel.Show();
         }
 
         private void panelDrawPanel_MouseUp(object sender, MouseEventArgs e)
@@ -391,7 +391,7 @@ namespace VelvaLin
                 }
                 else
                 {
-                    swimFromPropertyInfo.Hide();
+                    propertyInfoPanel.Hide();
                 }
             }
             else if ((e.Button & MouseButtons.Right) == MouseButtons.Right)
