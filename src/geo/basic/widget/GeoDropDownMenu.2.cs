@@ -146,7 +146,7 @@ namespace geo.basic.widget
             }
         }
 
-        private void FormPanelMeunTest_Deactivate(object sender, EventArgs e)
+        private void GeoDropDownMenuList_Deactivate(object sender, EventArgs e)
         {
             Close();
             if (mMenuDropDownListener != null && !mClosingFromClick)
@@ -197,7 +197,7 @@ namespace geo.basic.widget
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "GetBaseForm";
-            this.Deactivate += new EventHandler(this.FormPanelMeunTest_Deactivate);
+            this.Deactivate += new EventHandler(this.GeoDropDownMenuList_Deactivate);
             this.Load += new EventHandler(this.GeoDropDownMenu_Load);
             this.ResumeLayout(false);
         }
