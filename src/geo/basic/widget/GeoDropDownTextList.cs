@@ -136,7 +136,7 @@ namespace geo.basic.widget
         /// <summary>
         /// Clicking outside the list closes it the same way as an explicit close.
         /// </summary>
-        private void FormPanelMeunTest_Deactivate(object sender, EventArgs e)
+        private void GeoDropDownTextList_Deactivate(object sender, EventArgs e)
         {
             OnCloseCallBack();
         }
@@ -203,7 +203,7 @@ namespace geo.basic.widget
             // Mono centres an owned CenterParent form on its owner after Load sets the position.
             this.StartPosition = FormStartPosition.Manual;
             this.Text = "GetBaseForm";
-            this.Deactivate += new EventHandler(this.FormPanelMeunTest_Deactivate);
+            this.Deactivate += new EventHandler(this.GeoDropDownTextList_Deactivate);
             this.Load += new EventHandler(this.GeoDropDownText_Load);
             this.ResumeLayout(false);
         }
