@@ -44,7 +44,7 @@ namespace VelvaLin
             initControl();
         }
 
-        private void FormPanelEditDataItem_Load(object sender, EventArgs e)
+        private void FormPanelTransformParameterItem_Load(object sender, EventArgs e)
         {
             ButtonOK.Text = getString("button_ok");
             ButtonCancle.Text = getString("button_cancle");
@@ -342,7 +342,7 @@ namespace VelvaLin
             this.MinimizeBox = false;
             this.Name = "FormPanelTransformParameterItem";
             this.Text = "OptionsGeneralSetting";
-            this.Load += new EventHandler(this.FormPanelEditDataItem_Load);
+            this.Load += new EventHandler(this.FormPanelTransformParameterItem_Load);
             this.ResumeLayout(false);
         }
     }
