@@ -105,7 +105,7 @@ namespace VelvaLin
             return true;
         }
 
-        private void FormPanelProjectMain_SizeChanged(object sender, System.EventArgs e)
+        private void FormPanelProjectList_SizeChanged(object sender, System.EventArgs e)
         {
             panelLift.Location = new Point(0, 0);
             // Both halves use integer division, so an odd width loses a pixel: at width 1001 each
@@ -254,7 +254,7 @@ namespace VelvaLin
             this.MinimizeBox = false;
             this.Name = "FormPanelProjectList";
             this.Text = "FormPanelProjectMain";
-            this.SizeChanged += new System.EventHandler(this.FormPanelProjectMain_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.FormPanelProjectList_SizeChanged);
             this.panelLift.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
