@@ -55,7 +55,7 @@ namespace geo.basic.widget
             };
         }
 
-        private void GeoDropDownMenu_Load(object sender, EventArgs e)
+        private void FormAntennaDetailInfo_Load(object sender, EventArgs e)
         {
             // Re-applies the point stored by the Location setter, then flips the popup to the
             // other side of the cursor on each axis that overflows the working area. For example,
@@ -137,7 +137,7 @@ namespace geo.basic.widget
             this.FormBorderStyle = FormBorderStyle.None;
             base.Name = "FormAntennaDetailInfo";
             this.Text = "GetBaseForm";
-            base.Load += new EventHandler(this.GeoDropDownMenu_Load);
+            base.Load += new EventHandler(this.FormAntennaDetailInfo_Load);
             ((ISupportInitialize) this.pictureBoxImage).EndInit();
             base.ResumeLayout(false);
         }
