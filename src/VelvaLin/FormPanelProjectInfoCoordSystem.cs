@@ -51,7 +51,7 @@ namespace VelvaLin
         /// The menu and the first page are built on Load. If setCoordinateSystemParameter runs
         /// before this, no page exists yet and the values wait in coordinateSystemParameter.
         /// </summary>
-        private void FormCoordSystemCreated_Load(object sender, System.EventArgs e)
+        private void FormPanelProjectInfoCoordSystem_Load(object sender, System.EventArgs e)
         {
             geoEditTextSystemName.Text = getString("edit_text_coord_system_name");
             OnInitMenuButton();
@@ -508,7 +508,7 @@ namespace VelvaLin
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FormPanelProjectInfoCoordSystem";
             this.Text = "FormCoordSystemCreated";
-            this.Load += new System.EventHandler(this.FormCoordSystemCreated_Load);
+            this.Load += new System.EventHandler(this.FormPanelProjectInfoCoordSystem_Load);
             this.ResumeLayout(false);
 
         }
