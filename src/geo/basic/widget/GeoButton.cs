@@ -214,7 +214,7 @@ namespace geo.basic.widget
         /// <summary>
         /// Keeps the panel the same size as the control. With empty text the label is not moved.
         /// </summary>
-        private void GeoDefaultButton_SizeChanged(object sender, System.EventArgs e)
+        private void GeoButton_SizeChanged(object sender, System.EventArgs e)
         {
             GeoPanel.Size = Size;
             if (!string.IsNullOrEmpty(valueLable.Text))
@@ -290,7 +290,7 @@ namespace geo.basic.widget
             this.Controls.Add(this.GeoPanel);
             this.Name = "GeoButton";
             this.Size = new System.Drawing.Size(100, 40);
-            this.SizeChanged += new System.EventHandler(this.GeoDefaultButton_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.GeoButton_SizeChanged);
             this.GeoPanel.ResumeLayout(false);
             this.GeoPanel.PerformLayout();
             this.ResumeLayout(false);
