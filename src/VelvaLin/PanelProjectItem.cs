@@ -201,7 +201,7 @@ namespace VelvaLin
         }
 
 
-        private void GeoDefaultButton_SizeChanged(object sender, EventArgs e)
+        private void PanelProjectItem_SizeChanged(object sender, EventArgs e)
         {
             GeoPanel.Size = Size;
 
@@ -322,7 +322,7 @@ namespace VelvaLin
             this.Controls.Add(this.GeoPanel);
             this.Name = "PanelProjectItem";
             this.Size = new System.Drawing.Size(280, 69);
-            this.SizeChanged += new System.EventHandler(this.GeoDefaultButton_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.PanelProjectItem_SizeChanged);
             this.GeoPanel.ResumeLayout(false);
             this.GeoPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.iconPicture)).EndInit();
