@@ -643,9 +643,9 @@ namespace VelvaLin
             tagDeviceInfoAntenna startAntennaParam = startObserveData.AntennaParameter.getAntennaInfo();
             tagDeviceInfoAntenna endAntennaParam = endObserveData.AntennaParameter.getAntennaInfo();
 
-            VectorPPKResult sss = new VectorPPKResult();
-            VectorPostMarkPoint markpoint = new VectorPostMarkPoint();
-            VectorPostExtEvent mExtEvent = new VectorPostExtEvent();
+            VectorPPKResult ppkResults = new VectorPPKResult();
+            VectorPostMarkPoint markPoints = new VectorPostMarkPoint();
+            VectorPostExtEvent extEvents = new VectorPostExtEvent();
             // BaseDirectory ends with a path separator, so plain concatenation gives a full path
             // to the grid file next to the executable.
             string gptfile = string.Format("{0}gpt2_5w.grd",AppDomain.CurrentDomain.BaseDirectory);
@@ -661,7 +661,7 @@ namespace VelvaLin
                 0.0, 0.0,
                 baseLinePPKItem.getProcessOption(),
                 gptfile,
-                sss, markpoint, mExtEvent
+                ppkResults, markPoints, extEvents
             );
         }
     }
