@@ -258,10 +258,10 @@ namespace VelvaLin
                 var exts = new List<string> {"N", "C", "L", "F", "R", "P"};
                 foreach (var ext in exts)
                 {
-                    string episepath = strFilePath.Substring(0, strFilePath.Length - 1) + ext;
-                    if (File.Exists(episepath))
+                    string navFilePath = strFilePath.Substring(0, strFilePath.Length - 1) + ext;
+                    if (File.Exists(navFilePath))
                     {
-                        ephFiles.Add(episepath);
+                        ephFiles.Add(navFilePath);
                     }
                 }
             }
@@ -274,10 +274,10 @@ namespace VelvaLin
                 var exts = new List<string> {"GN.RNX", "RN.RNX", "CN.RNX", "EN.RNX", "MN.RNX"};
                 foreach (var ext in exts)
                 {
-                    string episepath = strFilePath.Substring(0, strFilePath.Length - 5) + ext;
-                    if (File.Exists(episepath))
+                    string navFilePath = strFilePath.Substring(0, strFilePath.Length - 5) + ext;
+                    if (File.Exists(navFilePath))
                     {
-                        ephFiles.Add(episepath);
+                        ephFiles.Add(navFilePath);
                     }
                 }
             }
