@@ -186,23 +186,23 @@ public class AngleFormatType
                     double dFen = 0.0;
                     double dMiao1 = 0.0;
                     double dResult = 0.0;
-                    double strTemp = CommonFunction.parseDouble(strAngleString);
-                    if (Math.Abs(strTemp) > 0.000000001)
+                    double dValue = CommonFunction.parseDouble(strAngleString);
+                    if (Math.Abs(dValue) > 0.000000001)
                     {
                         // Each pass scales the remainder by 100 for the next field. The 1e-12
                         // nudge stops truncation from losing a digit when the binary value falls
                         // just short. Example: "30.304500" gives 30 + 30/60 + 45/3600 = 30.5125.
-                        dDu = (int)(strTemp + 0.000000000001);
-                        double strNumTemp = strTemp + 0.000000000001 - dDu;
-                        strNumTemp = 100.0 * strNumTemp;
-                        dFen = (int)(strNumTemp + 0.000000000001);
-                        strNumTemp = strNumTemp + 0.000000000001 - dFen;
-                        strNumTemp = 100.0 * strNumTemp;
-                        dMiao1 = (int)(strNumTemp + 0.000000000001);
-                        strNumTemp = strNumTemp + 0.000000000001 - dMiao1;
-                        strNumTemp = 100.0 * strNumTemp;
+                        dDu = (int)(dValue + 0.000000000001);
+                        double dRemainder = dValue + 0.000000000001 - dDu;
+                        dRemainder = 100.0 * dRemainder;
+                        dFen = (int)(dRemainder + 0.000000000001);
+                        dRemainder = dRemainder + 0.000000000001 - dFen;
+                        dRemainder = 100.0 * dRemainder;
+                        dMiao1 = (int)(dRemainder + 0.000000000001);
+                        dRemainder = dRemainder + 0.000000000001 - dMiao1;
+                        dRemainder = 100.0 * dRemainder;
 
-                        dResult = dDu + dFen / 60 + dMiao1 / 3600 + strNumTemp / 360000;
+                        dResult = dDu + dFen / 60 + dMiao1 / 3600 + dRemainder / 360000;
                     }
                     dAngle = dResult;
                 }
