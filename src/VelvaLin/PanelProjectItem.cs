@@ -163,8 +163,7 @@ namespace VelvaLin
             Cursor = CursorIconManage.buttonMouseEnterCursor();
             bMouseEnter = true;
 
-            eButtonState buttonState = eButtonState.CHECKING;
-            updateButtonState(buttonState);
+            updateButtonState(eButtonState.CHECKING);
         }
 
         private void GeoPanel_MouseLeave(object sender, EventArgs e)
@@ -172,15 +171,13 @@ namespace VelvaLin
             Cursor = CursorIconManage.nullCursor();
             bMouseEnter = false;
 
-            eButtonState buttonState = eButtonState.DEFAULT;
-            updateButtonState(buttonState);
+            updateButtonState(eButtonState.DEFAULT);
         }
 
         public event System.EventHandler MouseDown;
         private void GeoPanel_MouseDown(object sender, MouseEventArgs e)
         {
-            eButtonState buttonState = eButtonState.CHECKED;
-            updateButtonState(buttonState);
+            updateButtonState(eButtonState.CHECKED);
 
             if (MouseDown != null)
             {
@@ -196,8 +193,7 @@ namespace VelvaLin
             {
                 MouseUp(sender, e);
             }
-            eButtonState buttonState = (bMouseEnter) ? eButtonState.CHECKING : eButtonState.DEFAULT;
-            updateButtonState(buttonState);
+            updateButtonState((bMouseEnter) ? eButtonState.CHECKING : eButtonState.DEFAULT);
         }
 
 

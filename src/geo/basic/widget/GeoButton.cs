@@ -175,23 +175,20 @@ namespace geo.basic.widget
             // The cursor is set on this control while the pointer is over any part.
             Cursor = CursorIconManage.buttonMouseEnterCursor();
             bMouseEnter = true;
-            eButtonState eButtonState = eButtonState.CHECKING;
-            updateButtonState(eButtonState);
+            updateButtonState(eButtonState.CHECKING);
         }
 
         private void GeoPanel_MouseLeave(object sender, System.EventArgs e)
         {
             Cursor = CursorIconManage.nullCursor();
             bMouseEnter = false;
-            eButtonState eButtonState = eButtonState.DEFAULT;
-            updateButtonState(eButtonState);
+            updateButtonState(eButtonState.DEFAULT);
         }
 
         public new event System.EventHandler MouseDown;
         private void GeoPanel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            eButtonState eButtonState = eButtonState.CHECKED;
-            updateButtonState(eButtonState);
+            updateButtonState(eButtonState.CHECKED);
             if (MouseDown != null)
             {
                 MouseDown(sender, e);
@@ -207,8 +204,7 @@ namespace geo.basic.widget
             }
             // After release the button shows hover if the pointer is still over it, otherwise
             // DEFAULT.
-            eButtonState eButtonState = ((!bMouseEnter) ? eButtonState.DEFAULT : eButtonState.CHECKING);
-            updateButtonState(eButtonState);
+            updateButtonState((!bMouseEnter) ? eButtonState.DEFAULT : eButtonState.CHECKING);
         }
 
         /// <summary>

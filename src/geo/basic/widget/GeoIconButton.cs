@@ -176,8 +176,7 @@ namespace geo.basic.widget
         {
             this.Cursor = VelvaLin.basic.widget.CursorIconManage.buttonMouseEnterCursor();
             bMouseEnter = true;
-            eButtonState buttonState = eButtonState.CHECKING;
-            updateButtonState(buttonState);
+            updateButtonState(eButtonState.CHECKING);
             if (Text.Length > 0)
             {
                 showTipsLabel();
@@ -217,8 +216,7 @@ namespace geo.basic.widget
         {
             this.Cursor = VelvaLin.basic.widget.CursorIconManage.nullCursor();
             bMouseEnter = false;
-            eButtonState buttonState = eButtonState.DEFAULT;
-            updateButtonState(buttonState);
+            updateButtonState(eButtonState.DEFAULT);
             if (tipsLabel != null)
             {
                 tipsLabel.Close();
@@ -228,8 +226,7 @@ namespace geo.basic.widget
 
         void ImageButton_MouseDown(object sender, MouseEventArgs e)
         {
-            eButtonState buttonState = eButtonState.CHECKED;
-            updateButtonState(buttonState);
+            updateButtonState(eButtonState.CHECKED);
         }
 
         void ImageButton_MouseUp(object sender, MouseEventArgs e)
@@ -240,8 +237,7 @@ namespace geo.basic.widget
             }
             // After release, return to hover if the pointer is still over the button, otherwise to
             // default.
-            eButtonState buttonState = bMouseEnter ? eButtonState.CHECKING : eButtonState.DEFAULT;
-            updateButtonState(buttonState);
+            updateButtonState(bMouseEnter ? eButtonState.CHECKING : eButtonState.DEFAULT);
         }
 
         public event EventHandler ButtonClick;

@@ -232,8 +232,7 @@ namespace geo.basic.widget
 
             if (!(this.mButtonState == eButtonState.CHECKED || bDropDownChecking))
             {
-                eButtonState buttonState = eButtonState.CHECKING;
-                updateButtonState(buttonState);
+                updateButtonState(eButtonState.CHECKING);
             }
         }
 
@@ -243,8 +242,7 @@ namespace geo.basic.widget
 
             if (!(this.mButtonState == eButtonState.CHECKED || bDropDownChecking))
             {
-                eButtonState buttonState = eButtonState.DEFAULT;
-                updateButtonState(buttonState);
+                updateButtonState(eButtonState.DEFAULT);
             }
         }
 

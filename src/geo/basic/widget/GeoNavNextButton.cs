@@ -286,8 +286,7 @@ namespace geo.basic.widget
             bMouseEnter = true;
             if (mButtonState != eButtonState.CHECKED && !bDropDownChecking)
             {
-                eButtonState tempState = eButtonState.CHECKING;
-                this.updateButtonState(tempState);
+                this.updateButtonState(eButtonState.CHECKING);
             }
         }
 
@@ -296,8 +295,7 @@ namespace geo.basic.widget
             bMouseEnter = false;
             if (mButtonState != eButtonState.CHECKED && !bDropDownChecking)
             {
-                eButtonState tempState = eButtonState.DEFAULT;
-                this.updateButtonState(tempState);
+                this.updateButtonState(eButtonState.DEFAULT);
             }
         }
 
@@ -306,8 +304,7 @@ namespace geo.basic.widget
         {
             // The pressed look is CHECKED even before selection. MouseUp puts it back unless this
             // button is selected.
-            eButtonState tempState = eButtonState.CHECKED;
-            this.updateButtonState(tempState);
+            this.updateButtonState(eButtonState.CHECKED);
             if (MouseDown != null)
             {
                 MouseDown(sender, e);
@@ -324,8 +321,7 @@ namespace geo.basic.widget
             }
             if (!bSelectChecked)
             {
-                eButtonState tempState = bMouseEnter ? eButtonState.CHECKING : eButtonState.DEFAULT;
-                this.updateButtonState(tempState);
+                this.updateButtonState(bMouseEnter ? eButtonState.CHECKING : eButtonState.DEFAULT);
             }
         }
 

@@ -296,8 +296,7 @@ namespace geo.basic.widget
             // A selected button keeps its CHECKED look while the pointer passes over it.
             if (mButtonState != eButtonState.CHECKED && !bDropDownChecking)
             {
-                eButtonState eButtonState = eButtonState.CHECKING;
-                updateButtonState(eButtonState);
+                updateButtonState(eButtonState.CHECKING);
             }
         }
 
@@ -306,8 +305,7 @@ namespace geo.basic.widget
             bMouseEnter = false;
             if (mButtonState != eButtonState.CHECKED && !bDropDownChecking)
             {
-                eButtonState eButtonState = eButtonState.DEFAULT;
-                updateButtonState(eButtonState);
+                updateButtonState(eButtonState.DEFAULT);
             }
         }
 
@@ -316,8 +314,7 @@ namespace geo.basic.widget
         {
             // A press always shows CHECKED, even before the menu is chosen. MouseUp reverts it
             // unless OnClickRefreshButton has marked it selected.
-            eButtonState eButtonState = eButtonState.CHECKED;
-            updateButtonState(eButtonState);
+            updateButtonState(eButtonState.CHECKED);
             if (MouseDown != null)
             {
                 // The sender is the child control that was pressed, not this button.
@@ -335,8 +332,7 @@ namespace geo.basic.widget
             // OnClickRefreshButton has already set this flag here.
             if (!bSelectChecked)
             {
-                eButtonState eButtonState = ((!bMouseEnter) ? eButtonState.DEFAULT : eButtonState.CHECKING);
-                updateButtonState(eButtonState);
+                updateButtonState((!bMouseEnter) ? eButtonState.DEFAULT : eButtonState.CHECKING);
             }
         }
         public new event System.EventHandler Click;

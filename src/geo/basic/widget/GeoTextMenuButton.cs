@@ -184,8 +184,7 @@ namespace geo.basic.widget
             // OnClickRefreshButton with another type clears it.
             if (this.mButtonState != eButtonState.CHECKED)
             {
-                eButtonState buttonState = eButtonState.CHECKING;
-                updateButtonState(buttonState);
+                updateButtonState(eButtonState.CHECKING);
             }
         }
 
@@ -195,8 +194,7 @@ namespace geo.basic.widget
 
             if (this.mButtonState != eButtonState.CHECKED)
             {
-                eButtonState buttonState = eButtonState.DEFAULT;
-                updateButtonState(buttonState);
+                updateButtonState(eButtonState.DEFAULT);
             }
         }
         
@@ -210,8 +208,7 @@ namespace geo.basic.widget
         /// </summary>
         private void GeoPanel_MouseDown(object sender, MouseEventArgs e)
         {
-            eButtonState buttonState = eButtonState.CHECKED;
-            updateButtonState(buttonState);
+            updateButtonState(eButtonState.CHECKED);
             
             if (MouseDown != null)
             {
