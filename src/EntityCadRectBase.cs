@@ -209,8 +209,7 @@ public class EntityCadRectBase : EntityCadObject
 
     public override List<tagValueItem> getEntityInfoItems()
     {
-        List<tagValueItem> valueItems = new List<tagValueItem>();
-        return valueItems;
+        return new List<tagValueItem>();
     }
 
     public override eElementType getCurElementType()

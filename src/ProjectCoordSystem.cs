@@ -196,8 +196,7 @@ public class ProjectCoordSystem : CoordinateSystem_Parameter
         th.Start();
 
         // The return value reflects only the file write, not the point reload.
-        Boolean bFlag = mCoordSystemManage.Save();
-        return bFlag;
+        return mCoordSystemManage.Save();
     }
 
     private Boolean CheckAndSaveCoordinateSystem()

@@ -876,8 +876,7 @@ namespace PeldaNor
 
         public override List<tagValueItem> getEntityInfoItems()
         {
-            List<tagValueItem> valueList = new List<tagValueItem>();
-            return valueList;
+            return new List<tagValueItem>();
         }
 
         public override eElementType getCurElementType()

@@ -77,8 +77,7 @@ namespace VelvaLin
             int PixSize = 4;
             // UTF-8 is forced with ECI so the Chinese text decodes the same on any reader.
             var cObj = new QRCoder.QRCode(new QRCoder.QRCodeGenerator().CreateQrCode(msg, QRCoder.QRCodeGenerator.ECCLevel.M, true, true, QRCoder.QRCodeGenerator.EciMode.Utf8));
-            Bitmap icon = null;
-            return cObj.GetGraphic(PixSize, Color.Black, Color.White, icon, icon_size, icon_border, white_edge);
+            return cObj.GetGraphic(PixSize, Color.Black, Color.White, null, icon_size, icon_border, white_edge);
         }
 
         private void InitializeComponent()

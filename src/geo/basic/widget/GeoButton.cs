@@ -166,8 +166,7 @@ namespace geo.basic.widget
         {
             // Centres horizontally, e.g. width 100 and label width 40 give x 30. A label wider
             // than the button gives a negative x.
-            int x = (Size.Width - valueLable.Size.Width) / 2;
-            return x;
+            return (Size.Width - valueLable.Size.Width) / 2;
         }
 
         private void GeoPanel_MouseEnter(object sender, System.EventArgs e)
