@@ -120,14 +120,14 @@ namespace VelvaLin
             panelControl.Controls.Add(editTextPointName);
 
             dropDownListDataType = new GeoDropDownList(getString("string_data_type"));
-            dropDownListDataType.addItem(getString("string_static"), 0);
-            dropDownListDataType.addItem(getString("string_dynamic"), 1);
+            dropDownListDataType.addItem(getString("string_static"), (int)eGnssDataType.TYPE_GNSS_STATIC);
+            dropDownListDataType.addItem(getString("string_dynamic"), (int)eGnssDataType.TYPE_GNSS_DYNAMIC);
             // The user cannot change the type here; only setDataType changes it.
             dropDownListDataType.Enabled = false;
             panelControl.Controls.Add(dropDownListDataType);
             // The index is set before the handler is attached, so the handler is called explicitly
             // below to build the menu for the initial static type.
-            dropDownListDataType.SelectedIndex = 0;
+            dropDownListDataType.SelectedIndex = (int)eGnssDataType.TYPE_GNSS_STATIC;
             dropDownListDataType.SelectedIndexChanged += dropDownListDataType_SelectedIndexChanged;
             dropDownListDataType_SelectedIndexChanged(this, new EventArgs());
 
@@ -153,7 +153,7 @@ namespace VelvaLin
             menuTypes.Add(eMainMenuType.MENU_TYPE_DATA_ANTENNA);
 
             // The coordinate tab exists only for static data (index 0).
-            if (dropDownListDataType.SelectedIndex == 0)
+            if (dropDownListDataType.SelectedIndex == (int)eGnssDataType.TYPE_GNSS_STATIC)
             {
                 menuTypes.Add(eMainMenuType.MENU_TYPE_DATA_COORD);
             }
