@@ -1,990 +1,505 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using Norrarix.Common;
-using System.Threading;
 
 namespace VelvaLin
 {
-    // 处理基线求解的管理类
-
-    #region BaseLineItem
-    public abstract class BaseLineItem : ProgressListener
+    /// <summary>
+    /// Holds the baselines of the open project, plus the repeat groups and closure rings found
+    /// among them, and is notified as baselines load their data.
+    /// </summary>
+    class BaseLineManage : IDataLoadListener
     {
-        // 同步图
-        public int nSyncTime = -1;
-
-        // 起始设备
-        public int startPointKeyId = -1;
-
-        // 结束设备
-        public int endPointKeyId = -1;
-
-        // 是否使用基线
-        public bool bEnable = true;
-
-        // 基线状态
-        public eBaseLineState baseLineState = eBaseLineState.STATE_UNDO;
-
-        // 中断标记
-        protected bool mbAbort = false;
-
-        // 进度条
-        protected int nProgressPos = 0;
-
-        // 数据加载回调
-        protected IDataLoadListener dataLoadListener = null;
-
-        // 线程锁
-        protected static object sloveLocker = new object();
-
-
-        public abstract eGnssDataType getBaseLineType();
-
-        public abstract void startSloveBaseLine();
-
-        // 获得关键码
-        public int getKeyId()
+        private List<BaseLineItem> mBaseLineList = new List<BaseLineItem>();
+        private List<RepeatBaseLineItem> mRepeatBaseLineList = new List<RepeatBaseLineItem>();
+        private List<ClosedRingItem> mClosedRingList = new List<ClosedRingItem>();
+        public int size()
         {
-            // The key is directional: start 12 and end 34 give 120034, and the swapped line gives
-            // 340012. Keys stay distinct only while the end key id is in 0..9999.
-            return startPointKeyId * 10000 + endPointKeyId;
+            return mBaseLineList.Count;
+        }
+        public BaseLineItem get(int index)
+        {
+            // Past the end this returns null instead of throwing.
+            if (index >= mBaseLineList.Count)
+                return null;
+            return mBaseLineList[index];
         }
 
-        // 是否中断
-        public override bool isAbort()
+        /// <summary>
+        /// Linear search; returns null when no baseline has this key.
+        /// </summary>
+        public BaseLineItem getForKeyId(int keyId)
         {
-            return mbAbort;
-        }
-
-        // 中断解算
-        public void stopSloveBaseLine()
-        {
-            mbAbort = true;
-        }
-
-        // 进度改变
-        public override void onProgressChanged(int pos)
-        {
-            nProgressPos = pos;
-            if (dataLoadListener != null)
+            foreach(BaseLineItem tmp in mBaseLineList)
             {
-                // Called from the solver thread, so the listener runs on that thread, not the UI
-                // thread.
-                dataLoadListener.OnLoadProgressCallBack(getKeyId(), pos);
-            }
-        }
-
-        public int getProgressPos()
-        {
-            return nProgressPos;
-        }
-
-        // 注册进度条回调
-        public void regDataLoadListener(IDataLoadListener listener)
-        {
-            dataLoadListener = listener;
-        }
-
-
-        // 判断两设备是否匹配
-        public bool equal(int keyId1, int keyId2)
-        {
-            // The match ignores direction, so A→B and B→A are treated as the same pair.
-            if (startPointKeyId == keyId1 && endPointKeyId == keyId2)
-            {
-                return true;
-            }
-            if (startPointKeyId == keyId2 && endPointKeyId == keyId1)
-            {
-                return true;
-            }
-            return false;
-        }
-
-        // 获得基线名称
-        public string getBaseLineName()
-        {
-            tagObserveData startObserveData = ObserveDataFileManage.getInstance().getForKeyId(startPointKeyId);
-            tagObserveData endObserveData = ObserveDataFileManage.getInstance().getForKeyId(endPointKeyId);
-            // Empty when either point's observation file is not registered.
-            if (startObserveData == null || endObserveData == null)
-            {
-                return "";
-            }
-
-            return string.Format("{0}-{1}",startObserveData.strPointName,endObserveData.strPointName);
-        }
-
-        // 获得起始设备的坐标
-        public XYZCoord getStartCoord()
-        {
-            tagObserveData startObserveData = ObserveDataFileManage.getInstance().getForKeyId(startPointKeyId);
-            if (startObserveData != null)
-            {
-                return startObserveData.datumCoord;
+                if (tmp.getKeyId() == keyId)
+                    return tmp;
             }
             return null;
         }
 
-        // 获得结束设备的坐标
-        public XYZCoord getEndCoord()
+        public void removeAll()
         {
-            // Only a static line in the succeeded state takes the computed branch. Any other type
-            // or state returns the end file's own datum coordinate.
-            if (getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC && eBaseLineState.STATE_SUCCEED == baseLineState)
-            {
-                tagObserveData startObserveData = ObserveDataFileManage.getInstance().getForKeyId(startPointKeyId);
-                tagObserveData endObserveData = ObserveDataFileManage.getInstance().getForKeyId(endPointKeyId);
-                if (startObserveData == null || endObserveData == null)
-                {
-                    return null;
-                }
-
-                // The height is added in geodetic form, not in XYZ, so it follows the ellipsoid
-                // normal at the point rather than the Z axis.
-                BLHCoord startBLH = Norrarix.Common.CommonFunction.WGS84_XYZtoBLH(startObserveData.datumCoord);
-                startBLH.dAltitude += startObserveData.AntennaParameter.getPoleHeight();
-                XYZCoord startCoord = Norrarix.Common.CommonFunction.WGS84_BLHtoXYZ(startBLH);
-
-                // A succeeded static line derives its end point from the solved vector. It starts
-                // from the start point raised by its pole height, then lowers the result by the
-                // end pole height. This keeps the solved vector between the two antenna positions
-                // while both returned coordinates stay on the ground marks. With poles of 1.80 m
-                // and 2.00 m, the vector is added 1.80 m above the start mark, and 2.00 m is taken
-                // off the sum along the end's normal.
-                StaticResult sr = ((BaseLineStaticItem)this).getSloveResult();
-                XYZCoord endCoord = new XYZCoord();
-                endCoord.dX = startCoord.dX + sr.DX;
-                endCoord.dY = startCoord.dY + sr.DY;
-                endCoord.dZ = startCoord.dZ + sr.DZ;
-                BLHCoord endBLH = CommonFunction.WGS84_XYZtoBLH(endCoord);
-                endBLH.dAltitude -= endObserveData.AntennaParameter.getPoleHeight();
-                return CommonFunction.WGS84_BLHtoXYZ(endBLH);
-            }
-            else
-            {
-                tagObserveData endObserveData = ObserveDataFileManage.getInstance().getForKeyId(endPointKeyId);
-                if (endObserveData != null)
-                {
-                    return endObserveData.datumCoord;
-                }
-            }
-            return null;
+            mBaseLineList.Clear();
         }
-
-        // 获得基线向量
-        public XYZCoord getVectorCoord()
-        {
-            // Throws if either point's observation file is missing, because the coordinate getters
-            // then return null.
-            XYZCoord startCoord = getStartCoord();
-            XYZCoord endCoord = getEndCoord();
-            XYZCoord vector = new XYZCoord();
-            vector.dX = endCoord.dX - startCoord.dX;
-            vector.dY = endCoord.dY - startCoord.dY;
-            vector.dZ = endCoord.dZ - startCoord.dZ;
-            return vector;
-        }
-
-        // 获得起始设备名
-        public string getStartName()
-        {
-            tagObserveData startObserveData = ObserveDataFileManage.getInstance().getForKeyId(startPointKeyId);
-            if (startObserveData == null)
-            {
-                return "";
-            }
-
-            return startObserveData.strPointName;
-        }
-
-        // 获得结束设备名
-        public string getEndName()
-        {
-            tagObserveData endObserveData = ObserveDataFileManage.getInstance().getForKeyId(endPointKeyId);
-            if (endObserveData == null)
-            {
-                return "";
-            }
-
-            return endObserveData.strPointName;
-        }
-
-        // 获得解算是否成功
-        public virtual bool isSolutionSucceed()
-        {
-            return eBaseLineState.STATE_SUCCEED == baseLineState;
-        }
-        // 获得解算状态
-        public virtual string getSolutionState()
-        {
-            switch (baseLineState)
-            {
-                case eBaseLineState.STATE_UNDO:
-                    return LanguageManage.getString("string_unsolved");
-                case eBaseLineState.STATE_SOLVING:
-                    return string.Format("{0}...{1}%",LanguageManage.getString("string_solving"), nProgressPos);
-                case eBaseLineState.STATE_SUCCEED:
-                        return LanguageManage.getString("string_succeed");
-                case eBaseLineState.STATE_FAILED:
-                    return LanguageManage.getString("string_failed");
-                default:
-                    return LanguageManage.getString("string_unkown");
-            }
-            
-        }
-
-        // 交换方向
-        public virtual void swapEndPoint()
-        {
-        }
-    }
-    #endregion
-
-    #region StaticLineItem
-    public class BaseLineStaticItem : BaseLineItem
-    {
-        // 静态基线解算结果
-        private StaticResult staticResult = new StaticResult();
-
-        // 基线解算参数
-        private Static_ProcessOption processOption = new Static_ProcessOption();
-
         /// <summary>
-        /// 返回基线类型
+        /// Rebuilds the baselines from the current observation files: stale ones are dropped, new
+        /// overlapping pairs are added, and the result is saved.
         /// </summary>
-        /// <returns>基线类型</returns>
-        public override eGnssDataType getBaseLineType()
+        public void recombinationBaseLine()
         {
-            return eGnssDataType.TYPE_GNSS_STATIC;
-        }
-
-        // 获得解算结果
-        public StaticResult getSloveResult()
-        {
-            staticResult.strBasePointName = getStartName();
-            staticResult.strRovePointName = getEndName();
-            return staticResult;
-        }
-
-        // 获取处理参数
-        public Static_ProcessOption getProcessOption()
-        {
-            return processOption;
-        }
-
-        // 设置处理参数
-        public void setProcessOption(Static_ProcessOption option)
-        {
-            // 如果设置的基线解算参数有更改过，其对应的解算状态修改为未解
-            if (baseLineState == eBaseLineState.STATE_SUCCEED)
+            List<int> dataKeyIdList = new List<int>();
+            List<int> baseKeyIdList = new List<int>();
+            for(int i=0;i< ObserveDataFileManage.getInstance().size();i++)
             {
-                // Any change to a field the solver depends on drops a succeeded line back to
-                // unsolved. Doubles are compared with a 0.0001 tolerance so that tiny float
-                // differences do not force a re-solve.
-                if (processOption.SolveMode != option.SolveMode ||
-                    Math.Abs(processOption.EleCutOff - option.EleCutOff) > 0.0001 ||
-                    processOption.interval != option.interval ||
-                    processOption.LeastEpoches != option.LeastEpoches ||
-                    processOption.EphType != option.EphType ||
-                    processOption.SatelliteSystem.bIsUseGPS != option.SatelliteSystem.bIsUseGPS ||
-                    processOption.SatelliteSystem.bIsUseBDS != option.SatelliteSystem.bIsUseBDS ||
-                    processOption.SatelliteSystem.bIsUseGalileo != option.SatelliteSystem.bIsUseGalileo ||
-                    processOption.SatelliteSystem.bIsUseGlonass != option.SatelliteSystem.bIsUseGlonass ||
-                    processOption.TropModel != option.TropModel ||
-                    processOption.IonModel != option.IonModel ||
-                    Math.Abs(processOption.LcModeDistance - option.LcModeDistance) > 0.0001 ||
-                    processOption.RefGPSSat != option.RefGPSSat ||
-                    processOption.RefGLOSat != option.RefGLOSat ||
-                    processOption.RefCMPSat != option.RefCMPSat ||
-                    processOption.RefGALSat != option.RefGALSat ||
-                    Math.Abs(processOption.PeriodTime - option.PeriodTime) > 0.0001 ||
-                    Math.Abs(processOption.dWeather_AirPressure - option.dWeather_AirPressure) > 0.0001 ||
-                    Math.Abs(processOption.dWeather_Temperature - option.dWeather_Temperature) > 0.0001 ||
-                    Math.Abs(processOption.dWeather_RelativeHumidity - option.dWeather_RelativeHumidity) > 0.0001)
+                tagObserveData temp = ObserveDataFileManage.getInstance().get(i);
+                if (temp.dataType == eGnssDataType.TYPE_GNSS_STATIC)
                 {
-                    baseLineState = eBaseLineState.STATE_UNDO;
+                    dataKeyIdList.Add(temp.keyId);
+                    baseKeyIdList.Add(temp.keyId);
+                }
+                else if (temp.dataType == eGnssDataType.TYPE_GNSS_DYNAMIC)
+                {
+                    dataKeyIdList.Add(temp.keyId);
                 }
             }
-            // LimitedRatio and LimitedRms are copied but not compared above. Changing only them
-            // keeps a succeeded state and changes only the qualified/unqualified grading.
-            processOption.SolveMode = option.SolveMode;
-            processOption.EleCutOff = option.EleCutOff;
-            processOption.interval = option.interval;
-            processOption.LeastEpoches = option.LeastEpoches;
-            processOption.LimitedRatio = option.LimitedRatio;
-            processOption.LimitedRms = option.LimitedRms;
-            processOption.EphType = option.EphType;
-            processOption.SatelliteSystem.bIsUseGPS = option.SatelliteSystem.bIsUseGPS;
-            processOption.SatelliteSystem.bIsUseBDS = option.SatelliteSystem.bIsUseBDS;
-            processOption.SatelliteSystem.bIsUseGalileo = option.SatelliteSystem.bIsUseGalileo;
-            processOption.SatelliteSystem.bIsUseGlonass = option.SatelliteSystem.bIsUseGlonass;
-            processOption.TropModel = option.TropModel;
-            processOption.IonModel = option.IonModel;
-            processOption.LcModeDistance = option.LcModeDistance;
-            processOption.RefGPSSat = option.RefGPSSat;
-            processOption.RefGLOSat = option.RefGLOSat;
-            processOption.RefCMPSat = option.RefCMPSat;
-            processOption.RefGALSat = option.RefGALSat;
-            processOption.PeriodTime = option.PeriodTime;
-            processOption.dWeather_AirPressure = option.dWeather_AirPressure;
-            processOption.dWeather_Temperature = option.dWeather_Temperature;
-            processOption.dWeather_RelativeHumidity = option.dWeather_RelativeHumidity;
-        }
-
-        // 获得解算是否成功
-        public override bool isSolutionSucceed()
-        {
-            return eBaseLineState.STATE_SUCCEED == baseLineState &&staticResult.Ratio >=processOption.LimitedRatio ;
-        }
-        // 获得解算状态
-        public override string getSolutionState()
-        {
-            if (eBaseLineState.STATE_SUCCEED == baseLineState)
+            //移除不存在的观测数据
+            for (int i=mBaseLineList.Count-1;i>=0;i--)
             {
-                // Qualified needs the ratio at or above its limit and the RMS within its limit. Otherwise the
-                // line is shown as unqualified even though the solve itself succeeded.
-                if(staticResult.Ratio >=processOption.LimitedRatio && staticResult.Rms <=processOption.LimitedRms)
+                BaseLineItem item = mBaseLineList[i];
+                if(baseKeyIdList.Contains(item.startPointKeyId))
                 {
-                    return LanguageManage.getString("string_qualified");
-                }
-                else
-                {
-                    return LanguageManage.getString("string_unqualified");
-                }
-            }
-            else
-            {
-                return base.getSolutionState();
-
-            }
-        }
-
-        // 交换方向
-        public override void swapEndPoint()
-        {
-            int temp = startPointKeyId;
-            startPointKeyId = endPointKeyId;
-            endPointKeyId = temp;
-
-            // The vector is negated only when a result exists; an unsolved result is overwritten
-            // by the next solve. After the swap getKeyId returns a different key.
-            if (baseLineState == eBaseLineState.STATE_SUCCEED)
-            {
-                staticResult.DX *= -1.0;
-                staticResult.DY *= -1.0;
-                staticResult.DZ *= -1.0;
-            }
-        }
-
-        // 开启解算基线线程
-        public override void startSloveBaseLine()
-        {
-            // The state becomes SOLVING only inside the worker after it takes the lock. A second
-            // call made before that is not stopped here; the shared lock then runs the two solves
-            // one after the other.
-            if (baseLineState == eBaseLineState.STATE_SOLVING)     //处于正在解算状态，需要等待上次的结束
-            {
-                return;
-            }
-
-            try
-            {
-                // A new thread is created per call. Threads are foreground by default, so a
-                // running solve keeps the process alive until it ends.
-                Thread sloveThread = new Thread(threadSloveStaticBaseLine);
-                sloveThread.Start(this);
-            }
-            catch (Exception ex)
-            {
-            }
-        }
-
-        /// <summary>
-        /// 基线解算线程
-        /// </summary>
-        /// <param name="item">基线实例</param>
-        private static void threadSloveStaticBaseLine(object item)
-        {
-            BaseLineStaticItem baseLineStaticItem = (BaseLineStaticItem)item;
-            // The flag is cleared before waiting on the lock. A stop requested while this item is
-            // queued behind another solve still takes effect, but one made before the thread
-            // reaches this line is wiped.
-            baseLineStaticItem.mbAbort = false;
-            // One lock is shared by every static item, so only one static solve runs at a time and
-            // the others block here.
-            lock (sloveLocker)
-            {
-                tagObserveData startObserveData = ObserveDataFileManage.getInstance().getForKeyId(baseLineStaticItem.startPointKeyId);
-                tagObserveData endObserveData = ObserveDataFileManage.getInstance().getForKeyId(baseLineStaticItem.endPointKeyId);
-
-                // A disabled line or a missing observation file ends as unsolved. It produces a
-                // finish callback with false and no progress callbacks.
-                if (!baseLineStaticItem.bEnable || startObserveData == null || endObserveData == null)
-                {
-                    baseLineStaticItem.baseLineState = eBaseLineState.STATE_UNDO;
-                    if (baseLineStaticItem.dataLoadListener != null)
+                    tagObserveData temp2 = ObserveDataFileManage.getInstance().getForKeyId(item.endPointKeyId);
+                    if (temp2==null || temp2.dataType!= item.getBaseLineType())
                     {
-                        baseLineStaticItem.dataLoadListener.OnLoadFinishCallBack(baseLineStaticItem.getKeyId(), false);
+                        mBaseLineList.RemoveAt(i);
                     }
-                    return;
-                }
-
-                // The state is set before progress 0 is reported, so the first callback already
-                // shows the solving text.
-                baseLineStaticItem.baseLineState = eBaseLineState.STATE_SOLVING;
-                baseLineStaticItem.onProgressChanged(0);
-                // 读取星历
-                tagEphVectors ephVectors = ObserveDataFileManage.getInstance().getEphemerisManage().getEphemeris();
-                // Each antenna height passed on is DH plus the per-frequency offset. For example,
-                // DH 1.500 and L1 offset 0.060 give 1.560.
-                tagDeviceInfoAntenna startAntennaParam = startObserveData.AntennaParameter.getAntennaInfo();
-                tagDeviceInfoAntenna endAntennaParam = endObserveData.AntennaParameter.getAntennaInfo();
-
-                // 解算
-                CStaticSlove staticSlove = new CStaticSlove();
-                staticSlove.regProgressListener(baseLineStaticItem);
-                int staticRet = -1;
-                double temp = 0.0;
-                try
-                {
-                    // The solver writes into staticResult in place and returns 0 on success.
-                    // Progress and abort checks come back through this item as the registered
-                    // listener.
-                    staticRet = staticSlove.GetStaticResult(
-                        startObserveData.strFilePathName,
-                        endObserveData.strFilePathName,
-                        ephVectors.ephemerisGPS,
-                        ephVectors.ephemerisBDS,
-                        ephVectors.ephemerisGAL,
-                        ephVectors.ephemerisGlonass,
-                        ephVectors.ephemerisSp3,
-                        startAntennaParam.DH + startAntennaParam.DHl1,
-                        endAntennaParam.DH + endAntennaParam.DHl1,
-                        startAntennaParam.DH + startAntennaParam.DHl2,
-                        endAntennaParam.DH + endAntennaParam.DHl2,
-                        temp,
-                        temp,
-                        baseLineStaticItem.getProcessOption(),
-                        baseLineStaticItem.staticResult);
-                }
-                catch (Exception ex)
-                {
-                    // Any exception from the solver counts as a failed solve and is not rethrown.
-                    staticRet = -1;
-                }
-
-                // An abort overrides the solver's return code and leaves the line unsolved, even
-                // if the solver returned 0. staticResult may then hold values written by the
-                // interrupted solve.
-                if (baseLineStaticItem.mbAbort)
-                {
-                    baseLineStaticItem.baseLineState = eBaseLineState.STATE_UNDO;
-                }
-                else if (staticRet == 0)
-                {
-                    baseLineStaticItem.baseLineState = eBaseLineState.STATE_SUCCEED;
                 }
                 else
                 {
-                    baseLineStaticItem.baseLineState = eBaseLineState.STATE_FAILED;
+                    mBaseLineList.RemoveAt(i);
                 }
-                // Sent after the final state is set, so a listener reading getSolutionState at 100
-                // sees the outcome rather than "solving".
-                baseLineStaticItem.onProgressChanged(100);
-                //通知数据监听器
-                if (baseLineStaticItem.dataLoadListener != null)
+            }
+            //基线为同时叠加的观测数据
+            for (int i=0;i< baseKeyIdList.Count;i++)
+            {
+                for (int j=0;j< dataKeyIdList.Count;j++)
                 {
-                    // Runs on the worker thread while the lock is held. A Windows Forms handler
-                    // must marshal to the UI thread, and a slow handler delays the next queued
-                    // solve.
-                    baseLineStaticItem.dataLoadListener.OnLoadFinishCallBack(baseLineStaticItem.getKeyId(), 0 == staticRet);
+                    if (baseKeyIdList[i] == dataKeyIdList[j])
+                        continue;
+                    bool bExist = false;
+                    for(int k=0;k< mBaseLineList.Count;k++)
+                    {
+                        if (mBaseLineList[k].equal(baseKeyIdList[i], dataKeyIdList[j]))
+                        {
+                            bExist = true; 
+                            break;
+                        }
+                    }
+                    if (bExist)
+                        continue;
+                    tagObserveData item1 = ObserveDataFileManage.getInstance().getForKeyId(baseKeyIdList[i]);
+                    tagObserveData item2 = ObserveDataFileManage.getInstance().getForKeyId(dataKeyIdList[j]);
+                    if (item1 == null || item2 == null)
+                        continue;
+                    // Overlap runs from the later of the two starts to the earlier of the two
+                    // ends. For 08:00–10:00 and 09:00–11:00 that is 09:00–10:00. Zero or negative
+                    // means the files share no common time and form no baseline.
+                    long mTime = TimeFunction.getTimeInterval(TimeFunction.Max(item1.startDateTime, item2.startDateTime), TimeFunction.Min(item1.endDateTime, item2.endDateTime));
+                    if (mTime <= 0)
+                        continue;
+                    // The end file's type decides the kind: static ends get a copy of the current
+                    // static options, kinematic ends become PPK baselines.
+                    if (item2.dataType == eGnssDataType.TYPE_GNSS_STATIC)
+                    {
+                        BaseLineStaticItem tmp = new BaseLineStaticItem();
+                        tmp.regDataLoadListener(this);
+                        tmp.setProcessOption(ConfigStaticOption.getInstance().getProcessOption());
+                        tmp.startPointKeyId = baseKeyIdList[i];
+                        tmp.endPointKeyId = dataKeyIdList[j];
+                        // Overlap length in whatever unit getTimeInterval returns, narrowed to
+                        // int.
+                        tmp.nSyncTime = (int)mTime;
+                        mBaseLineList.Add((BaseLineItem)tmp);
+                    }
+                    else if (item2.dataType == eGnssDataType.TYPE_GNSS_DYNAMIC)
+                    {
+                        BaseLinePPKItem tmp = new BaseLinePPKItem();
+                        tmp.regDataLoadListener(this);
+                        tmp.startPointKeyId = baseKeyIdList[i];
+                        tmp.endPointKeyId = dataKeyIdList[j];
+                        tmp.nSyncTime = (int)mTime;
+                        mBaseLineList.Add((BaseLineItem)tmp);
+                    }
+                }
+            }
+            // Repeat and ring detection need the rebuilt list, so they run before the list is
+            // saved and the UI is told to refresh.
+            recombinationRepeatBaseLine();
+            recombinationClosedRing();
+            saveConfig();
+            FormUINotify.getInstance().eventGetBaseLineListUpdate();
+        }
+        /// <summary>
+        /// 查找重复基线
+        /// </summary>
+        private void recombinationRepeatBaseLine()
+        {
+            mRepeatBaseLineList.Clear();
+            for (int i = 0; i < mBaseLineList.Count-1; i++)
+            {
+                if (!(mBaseLineList[i] is BaseLineStaticItem))
+                    continue;
+
+                RepeatBaseLineItem repeatItem = new RepeatBaseLineItem();
+                BaseLineStaticItem curStaticItem = (BaseLineStaticItem)mBaseLineList[i];
+                repeatItem.baseLines.Add(curStaticItem);
+                for(int j=i+1;j< mBaseLineList.Count;j++)
+                {
+                    if (!(mBaseLineList[j] is BaseLineStaticItem))
+                        continue;
+                    BaseLineStaticItem item2 = (BaseLineStaticItem)mBaseLineList[j];
+                    bool isExist = false;
+                    // A line already placed in an earlier group is not added again, so each line
+                    // sits in at most one group.
+                    for(int k=0;k< mRepeatBaseLineList.Count;k++)
+                    {
+                        if(mRepeatBaseLineList[k].baseLines.Contains(item2))
+                        {
+                            isExist = true;
+                            break;
+                        }
+                    }
+                    if (isExist)
+                        continue;
+                    // Repeats are matched by station names rather than key IDs, in either
+                    // direction, so A→B and B→A count as the same baseline.
+                    if ((curStaticItem.getStartName().Equals(item2.getStartName())
+                        && curStaticItem.getEndName().Equals(item2.getEndName()))
+                        || (curStaticItem.getStartName().Equals(item2.getEndName())
+                        && curStaticItem.getEndName().Equals(item2.getStartName())))
+                    {
+                        repeatItem.baseLines.Add(item2);
+                    }
+                }
+                // Only groups with two or more lines are real repeats.
+                if (repeatItem.baseLines.Count > 1)
+                {
+                    mRepeatBaseLineList.Add(repeatItem);
                 }
             }
         }
-    }
-    #endregion
-
-    #region DynamicLineItem
-    public class BaseLinePPKItem : BaseLineItem
-    {
-        // 基线解算参数
-        private S_RTKConfig ppkOption = new S_RTKConfig();
-
+        public List<RepeatBaseLineItem> getRepeatBaseLineList()
+        {
+            return mRepeatBaseLineList;
+        }
         /// <summary>
-        /// 返回基线类型
+        /// 查找不闭合
         /// </summary>
-        /// <returns>基线类型</returns>
-        public override eGnssDataType getBaseLineType()
+        public void recombinationClosedRing()
         {
-            return eGnssDataType.TYPE_GNSS_DYNAMIC;
-        }
-
-        // 获取处理参数
-        public S_RTKConfig getProcessOption()
-        {
-            return ppkOption;
-        }
-
-        // 设置处理参数
-        public void setProcessOption(S_RTKConfig option)
-        {
-            // Copied field by field so this item never shares the caller's object. Unlike the
-            // static item, changing options here does not reset the state.
-            ppkOption.StartTime.year = option.StartTime.year;
-            ppkOption.StartTime.month = option.StartTime.month;
-            ppkOption.StartTime.day = option.StartTime.day;
-            ppkOption.StartTime.hour = option.StartTime.hour;
-            ppkOption.StartTime.minute = option.StartTime.minute;
-            ppkOption.StartTime.second = option.StartTime.second;
-
-            ppkOption.EndTime.year = option.EndTime.year;
-            ppkOption.EndTime.month = option.EndTime.month;
-            ppkOption.EndTime.day = option.EndTime.day;
-            ppkOption.EndTime.hour = option.EndTime.hour;
-            ppkOption.EndTime.minute = option.EndTime.minute;
-            ppkOption.EndTime.second = option.EndTime.second;
-
-            ppkOption.interval = option.interval;
-            ppkOption.EleCutOff = option.EleCutOff;
-
-            ppkOption.SatelliteSystem.bIsUseGPS = option.SatelliteSystem.bIsUseGPS;
-            ppkOption.SatelliteSystem.bIsUseBDS = option.SatelliteSystem.bIsUseBDS;
-            ppkOption.SatelliteSystem.bIsUseGalileo = option.SatelliteSystem.bIsUseGalileo;
-            ppkOption.SatelliteSystem.bIsUseGlonass = option.SatelliteSystem.bIsUseGlonass;
-
-            ppkOption.EphType = option.EphType;
-            ppkOption.TropModel = option.TropModel;
-            ppkOption.IonModel = option.IonModel;
-
-            ppkOption.LimitTime = option.LimitTime;
-            ppkOption.soltype = option.soltype;
-            ppkOption.mode = option.mode;
-            ppkOption.refpos = option.refpos;
-            ppkOption.solmode = option.solmode;
-
-            ppkOption.LimitedRatio = option.LimitedRatio;
-            ppkOption.LimitedRms = option.LimitedRms;
-            ppkOption.LimitPDOP = option.LimitPDOP;
-            ppkOption.LimitGDOP = option.LimitGDOP;
-
-            // The exclusion list is rebuilt rather than assigned, so later edits to the caller's
-            // list do not reach this item.
-            ppkOption.Exsats.Clear();
-            for (int index = 0; index < option.Exsats.Count; ++index)
+            mClosedRingList.Clear();
+            // Only enabled static lines are used. The indices satisfy i < j < k, so each set of
+            // three list entries is examined once.
+            for(int i=0;i< mBaseLineList.Count-2;i++)
             {
-                ppkOption.Exsats.Add(option.Exsats[index]);
+                if (!(mBaseLineList[i] is BaseLineStaticItem) || !mBaseLineList[i].bEnable)
+                    continue;
+
+                BaseLineStaticItem curStaticItem1 = (BaseLineStaticItem)mBaseLineList[i];
+                string curStart1 = curStaticItem1.getStartName();
+                string curEnd1 = curStaticItem1.getEndName();
+                for (int j=i+1;j< mBaseLineList.Count-1;j++)
+                {
+                    if (!(mBaseLineList[j] is BaseLineStaticItem) || !mBaseLineList[j].bEnable)
+                        continue;
+                    BaseLineStaticItem curStaticItem2 = (BaseLineStaticItem)mBaseLineList[j];
+                    string curStart2 = curStaticItem2.getStartName();
+                    string curEnd2 = curStaticItem2.getEndName();
+                    // The four branches cover which endpoint line j shares with line i. The third
+                    // line must join the two unshared endpoints, in either direction. For example,
+                    // A-B and A-C close with B-C or C-B.
+                    if(curStart2.Equals(curStart1) && !curEnd2.Equals(curEnd1))
+                    {
+                        for (int k = j + 1; k < mBaseLineList.Count; k++)
+                        {
+                            if (!(mBaseLineList[k] is BaseLineStaticItem) || !mBaseLineList[k].bEnable)
+                                continue;
+                            BaseLineStaticItem item = (BaseLineStaticItem)mBaseLineList[k];
+                            string start = item.getStartName();
+                            string end = item.getEndName();
+                            if( (start.Equals(curEnd2) && end.Equals(curEnd1))
+                                || (start.Equals(curEnd1) && end.Equals(curEnd2)))
+                            {
+                                ClosedRingItem ringItem = new ClosedRingItem();
+                                ringItem.baseLines.Add(curStaticItem1);
+                                ringItem.baseLines.Add(curStaticItem2);
+                                ringItem.baseLines.Add(item);
+                                mClosedRingList.Add(ringItem);
+                            }
+                        }
+                    }
+                    else if(curStart2.Equals(curEnd1) && !curEnd2.Equals(curStart1))
+                    {
+                        for (int k = j + 1; k < mBaseLineList.Count; k++)
+                        {
+                            if (!(mBaseLineList[k] is BaseLineStaticItem) || !mBaseLineList[k].bEnable)
+                                continue;
+                            BaseLineStaticItem item = (BaseLineStaticItem)mBaseLineList[k];
+                            string start = item.getStartName();
+                            string end = item.getEndName();
+                            if ((start.Equals(curEnd2) && end.Equals(curStart1))
+                                || (start.Equals(curStart1) && end.Equals(curEnd2)))
+                            {
+                                ClosedRingItem ringItem = new ClosedRingItem();
+                                ringItem.baseLines.Add(curStaticItem1);
+                                ringItem.baseLines.Add(curStaticItem2);
+                                ringItem.baseLines.Add(item);
+                                mClosedRingList.Add(ringItem);
+                            }
+                        }
+                    }
+                    else if (curEnd2.Equals(curStart1) && !curStart2.Equals(curEnd1))
+                    {
+                        for (int k = j + 1; k < mBaseLineList.Count; k++)
+                        {
+                            if (!(mBaseLineList[k] is BaseLineStaticItem) || !mBaseLineList[k].bEnable)
+                                continue;
+                            BaseLineStaticItem item = (BaseLineStaticItem)mBaseLineList[k];
+                            string start = item.getStartName();
+                            string end = item.getEndName();
+                            if ((start.Equals(curStart2) && end.Equals(curEnd1))
+                                || (start.Equals(curEnd1) && end.Equals(curStart2)))
+                            {
+                                ClosedRingItem ringItem = new ClosedRingItem();
+                                ringItem.baseLines.Add(curStaticItem1);
+                                ringItem.baseLines.Add(curStaticItem2);
+                                ringItem.baseLines.Add(item);
+                                mClosedRingList.Add(ringItem);
+                            }
+                        }
+                    }
+                    else if(curEnd2.Equals(curEnd1) && !curStart2.Equals(curStart1))
+                    {
+                        for (int k = j + 1; k < mBaseLineList.Count; k++)
+                        {
+                            if (!(mBaseLineList[k] is BaseLineStaticItem) || !mBaseLineList[k].bEnable)
+                                continue;
+                            BaseLineStaticItem item = (BaseLineStaticItem)mBaseLineList[k];
+                            string start = item.getStartName();
+                            string end = item.getEndName();
+                            if ((start.Equals(curStart2) && end.Equals(curStart1))
+                                || (start.Equals(curStart1) && end.Equals(curStart2)))
+                            {
+                                // ClosedRingItem turns its second line only when it starts where
+                                // the first starts; line j ends where line i ends, so it goes last.
+                                ClosedRingItem ringItem = new ClosedRingItem();
+                                ringItem.baseLines.Add(curStaticItem1);
+                                ringItem.baseLines.Add(item);
+                                ringItem.baseLines.Add(curStaticItem2);
+                                mClosedRingList.Add(ringItem);
+                            }
+                        }
+                    }
+                }
             }
-
-            ppkOption.dWeather_AirPressure = option.dWeather_AirPressure;
-            ppkOption.dWeather_Temperature = option.dWeather_Temperature;
-            ppkOption.dWeather_RelativeHumidity = option.dWeather_RelativeHumidity;
-
-            ppkOption.dInputBaseCoord_X = option.dInputBaseCoord_X;
-            ppkOption.dInputBaseCoord_Y = option.dInputBaseCoord_Y;
-            ppkOption.dInputBaseCoord_Z = option.dInputBaseCoord_Z;
-            ppkOption.maxout = option.maxout;
-            ppkOption.eratioL1 = option.eratioL1;
-            ppkOption.eratioL2 = option.eratioL2;
-            ppkOption.eratioL5 = option.eratioL5;
-            ppkOption.err0 = option.err0;
-            ppkOption.err1 = option.err1;
-            ppkOption.err2 = option.err2;
-            ppkOption.err3 = option.err3;
-            ppkOption.err4 = option.err4;
-            ppkOption.stdBias = option.stdBias;
-            ppkOption.stdIono = option.stdIono;
-            ppkOption.stdTrop = option.stdTrop;
-            ppkOption.prnBias = option.prnBias;
-            ppkOption.prnIono = option.prnIono;
-            ppkOption.prnTrop = option.prnTrop;
-            ppkOption.prnAcch = option.prnAcch;
-            ppkOption.prnAccv = option.prnAccv;
-            ppkOption.sclkstab = option.sclkstab;
-            ppkOption.bUseBDSGEO = option.bUseBDSGEO;
         }
-
-        // 开启解算基线线程
-        public override void startSloveBaseLine()
+        public List<ClosedRingItem> getClosedRingList()
         {
-            if (baseLineState == eBaseLineState.STATE_SOLVING)     //处于正在解算状态，需要等待上次的结束
+            return mClosedRingList;
+        }
+        public void OnLoadProgressCallBack(int keyId, int pos)
+        {
+            BaseLineItem temp = getForKeyId(keyId);
+            if (temp != null)
+                FormUINotify.getInstance().eventGetBaseLineItemUpdate(temp.getKeyId(), temp.baseLineState, pos);
+        }
+        /// <summary>
+        /// Saves and refreshes after every load, whatever the key or outcome.
+        /// </summary>
+        public void OnLoadFinishCallBack(int keyId, bool bSucceed)
+        {
+            saveConfig();
+            FormUINotify.getInstance().eventGetBaseLineListUpdate();
+        }
+        /// <summary>
+        /// Starts every baseline in list order; what each one does is up to the item.
+        /// </summary>
+        public void sloveBaseLine()
+        {
+            foreach(BaseLineItem item in mBaseLineList)
             {
-                return;
+                item.startSloveBaseLine();
             }
-
+        }
+        public void stopSlove()
+        {
+            foreach(BaseLineItem item in mBaseLineList)
+            {
+                item.stopSloveBaseLine();
+            }
+        }
+        public void loadConfig()
+        {
+            // The list is cleared before reading, so a failed read leaves it empty.
+            mBaseLineList.Clear();
+            string path = string.Format("{0}\\BaseLineList.cfg", ProjectManage.GetInstance().getProjectConfigDirectory());
+            string[] readText = null;
             try
             {
-                Thread sloveThread = new Thread(threadSlovePPKBaseLine);
-                sloveThread.Start(this);
+                readText = File.ReadAllLines(path, Encoding.GetEncoding("UTF-8"));
             }
-            catch (Exception ex)
+            catch (IOException)
             {
-            }
-        }
-
-        /// <summary>
-        /// 基线解算线程
-        /// </summary>
-        /// <param name="item">基线实例</param>
-        private static void threadSlovePPKBaseLine(object item)
-        {
-            BaseLinePPKItem baseLinePPKItem = (BaseLinePPKItem)item;
-
-            tagObserveData startObserveData = ObserveDataFileManage.getInstance().getForKeyId(baseLinePPKItem.startPointKeyId);
-            tagObserveData endObserveData = ObserveDataFileManage.getInstance().getForKeyId(baseLinePPKItem.endPointKeyId);
-
-            if (startObserveData == null || endObserveData == null)
-            {
+                FormUINotify.getInstance().eventGetBaseLineListUpdate();
                 return;
             }
-            // 读取星历
-            VectorString ephVectors = ObserveDataFileManage.getInstance().getEphemerisManage().getEphemerisList();
-            tagDeviceInfoAntenna startAntennaParam = startObserveData.AntennaParameter.getAntennaInfo();
-            tagDeviceInfoAntenna endAntennaParam = endObserveData.AntennaParameter.getAntennaInfo();
 
-            VectorPPKResult ppkResults = new VectorPPKResult();
-            VectorPostMarkPoint markPoints = new VectorPostMarkPoint();
-            VectorPostExtEvent extEvents = new VectorPostExtEvent();
-            // BaseDirectory ends with a path separator, so plain concatenation gives a full path
-            // to the grid file next to the executable.
-            string gptfile = string.Format("{0}gpt2_5w.grd",AppDomain.CurrentDomain.BaseDirectory);
-            C_PPKSolve ppkSolve = new C_PPKSolve();
-            ppkSolve.GetPPKResult(
-                startObserveData.strFilePathName,
-                endObserveData.strFilePathName,
-                ephVectors,
-                startAntennaParam.DH + startAntennaParam.DHl1,
-                endAntennaParam.DH + endAntennaParam.DHl1,
-                startAntennaParam.DH + startAntennaParam.DHl2,
-                endAntennaParam.DH + endAntennaParam.DHl2,
-                0.0, 0.0,
-                baseLinePPKItem.getProcessOption(),
-                gptfile,
-                ppkResults, markPoints, extEvents
-            );
+            CParseString parseString = new CParseString();
+            foreach (string text in readText)
+            {
+                parseString.split(text, ',');
+                // Each line starts with six fields: type, start key, end key, enable flag, sync
+                // time and state, at positions 0 to 5. Static lines then carry 23 option fields
+                // from position 6 and 16 result fields from position 29 (6 + 23 = 29), so these
+                // offsets must move together with the format strings in saveConfig.
+                eGnssDataType type = (eGnssDataType)parseString.getValueInt(0);
+                BaseLineItem item = null;
+                if (type == eGnssDataType.TYPE_GNSS_STATIC)
+                {
+                    item = new BaseLineStaticItem();
+                    item.regDataLoadListener(this);
+                    item.baseLineState = (eBaseLineState)parseString.getValueInt(5);
+                    // A baseline saved while solving cannot still be solving after a reload, so it
+                    // comes back as undo and can be solved again.
+                    if (item.baseLineState == eBaseLineState.STATE_SOLVING)
+                    {
+                        item.baseLineState = eBaseLineState.STATE_UNDO;
+                    }
+                    Static_ProcessOption processOption = ((BaseLineStaticItem)item).getProcessOption();
+                    StaticResult sloveResult = ((BaseLineStaticItem)item).getSloveResult();
+                    int pos = 6;
+                    processOption.SolveMode = parseString.getValueInt(pos);
+                    processOption.EleCutOff = parseString.getValueDouble(pos + 1);
+                    processOption.interval = parseString.getValueInt(pos + 2);
+                    processOption.LeastEpoches = parseString.getValueInt(pos + 3);
+                    processOption.LimitedRatio = parseString.getValueDouble(pos + 4);
+                    processOption.LimitedRms = parseString.getValueDouble(pos + 5);
+                    processOption.EphType = parseString.getValueInt(pos + 6);
+                    processOption.TropModel = parseString.getValueInt(pos + 7);
+                    processOption.IonModel = parseString.getValueInt(pos + 8);
+                    processOption.LcModeDistance = parseString.getValueDouble(pos + 9);
+                    processOption.RefGPSSat = parseString.getValueInt(pos + 10);
+                    processOption.RefGLOSat = parseString.getValueInt(pos + 11);
+                    processOption.RefCMPSat = parseString.getValueInt(pos + 12);
+                    processOption.RefGALSat = parseString.getValueInt(pos + 13);
+                    processOption.PeriodTime = parseString.getValueDouble(pos + 14);
+                    processOption.SatelliteSystem.bIsUseGPS = parseString.getValueInt(pos + 15) == 1;
+                    processOption.SatelliteSystem.bIsUseBDS = parseString.getValueInt(pos + 16) == 1;
+                    processOption.SatelliteSystem.bIsUseGalileo = parseString.getValueInt(pos + 17) == 1;
+                    processOption.SatelliteSystem.bIsUseGlonass = parseString.getValueInt(pos + 18) == 1;
+                    // Position 25 is read only to keep the column layout; its value is not used,
+                    // and saveConfig always writes 1 there.
+                    parseString.getValueInt(pos + 19);
+                    processOption.dWeather_AirPressure = parseString.getValueDouble(pos + 20);
+                    processOption.dWeather_Temperature = parseString.getValueDouble(pos + 21);
+                    processOption.dWeather_RelativeHumidity = parseString.getValueDouble(pos + 22);
+
+
+                    pos = 29;
+                    sloveResult.state = parseString.getValueInt(pos);
+                    sloveResult.Ratio = parseString.getValueDouble(pos + 1);
+                    sloveResult.Rms = parseString.getValueDouble(pos + 2);
+                    sloveResult.nError = parseString.getValueInt(pos + 3);
+                    sloveResult.DX = parseString.getValueDouble(pos + 4);
+                    sloveResult.DY = parseString.getValueDouble(pos + 5);
+                    sloveResult.DZ = parseString.getValueDouble(pos + 6);
+                    sloveResult.RX = parseString.getValueDouble(pos + 7);
+                    sloveResult.RY = parseString.getValueDouble(pos + 8);
+                    sloveResult.RZ = parseString.getValueDouble(pos + 9);
+                    sloveResult.Q11 = parseString.getValueDouble(pos + 10);
+                    sloveResult.Q22 = parseString.getValueDouble(pos + 11);
+                    sloveResult.Q33 = parseString.getValueDouble(pos + 12);
+                    sloveResult.Q12 = parseString.getValueDouble(pos + 13);
+                    sloveResult.Q13 = parseString.getValueDouble(pos + 14);
+                    sloveResult.Q23 = parseString.getValueDouble(pos + 15);
+                }
+                else if (type == eGnssDataType.TYPE_GNSS_DYNAMIC)
+                {
+                    item = new BaseLinePPKItem();
+                    item.regDataLoadListener(this);
+                    item.baseLineState = (eBaseLineState)parseString.getValueInt(5);
+                    item.baseLineState = eBaseLineState.STATE_UNDO;
+
+                    ((BaseLinePPKItem)item).getProcessOption();
+                }
+                else
+                {
+                    // Lines with any other type are skipped.
+                    continue;
+                }
+
+                item.startPointKeyId = parseString.getValueInt(1);
+                item.endPointKeyId = parseString.getValueInt(2);
+                item.bEnable = parseString.getValueInt(3) == 1;
+                item.nSyncTime = parseString.getValueInt(4);
+                mBaseLineList.Add(item);
+            }
+
+
+            FormUINotify.getInstance().eventGetBaseLineListUpdate();
+        }
+        /// <summary>
+        /// Static, so every save of this file, from any instance, runs one at a time.
+        /// </summary>
+        private static object saveConfigLocker = new object();
+        public void saveConfig()
+        {
+            string path = string.Format("{0}\\BaseLineList.cfg", ProjectManage.GetInstance().getProjectConfigDirectory());
+            lock (saveConfigLocker)
+            {
+                // FileMode.Create truncates the file, so each save rewrites the whole list.
+                FileStream fileStream = new FileStream(path, FileMode.Create);
+                StreamWriter sw = new StreamWriter(fileStream, System.Text.Encoding.GetEncoding("UTF-8"));
+                for (int j = 0; j < mBaseLineList.Count; j++)
+                {
+                    BaseLineItem item = mBaseLineList[j];
+                    sw.Write("{0},{1},{2},{3},{4},{5},", (int)item.getBaseLineType(), item.startPointKeyId,
+                        item.endPointKeyId, item.bEnable ? 1 : 0, item.nSyncTime, (int)item.baseLineState);
+                    if (item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
+                    {
+                        Static_ProcessOption processOption = ((BaseLineStaticItem)item).getProcessOption();
+                        StaticResult sloveResult = ((BaseLineStaticItem)item).getSloveResult();
+                        sw.Write(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},{22},",
+                            processOption.SolveMode, processOption.EleCutOff, processOption.interval, processOption.LeastEpoches,
+                            processOption.LimitedRatio, processOption.LimitedRms, processOption.EphType, processOption.TropModel,
+                            processOption.IonModel, processOption.LcModeDistance, processOption.RefGPSSat, processOption.RefGLOSat,
+                            processOption.RefCMPSat, processOption.RefGALSat, processOption.PeriodTime,
+                            processOption.SatelliteSystem.bIsUseGPS ? 1 : 0, processOption.SatelliteSystem.bIsUseBDS ? 1 : 0,
+                            processOption.SatelliteSystem.bIsUseGalileo ? 1 : 0, processOption.SatelliteSystem.bIsUseGlonass ? 1 : 0,
+                            1, processOption.dWeather_AirPressure, processOption.dWeather_Temperature,
+                            processOption.dWeather_RelativeHumidity));
+                        sw.Write(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},",
+                            sloveResult.state, sloveResult.Ratio, sloveResult.Rms, sloveResult.nError, sloveResult.DX, sloveResult.DY,
+                            sloveResult.DZ, sloveResult.RX, sloveResult.RY, sloveResult.RZ, sloveResult.Q11, sloveResult.Q22,
+                            sloveResult.Q33, sloveResult.Q12, sloveResult.Q13, sloveResult.Q23));
+                    }
+                    else if (item.getBaseLineType() == eGnssDataType.TYPE_GNSS_DYNAMIC)
+                    {
+                        ((BaseLinePPKItem)item).getProcessOption();
+                    }
+                    // Every field is followed by a comma, so each line ends with ",\r\n". PPK
+                    // lines carry only the six common fields.
+                    sw.Write("\r\n");
+                }
+
+                sw.Close();
+                fileStream.Close();
+            }
         }
     }
-    #endregion
-
-
-    #region RepeatBaseLineItem
-    /// <summary>
-    /// 重复基线
-    /// </summary>
-    public class RepeatBaseLineItem
-    {
-        // 所属的静态基线
-        public List<BaseLineStaticItem> baseLines = new List<BaseLineStaticItem>();
-
-        // 获得名字
-        public string getName()
-        {
-            if (baseLines.Count > 0)
-            {
-                return baseLines[0].getBaseLineName();
-            }
-            return "";
-        }
-
-        // 获得平均点位差值
-        public XYZCoord getAverageDXYZ()
-        {
-            XYZCoord avgCoord = new XYZCoord();
-            avgCoord.dX = avgCoord.dY = avgCoord.dZ = 0.0;
-
-            int num = 0;
-            for (int i = 0; i < baseLines.Count; i++)
-            {
-                BaseLineStaticItem baseLine = baseLines[i];
-                // Only enabled and solved lines count, taken as end minus start, as the rows show
-                // them, in the direction of the group's first line, as the group holds both
-                // directions.
-                if (baseLine.bEnable && baseLine.baseLineState == eBaseLineState.STATE_SUCCEED)
-                {
-                    bool reversed = !baseLine.getStartName().Equals(baseLines[0].getStartName());
-                    XYZCoord start = reversed ? baseLine.getEndCoord() : baseLine.getStartCoord();
-                    XYZCoord end = reversed ? baseLine.getStartCoord() : baseLine.getEndCoord();
-                    ++num;
-                    avgCoord.dX += end.dX - start.dX;
-                    avgCoord.dY += end.dY - start.dY;
-                    avgCoord.dZ += end.dZ - start.dZ;
-                }
-            }
-
-            // If no line qualifies, the zero vector is returned.
-            if (num > 0)
-            {
-                avgCoord.dX /= num;
-                avgCoord.dY /= num;
-                avgCoord.dZ /= num;
-            }
-            return avgCoord;
-        }
-
-        // 获得较差
-        public XYZCoord getFXYZ()
-        {
-            XYZCoord fXYZ = new XYZCoord();
-            fXYZ.dX = fXYZ.dY = fXYZ.dZ = 0.0;
-            XYZCoord average = getAverageDXYZ();
-            int num = 0;
-            for (int i = 0; i < baseLines.Count; i++)
-            {
-                BaseLineStaticItem baseLine = baseLines[i];
-                if (baseLine.bEnable && baseLine.baseLineState == eBaseLineState.STATE_SUCCEED)
-                {
-                    bool reversed = !baseLine.getStartName().Equals(baseLines[0].getStartName());
-                    XYZCoord start = reversed ? baseLine.getEndCoord() : baseLine.getStartCoord();
-                    XYZCoord end = reversed ? baseLine.getStartCoord() : baseLine.getEndCoord();
-                    ++num;
-                    // Per-axis RMS of each line's deviation from the average. Deviations of +0.003
-                    // and −0.003 give sqrt((9e-6 + 9e-6)/2) = 0.003.
-                    fXYZ.dX += Math.Pow(Math.Abs(end.dX - start.dX - average.dX), 2.0);
-                    fXYZ.dY += Math.Pow(Math.Abs(end.dY - start.dY - average.dY), 2.0);
-                    fXYZ.dZ += Math.Pow(Math.Abs(end.dZ - start.dZ - average.dZ), 2.0);
-                }
-            }
-
-            if (num > 0)
-            {
-                fXYZ.dX = Math.Sqrt(fXYZ.dX / num);
-                fXYZ.dY = Math.Sqrt(fXYZ.dY / num);
-                fXYZ.dZ = Math.Sqrt(fXYZ.dZ / num);
-            }
-            return fXYZ;
-        }
-
-        // 获得较差
-        public double getFS()
-        {
-            double longestbaseLine = 0.0;
-            // The large start value acts as a sentinel. If no line qualifies, the longest stays 0,
-            // below the sentinel, and 0 is returned. Lengths 1000.012 and 1000.004 give 0.008.
-            double smallestbaseLine = 1e+10;
-            for (int i = 0; i < baseLines.Count; i++)
-            {
-                BaseLineStaticItem baseLine = baseLines[i];
-                if (baseLine.bEnable && baseLine.baseLineState == eBaseLineState.STATE_SUCCEED)
-                {
-                    XYZCoord start = baseLine.getStartCoord();
-                    XYZCoord end = baseLine.getEndCoord();
-                    double temp = Math.Sqrt(Math.Pow(end.dX - start.dX, 2.0) + Math.Pow(end.dY - start.dY, 2.0) + Math.Pow(end.dZ - start.dZ, 2.0));
-                    longestbaseLine = Math.Max(longestbaseLine, temp);
-                    smallestbaseLine = Math.Min(smallestbaseLine, temp);
-                }
-            }
-            if (longestbaseLine >= smallestbaseLine)
-            {
-                return longestbaseLine - smallestbaseLine;
-            }
-            return 0.0;
-        }
-
-        // 获得限差
-        public double getFSLimit()
-        {
-            getFS();
-
-            XYZCoord averageXYZ = getAverageDXYZ();
-            // The length is the magnitude of the averaged end-minus-start vector over enabled,
-            // solved lines.
-            double length = Math.Sqrt(averageXYZ.dX * averageXYZ.dX + averageXYZ.dY * averageXYZ.dY + averageXYZ.dZ * averageXYZ.dZ);
-            double ms = 100.0;
-            tagControlLevelParameter parameter = ConfigControlLevel.getInstance().getControlLevelParameter();
-            // The fixed error is in mm and the relative error in mm per km of the averaged
-            // repeat-line length. The result is turned into metres and multiplied by √8. With 5
-            // mm, 1 mm/km and 10 km: sqrt(25 + 100) = 11.18 mm, and 0.01118 × 2.828 = 0.0316 m.
-            ms = Math.Sqrt(parameter.dFixedError * parameter.dFixedError + parameter.dRelativelyError * parameter.dRelativelyError * length / 1000.0 * length / 1000.0);
-            ms /= 1000.0;
-            return Math.Sqrt(8.0) * ms;
-        }
-    }
-    #endregion
-
-    #region ClosedRingItem
-    /// <summary>
-    /// 闭合环
-    /// </summary>
-    public class ClosedRingItem
-    {
-        // 所属的静态基线
-        public List<BaseLineStaticItem> baseLines = new List<BaseLineStaticItem>();
-
-         // 获得名字
-        public string getName()
-        {
-            // Names exist only for a three-line ring. Points are taken in the same order as in
-            // getDXYZ.
-            if (baseLines.Count != 3)
-            {
-                return "";
-            }
-            string name1 = baseLines[0].getStartName();
-            string name2 = baseLines[1].getStartName();
-            if (name2.Equals(name1))
-            {
-                name2 = baseLines[1].getEndName();
-            }
-            string name3 = baseLines[2].getStartName();
-            if (name3.Equals(name1) || name3.Equals(name2))
-            {
-                name3 = baseLines[2].getEndName();
-            }
-
-            return string.Format("{0}-{1}-{2}", name1, name2, name3);
-        }
-
-        // 是否是同步环
-        public bool isSyncRing()
-        {
-
-            // Picks the three distinct points in the same way as getDXYZ, but by key, as each key
-            // has its own observation window. This needs exactly three lines; fewer throws on the
-            // index.
-            int keyId0 = baseLines[0].startPointKeyId;
-            int keyId1 = baseLines[1].startPointKeyId;
-            if (keyId1 == keyId0)
-            {
-                keyId1 = baseLines[1].endPointKeyId;
-            }
-            int keyId2 = baseLines[2].startPointKeyId;
-            if (keyId2 == keyId0 || keyId2 == keyId1)
-            {
-                keyId2 = baseLines[2].endPointKeyId;
-            }
-            tagObserveData startObserveData = ObserveDataFileManage.getInstance().getForKeyId(keyId0);
-            tagObserveData temp = ObserveDataFileManage.getInstance().getForKeyId(keyId1);
-            tagObserveData endObserveData = ObserveDataFileManage.getInstance().getForKeyId(keyId2);
-            if (startObserveData == null || temp == null || endObserveData == null)
-            {
-                return false;
-            }
-
-            // Only the first point's observation window is tested for overlap, against each of the
-            // other two. The overlap between the second and third points is not checked.
-            if (TimeFunction.getTimeInterval(TimeFunction.Max(startObserveData.startDateTime, temp.startDateTime), TimeFunction.Min(startObserveData.endDateTime, temp.endDateTime)) <= 0)
-            {
-                return false;
-            }
-            if (TimeFunction.getTimeInterval(TimeFunction.Max(startObserveData.startDateTime, endObserveData.startDateTime), TimeFunction.Min(startObserveData.endDateTime, endObserveData.endDateTime)) <= 0)
-            {
-                return false;
-            }
-
-            return true;
-        }
-
-        // 获得总基线长度
-        public double getTatolLength()
-        {
-            // 计算闭合差
-            double totalLength = 0;
-            foreach (BaseLineStaticItem baseline in baseLines)
-            {
-                // Only solved lines add to the perimeter, so an unsolved side shortens the total
-                // and tightens both ring limits.
-                if (baseline.baseLineState == eBaseLineState.STATE_SUCCEED)
-                {
-                    XYZCoord start = baseline.getStartCoord();
-                    XYZCoord end = baseline.getEndCoord();
-                    totalLength += Math.Sqrt(Math.Pow(end.dX - start.dX, 2) + Math.Pow(end.dY - start.dY, 2) + Math.Pow(end.dZ - start.dZ, 2));
-                }
-            }
-            return totalLength;
-        }
-        
-
-        // 获得坐标差
-        public XYZCoord getDXYZ()
-        {
-            bool reversedirction0 = false;
-            bool reversedirction1 = false;
-            // Points are matched by name, as the ring search matches them, so a line of another
-            // session joins the ring at its station.
-            string name0 = baseLines[0].getStartName();
-            string name1 = baseLines[1].getStartName();
-            if(name1.Equals(name0))
-            {
-                reversedirction0 = true;
-                name1 = baseLines[1].getEndName();
-            }
-            string name2 = baseLines[2].getStartName();
-            if(name2.Equals(name0) || name2.Equals(name1))
-            {
-                reversedirction1 = true;
-                name2 = baseLines[2].getEndName();
-            }
-
-            XYZCoord dxyz = new XYZCoord();
-            dxyz.dX = dxyz.dY = dxyz.dZ = 0;
-
-            // If any of the three lines is not solved, the zero vector is returned, which reads
-            // the same as a perfect closure.
-            if (baseLines[0].baseLineState != eBaseLineState.STATE_SUCCEED ||
-                baseLines[1].baseLineState != eBaseLineState.STATE_SUCCEED ||
-                baseLines[2].baseLineState != eBaseLineState.STATE_SUCCEED)
-            {
-                return dxyz;
-            }
-
-            XYZCoord XYZ1 = baseLines[0].getVectorCoord();
-            XYZCoord XYZ2 = baseLines[1].getVectorCoord();
-            XYZCoord XYZ3 = baseLines[2].getVectorCoord();
-
-            dxyz.dX = XYZ1.dX + XYZ2.dX * (reversedirction0 ? -1 : 1) + XYZ3.dX * (reversedirction1 ? -1 : 1);
-            dxyz.dY = XYZ1.dY + XYZ2.dY * (reversedirction0 ? -1 : 1) + XYZ3.dY * (reversedirction1 ? -1 : 1);
-            dxyz.dZ = XYZ1.dZ + XYZ2.dZ * (reversedirction0 ? -1 : 1) + XYZ3.dZ * (reversedirction1 ? -1 : 1);
-            return dxyz;
-        }
-
-        // 获得限差
-        public double getDWXLimit()
-        {
-            double totalLength = getTatolLength();
-            tagControlLevelParameter parameter = ConfigControlLevel.getInstance().getControlLevelParameter();
-            // ms is in millimetres from the fixed and relative terms, taken over the mean side
-            // length in km (total length / 3), and then scaled to metres. With 5 mm, 1 mm/km and a
-            // 30 000 m ring: sqrt(25 + 100) = 11.18 mm, so ms = 0.01118 m, and the non-synchronous
-            // limit is 3·√3·ms = 0.0581 m.
-            double ms = Math.Sqrt(Math.Pow(parameter.dFixedError, 2) + Math.Pow(parameter.dRelativelyError * totalLength / 3 / 1000, 2)) * 0.001;
-            // A synchronous ring under 20 000 m total first has ms tripled, then takes √3·0.2 of
-            // it.
-            if (isSyncRing())
-            {
-                if (totalLength < 20000)
-                {
-                    ms *= 3;
-                }
-
-                return Math.Sqrt(3) * 0.2 * ms;
-            }
-            
-            return 3 * Math.Sqrt(3) * ms;
-        }
-
-        // 获得限差
-        public double getDWCLimit()
-        {
-            double totalLength = getTatolLength();
-            tagControlLevelParameter parameter = ConfigControlLevel.getInstance().getControlLevelParameter();
-            // Same ms as the other ring limit. Here a synchronous ring gives 0.6·ms, and any other
-            // ring gives 9·ms. For the 30 000 m example that is 9 × 0.01118 = 0.1006 m.
-            double ms = Math.Sqrt(Math.Pow(parameter.dFixedError, 2) + Math.Pow(parameter.dRelativelyError * totalLength / 3 / 1000, 2)) * 0.001;
-            if (isSyncRing())
-            {
-                if (totalLength < 20000)
-                {
-                    ms *= 3;
-                }
-                return 0.6 * ms;
-            }
-            
-            return 9 * ms;
-        }
-    };
-    #endregion
-
-
-
 }
