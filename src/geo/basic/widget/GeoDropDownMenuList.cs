@@ -78,7 +78,7 @@ namespace geo.basic.widget
             }
         }
 
-        private void GeoDropDownMenu_Load(object sender, EventArgs e)
+        private void GeoDropDownMenuList_Load(object sender, EventArgs e)
         {
             if (mMenuDropDownListener != null)
             {
@@ -198,7 +198,7 @@ namespace geo.basic.widget
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "GetBaseForm";
             this.Deactivate += new EventHandler(this.GeoDropDownMenuList_Deactivate);
-            this.Load += new EventHandler(this.GeoDropDownMenu_Load);
+            this.Load += new EventHandler(this.GeoDropDownMenuList_Load);
             this.ResumeLayout(false);
         }
     }
