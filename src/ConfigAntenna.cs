@@ -260,13 +260,7 @@ public class ConfigAntenna : RoverAntennaPar
                 roverconfig.AppendChild(child);
             }
 
-            string TempFile = ConfigFile + ".tmp";
-            docu.Save(TempFile);
-            if (File.Exists(ConfigFile))
-            {
-                File.Delete(ConfigFile);
-            }
-            File.Move(TempFile, ConfigFile);
+            Norrarix.Common.CommonFunction.SaveXmlFile(docu, ConfigFile);
 
         }
         catch (Exception)

@@ -94,13 +94,7 @@ public class ConfigConvertParam : CoordinateSystem_ConvertCalculateParameter
             Option.AppendChild(LimitV);
 
             //保存到文件，如果发生异常，则返回false.
-            doc.Save(xmlPath + ".tmp");
-            //如果该文件已经存在，则删除之
-            if (File.Exists(xmlPath))
-            {
-                File.Delete(xmlPath);
-            }
-            File.Move(xmlPath + ".tmp", xmlPath);
+            CommonFunction.SaveXmlFile(doc, xmlPath);
         }
         catch (Exception exp)
         {

@@ -157,12 +157,7 @@ public class ConfigNetAdjustOption
             sub.InnerText = StringFunction.valueOf(processOption.BSStdLoef);
             group.AppendChild(sub);
 
-            doc.Save(path + ".tmp");
-            if (System.IO.File.Exists(path))
-            {
-                System.IO.File.Delete(path);
-            }
-            System.IO.File.Move(path + ".tmp", path);
+            CommonFunction.SaveXmlFile(doc, path);
         }
         catch (Exception e)
         {

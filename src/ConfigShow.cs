@@ -271,12 +271,7 @@ public class ConfigShow
             subHead.InnerText = bEnableBasePoint ? "1" : "0";
             enablePoint.AppendChild(subHead);
 
-            doc.Save(path + ".tmp");
-            if (System.IO.File.Exists(path))
-            {
-                System.IO.File.Delete(path);
-            }
-            System.IO.File.Move(path + ".tmp", path);
+            CommonFunction.SaveXmlFile(doc, path);
         }
         catch (Exception e)
         {

@@ -1192,12 +1192,7 @@ public class ConfigSystem
             workOption.AppendChild(element);
 
             // 保存
-            XMLdoc.Save(strFileName + ".tmp");
-            if (File.Exists(strFileName) == true)
-            {
-                File.Delete(strFileName);
-            }
-            File.Move(strFileName + ".tmp", strFileName);
+            CommonFunction.SaveXmlFile(XMLdoc, strFileName);
         }
         catch (Exception ex)
         {

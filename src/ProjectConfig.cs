@@ -364,9 +364,6 @@ public class ProjectConfig
 
     public bool SaveConfig(string strPathName)
     {
-        // The document is first saved to a temporary file, and the old file is replaced only after
-        // that succeeds.
-        string strTempName = strPathName + ".tmp";
         try
         {
             XmlDocument xmldoc = new XmlDocument();
@@ -464,12 +461,7 @@ public class ProjectConfig
             node2.InnerText = strDictionaryFileName;
             node1.AppendChild(node2);
 
-            xmldoc.Save(strTempName);
-            if (System.IO.File.Exists(strPathName))
-            {
-                System.IO.File.Delete(strPathName);
-            }
-            System.IO.File.Move(strTempName, strPathName);
+            Norrarix.Common.CommonFunction.SaveXmlFile(xmldoc, strPathName);
         }
         catch (Exception)
         {

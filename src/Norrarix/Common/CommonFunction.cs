@@ -84,6 +84,21 @@ namespace Norrarix.Common
         }
 
         /// <summary>
+        /// Saves the document to a temporary file beside the target and only then puts it in the
+        /// target's place, so a failed save leaves the old file as it was. Exceptions reach the
+        /// caller.
+        /// </summary>
+        public static void SaveXmlFile(System.Xml.XmlDocument doc, string strFileName)
+        {
+            doc.Save(strFileName + ".tmp");
+            if (File.Exists(strFileName))
+            {
+                File.Delete(strFileName);
+            }
+            File.Move(strFileName + ".tmp", strFileName);
+        }
+
+        /// <summary>
         /// Returns 0 for null, empty, malformed or out-of-range text, so a failed parse looks the
         /// same as "0". It parses with the current culture, so "1.5" needs a culture whose decimal
         /// separator is a dot.
