@@ -491,7 +491,7 @@ public class ControlPointManage : CCoordinateCalculate
         }
         sb.Append(str);
         // ITRF参数
-        CoordinateSystem_ITRFParameter pITRFPar = new CoordinateSystem_ITRFParameter();
+        CoordinateSystem_ITRFParameter pITRFPar = pCoordSystemNew.ITRFPar;
         if (pITRFPar.bUse)
         {
             str = StringFunction.format(";{0}|{1}|{2}|{3}|{4}|{5}", pITRFPar.nType,
@@ -1238,7 +1238,7 @@ public class ControlPointManage : CCoordinateCalculate
                 }
             }
             // 布尔莎公式原点
-            if (pSevenPar.nMode == 3)
+            if (pSevenPar.bUse && pSevenPar.nMode == 3)
             {
                 sw.Write("<tr>\r\n");
                 sw.Write("<th>");

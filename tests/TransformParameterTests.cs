@@ -195,10 +195,12 @@ public class TransformParameterTests : IDisposable
     }
 
     /// <summary>
-    /// The encoded system (the report's QR code) ends with the grid file when a grid is used.
+    /// The encoded system (the report's QR code) carries the system's ITRF parameters and ends
+    /// with the grid file when a grid is used; the report writes Bursa's origin only when the
+    /// seven parameters are used.
     /// </summary>
     [Fact]
-    public void EncodedSystemEndsWithTheGridFile()
+    public void EncodedSystemAndReportCarryTheSystemsUsedParts()
     {
         string file = mRoot + "/pairs.cot";
         File.WriteAllLines(file, new[] { P1, P2, P3, P4, P5 });
@@ -206,9 +208,16 @@ public class TransformParameterTests : IDisposable
         CoordinateSystem_Parameter system = new CoordinateSystem_Parameter();
         system.GridPar.bUse = true;
         system.GridPar.szGridFile = "china.grd";
+        system.ITRFPar.bUse = true;
+        system.ITRFPar.nType = 2;
+        system.SevenPar.nMode = 3;
         manage.SetCoordinateSystem(system);
         Assert.True(manage.Calculate_HAndVPar(false));
-        Assert.EndsWith(";china.grd", manage.getEncodeString("Transform"));
+        string encoded = manage.getEncodeString("Transform");
+        Assert.EndsWith(";china.grd", encoded);
+        Assert.StartsWith("2|", encoded.Split(';')[10]);
+        manage.exportReportHtml(mRoot + "/report.html");
+        Assert.DoesNotContain("<th>Z0</th>", File.ReadAllText(mRoot + "/report.html"));
     }
 
     /// <summary>The settings as the next start of the program reads them.</summary>
