@@ -135,8 +135,10 @@ namespace Sky.Help
         public uint HashId(int x, int y, int zoom)
         {
             string url = "x_" + x + "y_" + y + "z_" + zoom;
-            // The Id is computed in int and then cast, e.g. (2, 5, 10) gives 6 + 35 + 110 = 151.
-            return (uint)(x * 3 + y * 7 + zoom * 11);
+            // The tile's place in the tile pyramid: all tiles of the lower zooms, then row by row.
+            // Every tile up to zoom 15 gets its own Id, so tiles sharing a probe chain never match
+            // each other. For example, (2, 5, 10) gives 349525 + 5 * 1024 + 2 = 354647.
+            return (uint)(((1L << (2 * zoom)) - 1) / 3 + ((long)y << zoom) + x);
         }
 
         public void SaveImage(int x, int y, int zoom, byte[] imageBytes)
