@@ -102,11 +102,11 @@ namespace geo.basic.widget{
 
                 if (this.bChecked)
                 {
-                    this.pictureBoxValue.Image = LanguageManage.getResImage("img_switch_close.png");
+                    this.pictureBoxValue.Image = LanguageManage.getResImage("img_switch_open.png");
                 }
                 else
                 {
-                    this.pictureBoxValue.Image = LanguageManage.getResImage("img_switch_open.png");
+                    this.pictureBoxValue.Image = LanguageManage.getResImage("img_switch_close.png");
                 }
 
                 if (this.CheckedChanged != null)
