@@ -595,9 +595,10 @@ namespace geo.basic.widget
                 }
             }
 
-            // Ctrl toggles the clicked row. Ctrl+Shift adds the range from the most recently added
-            // index to the clicked one without clearing. Neither fires SelectedIndexChanged.
-            if (((System.Windows.Forms.Control.ModifierKeys & Keys.Control) == Keys.Control))
+            // In a multiselect list, Ctrl toggles the clicked row. Ctrl+Shift adds the range from
+            // the most recently added index to the clicked one without clearing. Neither fires
+            // SelectedIndexChanged. Other lists take every click as a plain one.
+            if (bMultiselect && ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) == Keys.Control))
             {
                 if (index >= 0)
                 {
@@ -632,7 +633,7 @@ namespace geo.basic.widget
                     }
                 }
             }
-            else if (selectedItemIndexs.Count > 0 && (System.Windows.Forms.Control.ModifierKeys & Keys.Shift) == Keys.Shift)
+            else if (bMultiselect && selectedItemIndexs.Count > 0 && (System.Windows.Forms.Control.ModifierKeys & Keys.Shift) == Keys.Shift)
             {
                 // Shift alone replaces the selection with a range from min(first, clicked) to
                 // max(last, clicked). With [5, 8] selected, clicking 2 gives 2..8. No event fires.
