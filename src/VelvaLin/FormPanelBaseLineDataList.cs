@@ -204,7 +204,8 @@ namespace VelvaLin
                 listItem.SubItems[column++].Text = TimeFunction.getTimeString(item.nSyncTime);
                 listViewDataList.setViewItemText(g, listItem, column++, item.getSolutionState());
                 // Only static baselines write columns from ratio onwards; the cast to
-                // BaseLineStaticItem below relies on this type check.
+                // BaseLineStaticItem below relies on this type check. Other baselines leave them
+                // empty, so a reused row keeps no values of the baseline it showed before.
                 if(item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                 {
                     StaticResult result = ((BaseLineStaticItem)item).getSloveResult();
@@ -236,6 +237,11 @@ namespace VelvaLin
                     listItem.SubItems[column++].Text = format.toString(CommonFunction.GetAzimuth(xyh_start.dx, xyh_start.dy, xyh_end.dx, xyh_end.dy));
                     listItem.SubItems[column++].Text = StringFunction.valueOf(CommonFunction.GetDistance(xyh_start.dx, xyh_start.dy, xyh_end.dx, xyh_end.dy));
                     listItem.SubItems[column++].Text = StringFunction.valueOf(xyh_end.dh - xyh_start.dh);
+                }
+                else
+                {
+                    while (column < listItem.SubItems.Count)
+                        listItem.SubItems[column++].Text = "";
                 }
             }
             // i is left at the baseline count, so this drops every surplus row. RemoveAt shifts
@@ -375,7 +381,7 @@ namespace VelvaLin
                         BaseLineManage baseLine = ObserveDataFileManage.getInstance().getBaseLineManage();
                         ListViewItem listItem = listViewDataList.Items[listViewDataList.SelectedIndex];
                         item = baseLine.getForKeyId(CommonFunction.parseInt(listItem.Text));
-                        if (item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
+                        if (item == null || item.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                         {
                             FormPanelStaticOption panelView = new FormPanelStaticOption();
                             if (item != null)

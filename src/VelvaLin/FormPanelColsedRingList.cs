@@ -558,7 +558,7 @@ namespace VelvaLin
                         BaseLineManage repetionBaseLineManage = ObserveDataFileManage.getInstance().getBaseLineManage();
                         ListViewItem item = listViewDataList.Items[listViewDataList.SelectedIndex];
                         vectorItem = repetionBaseLineManage.getForKeyId(CommonFunction.parseInt(item.Text));
-                        if (vectorItem.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
+                        if (vectorItem == null || vectorItem.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                         {
                             // The dialog starts from the selected baseline's own options in
                             // current-only mode. The mode chosen in the dialog then decides which

@@ -513,7 +513,7 @@ namespace VelvaLin
                             BaseLineManage baselineManage = ObserveDataFileManage.getInstance().getBaseLineManage();
                             ListViewItem listViewItem = this.listViewDataList.Items[this.listViewDataList.SelectedIndex];
                             baseLine = baselineManage.getForKeyId(CommonFunction.parseInt(listViewItem.Text));
-                            if (baseLine.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
+                            if (baseLine == null || baseLine.getBaseLineType() == eGnssDataType.TYPE_GNSS_STATIC)
                             {
                                 FormPanelStaticOption formPanel = new FormPanelStaticOption();
                                 if (baseLine != null)
