@@ -2,6 +2,7 @@ using SharpMap.Geometries;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Norrarix.Common;
 
 /*****************************
  * 地理要素——椭圆 
@@ -319,7 +320,10 @@ public class EntityCadEllipse : EntityCadObject
         /// <param name="offset">偏移距离</param>
         /// <returns>绘图元素</returns>
         public override EntityCadObject getOffsetEntity(double offset) {
-        if (entityPolyline == null || offset < -((ElementLength)get(2)).dLength)
+        // An inward offset may not pass the semi-minor axis: the axis ratio times the distance
+        // from the centre to the major axis end point.
+        if (entityPolyline == null || offset < -((ElementLength)get(2)).dLength * CommonFunction.GetDistance(
+                ((ElementPoint)get(0)).dNorth, ((ElementPoint)get(0)).dEast, ((ElementPoint)get(1)).dNorth, ((ElementPoint)get(1)).dEast))
             return null;
         return entityPolyline.getOffsetEntity(offset);
     }
