@@ -25,7 +25,7 @@ public class EntityCadMText : EntityCadText
     {
         nColor = Color.FromArgb(dxfText.getColor());
         ElementText mText = new ElementText();
-        mText.strText = System.Text.Encoding.ASCII.GetString(dxfText.getText());
+        mText.strText = System.Text.Encoding.GetEncoding("GB2312").GetString(dxfText.getText());
         mText.dDirection = dxfText.getAngle();
         mText.dWidth = dxfText.getWidth();
         mText.dHeight = dxfText.getHeight();

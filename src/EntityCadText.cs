@@ -27,9 +27,9 @@ public class EntityCadText : EntityCadObject
         nColor = Color.FromArgb(dxfText.getColor());
 
         ElementText pText = new ElementText();
-        // The DXF text bytes are decoded as ASCII here, while getValueBytes stores the string as
-        // UTF-16.
-        pText.strText = Encoding.ASCII.GetString(dxfText.getText());
+        // The DXF text bytes are decoded as GB2312 (ASCII text reads the same), while
+        // getValueBytes stores the string as UTF-16.
+        pText.strText = Encoding.GetEncoding("GB2312").GetString(dxfText.getText());
         pText.dDirection = dxfText.getAngle();
         pText.dHeight = dxfText.getHeight();
         pText.nHalign = dxfText.getHalign();
