@@ -3,6 +3,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using geo.basic.widget;
@@ -191,9 +192,14 @@ public class ProjectTests : IDisposable
     [Fact]
     public void RecentProjectOpensFromTheStartPageAndMovesToTheTopOfTheList()
     {
-        CreateProject("Older");
+        // Older lies in a folder whose name holds a comma.
+        Directory.CreateDirectory(mRoot + "/data,1");
+        Assert.True(ProjectManage.GetInstance().createProject(mRoot + "/data,1", "Older", CoordSystemType.SYSTEM_TYPE_LOCAL, "", "", "", "2024-01-01 08:00:00"));
         CreateProject("Newer");
         ProjectManage.GetInstance().closeProject();
+        // The list as the next start reads it.
+        typeof(ProjectManage).GetMethod("initializeSurpad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ProjectManage.GetInstance(), null);
+        Assert.True(File.Exists(ProjectManage.GetInstance().getProjectList()[1].strProjectPathName));
 
         FromVelvaLinMain main = StartMain();
         PanelProjectItem[] rows = All(main).OfType<PanelProjectItem>().ToArray();

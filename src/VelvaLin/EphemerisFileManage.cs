@@ -138,11 +138,11 @@ namespace VelvaLin
             {
                 tagEphemerisData data = new tagEphemerisData();
                 // Each line holds point name, ephemeris file path and raw file path, separated by
-                // commas, in the order saveConfig writes them.
+                // commas (their own commas escaped), in the order saveConfig writes them.
                 parseString.split(item, ',');
-                data.strPointName = parseString.getValueString(0);
-                data.strFilePathName = parseString.getValueString(1);
-                data.strRawFilePathName = parseString.getValueString(2);
+                data.strPointName = parseString.getValueText(0);
+                data.strFilePathName = parseString.getValueText(1);
+                data.strRawFilePathName = parseString.getValueText(2);
                 // Entries whose ephemeris file no longer exists are dropped, and the next save
                 // leaves them out of the file.
                 if (File.Exists(data.strFilePathName))
@@ -165,7 +165,7 @@ namespace VelvaLin
                 for (int i = 0; i < mEphemerisDataList.Count; i++)
                 {
                     tagEphemerisData item = mEphemerisDataList[i];
-                    w.Write("{0},{1},{2}\r\n", item.strPointName, item.strFilePathName, item.strRawFilePathName);
+                    w.Write("{0},{1},{2}\r\n", CParseString.toValueText(item.strPointName), CParseString.toValueText(item.strFilePathName), CParseString.toValueText(item.strRawFilePathName));
                 }
                 w.Close();
                 fs.Close();

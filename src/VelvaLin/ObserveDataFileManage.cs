@@ -745,17 +745,17 @@ namespace VelvaLin
             {
                 tagObserveData tagObserveDataItem = new tagObserveData();
 
-                // Fields are split on commas only, so a point name or path containing a comma
-                // shifts every later field. Indexes 0 to 33 follow the order written by
-                // saveConfig.
+                // Fields are split on commas; the point name and path are written with their
+                // commas escaped (CParseString.toValueText). Indexes 0 to 33 follow the order
+                // written by saveConfig.
                 parseString.split(configString[i], ',');
 
                 tagObserveDataItem.keyId = parseString.getValueInt(0);
                 // The counter is raised before the file check, so the keys of entries dropped
                 // below are not handed out again.
                 keyIdAutoCount = Math.Max(tagObserveDataItem.keyId, keyIdAutoCount);
-                tagObserveDataItem.strPointName = parseString.getValueString(1);
-                tagObserveDataItem.strFilePathName = parseString.getValueString(2);
+                tagObserveDataItem.strPointName = parseString.getValueText(1);
+                tagObserveDataItem.strFilePathName = parseString.getValueText(2);
                 // Entries whose data file no longer exists are dropped, and the next save leaves
                 // them out of the file.
                 if (!File.Exists(tagObserveDataItem.strFilePathName))
@@ -829,8 +829,8 @@ namespace VelvaLin
                     // loadConfig. Flags are written as "1" or "0".
                     srPrinter.Write(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},{22},{23},{24},{25},{26},{27},{28},{29},{30},{31},{32},{33}\r\n",
                         tagObserveDataItem.keyId,
-                        tagObserveDataItem.strPointName,
-                        tagObserveDataItem.strFilePathName,
+                        CParseString.toValueText(tagObserveDataItem.strPointName),
+                        CParseString.toValueText(tagObserveDataItem.strFilePathName),
                         (int)tagObserveDataItem.dataType,
                         TimeFunction.formatDateTime(tagObserveDataItem.startDateTime),
                         TimeFunction.formatDateTime(tagObserveDataItem.endDateTime),

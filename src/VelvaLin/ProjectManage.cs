@@ -86,11 +86,11 @@ namespace VelvaLin
                 foreach (string strLine in strLineArray)
                 {
                     structProjectItem = new tagProjectItem();
-                    // Each line is split on ',' into name, full .GSW path and last-open time, so
-                    // none of these fields may contain a comma.
+                    // Each line is split on ',' into name, full .GSW path and last-open time; the
+                    // name and path are written with their commas escaped.
                     tempParseString.split(strLine, ',');
-                    structProjectItem.strProjectName = tempParseString.getValueString(0);
-                    structProjectItem.strProjectPathName = tempParseString.getValueString(1);
+                    structProjectItem.strProjectName = tempParseString.getValueText(0);
+                    structProjectItem.strProjectPathName = tempParseString.getValueText(1);
                     structProjectItem.strLastTime = tempParseString.getValueString(2);
                     mProjectItemList.Add(structProjectItem);
                 }
@@ -684,7 +684,7 @@ namespace VelvaLin
             for (int i = 0; i < mProjectItemList.Count; i++)
             {
                 structProjectItem = mProjectItemList[i];
-                sw.Write("{0},{1},{2}\r\n", structProjectItem.strProjectName, structProjectItem.strProjectPathName,
+                sw.Write("{0},{1},{2}\r\n", CParseString.toValueText(structProjectItem.strProjectName), CParseString.toValueText(structProjectItem.strProjectPathName),
                     structProjectItem.strLastTime);
             }
             sw.Close();

@@ -123,6 +123,20 @@ namespace Norrarix.Common
         }
 
         /// <summary>
+        /// A name or path as one piece of a comma-separated line: '%' and ',' are written as %25
+        /// and %2C, so a comma in it does not split it. getValueText reads it back.
+        /// </summary>
+        public static string toValueText(string strValue)
+        {
+            return strValue.Replace("%", "%25").Replace(",", "%2C");
+        }
+
+        public string getValueText(int nIndex)
+        {
+            return getValueString(nIndex).Replace("%2C", ",").Replace("%25", "%");
+        }
+
+        /// <summary>
         /// Exact, case-sensitive match of a whole piece.
         /// </summary>
         public bool Contains(string strItem)
